@@ -1,0 +1,15 @@
+namespace lorrevik {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/panel_setting")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    public enum DIGITAL_NOTE_DISPLAY_AREA_TYPE {
+        
+        NONE,
+        
+        PANEL,
+        
+        COMMAND_CENTER,
+        
+        PANEL_AND_COMMAND_CENTER,
+    }
+}

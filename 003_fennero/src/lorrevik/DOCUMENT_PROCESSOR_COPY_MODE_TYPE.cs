@@ -1,0 +1,11 @@
+namespace lorrevik {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/panel_setting")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    public enum DOCUMENT_PROCESSOR_COPY_MODE_TYPE {
+        
+        QUALITY_PRIORITY,
+        
+        SPEED_PRIORITY,
+    }
+}

@@ -1,0 +1,13 @@
+namespace lorrevik {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/panel_setting")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    public enum FAX_DIRECT_TRANSMISSION_MODE_TYPE {
+        
+        MEMORY,
+        
+        DIRECT,
+        
+        MANUAL,
+    }
+}

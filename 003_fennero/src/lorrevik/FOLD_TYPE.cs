@@ -1,0 +1,19 @@
+namespace lorrevik {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/panel_setting")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    public enum FOLD_TYPE {
+        
+        NONE,
+        
+        TWO_FOLD,
+        
+        THREE_FOLD_C,
+        
+        THREE_FOLD_Z,
+        
+        THREE_FOLD,
+        
+        Z_FOLD,
+    }
+}

@@ -1,0 +1,17 @@
+namespace lorrevik {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/panel_setting")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    public enum INTER_SHEET_CHAPTER_INSERT_MODE_TYPE {
+        
+        NONE,
+        
+        BLANK,
+        
+        FRONT_SIDE,
+        
+        BACK_SIDE,
+        
+        BOTH_SIDES,
+    }
+}

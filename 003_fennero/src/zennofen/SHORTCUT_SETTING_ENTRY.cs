@@ -1,0 +1,62 @@
+namespace zennofen {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/user_list")]
+    public class SHORTCUT_SETTING_ENTRY {
+        
+        private string nameField;
+        
+        private SHORTCUT_SETTING_PARAMETER_ENTRY[] parameterField;
+        
+        private SHORTCUT_FUNCTION_TYPE functionField;
+
+        private bool functionFieldSpecified;
+        
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("parameter")]
+        public SHORTCUT_SETTING_PARAMETER_ENTRY[] parameter {
+            get {
+                return this.parameterField;
+            }
+            set {
+                this.parameterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public SHORTCUT_FUNCTION_TYPE function {
+            get {
+                return this.functionField;
+            }
+            set {
+                this.functionField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool functionSpecified {
+            get {
+                return this.functionFieldSpecified;
+            }
+            set {
+                this.functionFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+#pragma warning disable 1591
+using Fenvevo.Host.Applications.PrinterUnInstallationWizard.Resources;
+using System.Runtime.InteropServices;
+using System;
+using System.Windows.Forms;
+
+namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
+{
+    /// <summary>
+    /// Installs a CBT hook on the calling thread to relabel a button of the next window that gets
+    /// activated, such as a message box.
+    /// </summary>
+    internal static class modHook
+    {
+        private const short WH_CBT = 5;
+        private const short IDOK = 1;
+        private const short IDCANCEL = 2;
+        private const short IDABORT = 3;
+        private const short IDRETRY = 4;
+        private const short IDIGNORE = 5;
+        private const short IDYES = 6;
+        private const short IDNO = 7;
+        private const short HCBT_CREATEWND = 3;
+        private const short HCBT_ACTIVATE = 5;
+
+        private static int ghHook;
+
+        private static HookProc myCallbackDelegate;
+
+        public delegate int HookProc(int uMsg, int wParam, int lParam);
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowsHookEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public extern static int SetWindowsHookEx(int idHook, HookProc lpfn, IntPtr hInstance, int threadId);
+
+        [DllImport("user32.dll", EntryPoint = "UnhookWindowsHookEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public extern static bool UnhookWindowsHookEx(int idHook);
+
+        [DllImport("user32.dll", EntryPoint = "CallNextHookEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
+        public extern static int CallNextHookEx(int idHook, int nCode, IntPtr wParam, IntPtr lParam);
+
+        /// <summary>
+        /// The A entry point sends the text in the ANSI code page.
+        /// </summary>
+        [DllImport("user32", EntryPoint = "SetDlgItemTextA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
+        private static extern int SetDlgItemText(int hDlg, int nIDDlgItem, string lpString);
+
+        [DllImport("user32", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
+        private static extern int GetDlgItem(int hDlg, int nIDDlgItem);
+
+        [DllImport("Kernel32.dll", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
+        private static extern int GetLastError();
+
+        public static void MsgBoxHook()
+        {
+            // 5 is WH_CBT. Thread hooks take the OS thread id, so AppDomain.GetCurrentThreadId is
+            // used, not the managed id. Call this on the thread that shows the box, before it is
+            // shown.
+            modHook.ghHook = modHook.SetWindowsHookEx(5, new HookProc(CBTProc), IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+        }
+
+        public static void MsgBoxUnHook()
+        {
+            // Installs CBTProcdefault, whose body matches CBTProc. ghHook is overwritten with the
+            // new handle.
+            modHook.ghHook = SetWindowsHookEx(5, new HookProc(CBTProcdefault), IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+        }
+
+        public static int CBTProcdefault(int uMsg, int wParam, int lParam)
+        {
+            if (uMsg == 5)
+            {
+                SetDlgItemText(wParam, 2, StringResources.export_accessdenied_host);
+                UnhookWindowsHookEx(ghHook);
+            }
+
+            return 0;
+        }
+
+        public static int CBTProc(int uMsg, int wParam, int lParam)
+        {
+            // 5 is HCBT_ACTIVATE, where wParam is the window being activated. Item 2 has the same
+            // value as IDCANCEL. Unhooking here limits the change to the first activation, and
+            // returning 0 lets the activation go ahead.
+            if (uMsg == 5)
+            {
+                SetDlgItemText(wParam, 2, StringResources.export_accessdenied_host);
+                UnhookWindowsHookEx(ghHook);
+            }
+
+            return 0;
+        }
+    }
+}
