@@ -28,8 +28,8 @@ namespace ObjectConverter
         }
 
         /// <summary>
-        /// The enum fields start as UNKNOWN; the group authorization loader rejects a file unless
-        /// the category and file type were set on save.
+        /// The enum fields start as UNKNOWN; each loader rejects a file unless the category and
+        /// file type were set on save.
         /// </summary>
         private CATEGORY_TYPE category_type_ = CATEGORY_TYPE.UNKNOWN;
         public CATEGORY_TYPE category_type

@@ -105,9 +105,10 @@ namespace ObjectConverter.DocumentBox
         /// <returns></returns>
         protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info)
         {
-            RETCODE ret = RETCODE.OK;
+            RETCODE ret = RETCODE.ERR;
 
-            // Only a document-box category with a BOX file type passes without an error log.
+            // Only a document-box category with a BOX file type passes; any other pair is logged
+            // and rejected.
             if (info.public_info.category_type == CATEGORY_TYPE.DOC_BOX)
             {
                 if (info.public_info.file_type == FILE_TYPE.BOX)

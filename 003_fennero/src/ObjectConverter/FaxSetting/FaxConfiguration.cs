@@ -113,10 +113,10 @@ namespace ObjectConverter.FaxSetting
         /// <returns></returns>
         protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info)
         {
-            RETCODE ret = RETCODE.OK;
+            RETCODE ret = RETCODE.ERR;
 
-            // Only a fax-setting category with a fax-setting file type passes without an error
-            // log.
+            // Only a fax-setting category with a fax-setting file type passes; any other pair is
+            // logged and rejected.
             if (info.public_info.category_type == CATEGORY_TYPE.FAX_SETTING)
             {
                 if (info.public_info.file_type == FILE_TYPE.FAX_SETTING)

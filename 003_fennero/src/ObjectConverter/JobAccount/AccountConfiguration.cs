@@ -73,9 +73,9 @@ namespace ObjectConverter.JobAccount
         //
         protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info)
         {
-            RETCODE ret = RETCODE.OK;
+            RETCODE ret = RETCODE.ERR;
 
-            // Both the category and the file type must match; any other pair is logged.
+            // Both the category and the file type must match; any other pair is logged and rejected.
             if (info.public_info.category_type == CATEGORY_TYPE.DEPARTMENT)
             {
                 if (info.public_info.file_type == FILE_TYPE.ACCOUNT_CONFIGURATION)

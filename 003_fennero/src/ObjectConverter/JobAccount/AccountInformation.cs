@@ -70,7 +70,7 @@ namespace ObjectConverter.JobAccount
         //
         protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info)
         {
-            RETCODE ret = RETCODE.OK;
+            RETCODE ret = RETCODE.ERR;
 
             if (info.public_info.category_type == CATEGORY_TYPE.DEPARTMENT)
             {

@@ -41,7 +41,7 @@ namespace ObjectConverter.User {
 		}
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if ( info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if ( info.public_info.file_type == FILE_TYPE.SIMPLE_LOGIN_INFORMATION ) {
 					ret = RETCODE.OK;
@@ -139,7 +139,7 @@ namespace ObjectConverter.User {
 
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if ( info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if ( info.public_info.file_type == FILE_TYPE.USER_INFORMATION ) {
 					ret = RETCODE.OK;

@@ -35,7 +35,7 @@ namespace ObjectConverter.User.AuthenticationAuthorizationConfiguration {
 		private galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY auth_setting_ = new galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if (info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if (info.public_info.file_type == FILE_TYPE.EACH_FUNCTION_LOGIN_CONFIGURATION ) {
 					ret = RETCODE.OK;
@@ -122,7 +122,7 @@ namespace ObjectConverter.User.AuthenticationAuthorizationConfiguration {
 		private galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY auth_setting_ = new galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if (info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if (info.public_info.file_type == FILE_TYPE.GROUP_AUTHORIZATION_CONFIGURATION ) {
 					ret = RETCODE.OK;
@@ -205,7 +205,7 @@ namespace ObjectConverter.User.AuthenticationAuthorizationConfiguration {
 		private galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY auth_setting_ = new galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if (info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if (info.public_info.file_type == FILE_TYPE.NETWORK_USER_PROPERTY_CONFIGURATION ) {
 					ret = RETCODE.OK;
@@ -288,7 +288,7 @@ namespace ObjectConverter.User.AuthenticationAuthorizationConfiguration {
 		private galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY auth_setting_ = new galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if (info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if (info.public_info.file_type == FILE_TYPE.SIMPLE_LOGIN_CONFIGURATION ) {
 					ret = RETCODE.OK;
@@ -376,7 +376,7 @@ namespace ObjectConverter.User.AuthenticationAuthorizationConfiguration {
 		private galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY auth_setting_ = new galsabex.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY();
 
 		protected override RETCODE act_checkHeaderInfo(HeaderInfoFull info) {
-			RETCODE ret = RETCODE.OK;
+			RETCODE ret = RETCODE.ERR;
 			if (info.public_info.category_type == CATEGORY_TYPE.USER ) {
 				if (info.public_info.file_type == FILE_TYPE.USER_AUTHENTICATION_CONFIGURATION ) {
 					ret = RETCODE.OK;
