@@ -1,16 +1,15 @@
-using System.Diagnostics;
 using System.IO;
 using System.Xml.Serialization;
 
 namespace ObjectConverter.Common
 {
 	/// <summary>
-	/// Work files of one serialize or deserialize. All lie in one temp folder of this process,
-	/// which FileUtility.deleteTempDir removes as a whole.
+	/// Work files of one serialize or deserialize. All lie in one fixed temp folder, which
+	/// FileUtility.deleteTempDir removes as a whole; two conversions must not run at once.
 	/// </summary>
 	public static class CommonDef
 	{
-		private static readonly string temp_dir_ = Path.Combine(Path.GetTempPath(), "ObjectConverter_" + Process.GetCurrentProcess().Id);
+		private static readonly string temp_dir_ = Path.Combine(Path.GetTempPath(), "ObjectConverter");
 
 		public static string getTempFolderPath() { return temp_dir_; }
 		public static string getXMLTempFolderPath() { return Path.Combine(temp_dir_, "xml"); }
