@@ -20,6 +20,31 @@
 //
 // Every element inside a <Path> is a codon: its element name, its attributes and the
 // <Condition> elements around it. Paths from several files are joined in file-name order.
+//
+// Menu and toolbar items (MenuService, ToolbarService): <MenuItem> in menus, <ToolbarItem> in
+// toolbars, with the attributes
+//   id       the item's name; its sub-items are the codons at "<path>/<id>" (nested elements,
+//            or a <Path name="<path>/<id>"> in any add-in)
+//   type     Item (default: runs its command on click), Separator, or Menu (a sub-menu, shown
+//            only while one of its items is)
+//   label    the caption, "${res:key}" parts looked up through ResourceService.GetString
+//   tooltip  the tool tip (same lookups), icon  an image resource (ResourceService.GetBitmap)
+//   class    the ICommand created with the item (Owner = the caller; a "ToolbarItem" property
+//            gets the item), Run() on click
+// A failing condition applies its action (Disable, Exclude = hidden, Nothing). An evaluator may
+// write "checked"="true" and "new_control_caption"=text into condition.Properties; the item shows
+// them. Conditions are evaluated again when a menu opens and on ToolbarService.UpdateToolbar.
+//
+// Workbench paths (Fenvevo.Core):
+//   /Fenvevo/Workbench/MainMenu        top-level menus File, Edit, View, Tools, Help; parts add to
+//                                      /Fenvevo/Workbench/MainMenu/<id>
+//   /Fenvevo/Workbench/Toolbar         the main toolbar
+//   /Fenvevo/Workbench/ManagerViews    <Class id="Module|ViewId" class=".." label=".." type="0"
+//                                      data="col1;col2" module=".." modulelabel=".."/>: IManagerView
+//                                      objects; module defaults to the id's part before '|'
+//   /Fenvevo/Launchers                 <Class> ILauncher objects, run by name from the command line
+// Core condition evaluators: Workspace, ActiveMV, Select, SingleSelect, NotEmptyDisplay,
+// RemoveFromView, ManagerViewCommand (command="Paste|Refresh|RefreshAll|RemoveFromView|DeleteQuickView").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,6 +162,9 @@ namespace ICSharpCode.Core
 	{
 		readonly List<Codon> codons = new List<Codon>();
 
+		/// <summary>The node's path in the tree, e.g. "/Fenvevo/Workbench/MainMenu".</summary>
+		public string Path { get; internal set; }
+
 		public List<Codon> Codons {
 			get { return codons; }
 		}
@@ -195,8 +223,7 @@ namespace ICSharpCode.Core
 			addIn.Name = doc.DocumentElement.GetAttribute("name");
 			string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
 			foreach (XmlElement import in doc.DocumentElement.SelectNodes("Runtime/Import")) {
-				string assemblyFile = Path.Combine(dir, import.GetAttribute("assembly"));
-				addIn.Assemblies.Add(Assembly.LoadFrom(assemblyFile));
+				addIn.Assemblies.Add(LoadAssembly(Path.Combine(dir, import.GetAttribute("assembly"))));
 				foreach (XmlElement ev in import.SelectNodes("ConditionEvaluator"))
 					conditionEvaluators[ev.GetAttribute("name")] = (IConditionEvaluator)addIn.CreateObject(ev.GetAttribute("class"));
 			}
@@ -204,6 +231,16 @@ namespace ICSharpCode.Core
 				ReadCodons(addIn, path, GetOrCreateNode(path.GetAttribute("name")), new List<Condition>());
 			addIns.Add(addIn);
 			return addIn;
+		}
+
+		/// <summary>The assembly of that name already loaded (e.g. the program itself, or a shadow copy), else the file.</summary>
+		static Assembly LoadAssembly(string file)
+		{
+			string name = Path.GetFileNameWithoutExtension(file);
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				if (a.GetName().Name == name)
+					return a;
+			return Assembly.LoadFrom(file);
 		}
 
 		static void ReadCodons(AddIn addIn, XmlElement parent, AddInTreeNode node, List<Condition> conditions)
@@ -225,16 +262,8 @@ namespace ICSharpCode.Core
 				node.Codons.Add(codon);
 				// Child elements of a codon (a submenu's items) form the sub-path "<path>/<id>".
 				if (e.HasChildNodes)
-					ReadCodons(addIn, e, GetOrCreateNode(ParentPath(node) + "/" + codon.Id), new List<Condition>());
+					ReadCodons(addIn, e, GetOrCreateNode(node.Path + "/" + codon.Id), new List<Condition>());
 			}
-		}
-
-		static string ParentPath(AddInTreeNode node)
-		{
-			foreach (KeyValuePair<string, AddInTreeNode> entry in nodes)
-				if (entry.Value == node)
-					return entry.Key;
-			return string.Empty;
 		}
 
 		static Properties ReadAttributes(XmlElement e)
@@ -249,7 +278,7 @@ namespace ICSharpCode.Core
 		{
 			AddInTreeNode node;
 			if (!nodes.TryGetValue(path, out node))
-				nodes[path] = node = new AddInTreeNode();
+				nodes[path] = node = new AddInTreeNode { Path = path };
 			return node;
 		}
 
