@@ -37,6 +37,7 @@ namespace Fenvevo.Core.Services.Messaging
 		void RemoveHandler(string eventType, GlobalEventHandler handler);
 		void FireEvent(string eventType, object sender, GlobalEventArgs e);
 		void FireAsynchronizedEvent(string eventType, object sender, GlobalEventArgs e);
+		void FireNotification(NotificationDetail detail);
 	}
 
 	/// <summary>The program's event bus: handlers registered by event name.</summary>
@@ -87,6 +88,20 @@ namespace Fenvevo.Core.Services.Messaging
 		public void FireAsynchronizedEvent(string eventType, object sender, GlobalEventArgs e)
 		{
 			ThreadPool.QueueUserWorkItem(delegate { FireEvent(eventType, sender, e); });
+		}
+
+		/// <summary>
+		/// Delivers the notice by every method whose bit is set in its Method: a popup window, an
+		/// e-mail to its targets (sent on a pool thread) and an event log entry.
+		/// </summary>
+		public void FireNotification(NotificationDetail detail)
+		{
+			if ((detail.Method & NotificationMethod.POPUP) != 0)
+				new PopupNotificationHandler().Handle(detail);
+			if ((detail.Method & NotificationMethod.EMAIL) != 0)
+				ThreadPool.QueueUserWorkItem(delegate { new EmailNotificationHandler().Handle(detail); });
+			if ((detail.Method & NotificationMethod.EVENT_LOG) != 0)
+				new EventLogNotificationHandler().Handle(detail);
 		}
 	}
 

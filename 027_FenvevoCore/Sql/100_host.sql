@@ -1,0 +1,5 @@
+-- Host tables: the DDL of 009 MigrateHostData.PrepareMigrationSQL (versions 1.0 to 1.2), as written there.
+create table HOST_HOST_INFO (    HOST_NAME VARCHAR(64) not null,    IP_ADDRESS VARCHAR(128),    IP_ADDRESS_FOR_SORT VARCHAR(128),    OS_INFO VARCHAR(96),    BIT_TYPE VARCHAR(8),    MAC_ADDRESS VARCHAR(24),    STATUS VARCHAR(32),    MEMORY INTEGER,    constraint PK_HOST_HOST_INFO primary key (HOST_NAME) );
+create table HOST_QUEUE_INFO (    QUEUE_ID VARCHAR(128) not null,    QUEUE_NAME VARCHAR(256) not null,    DRIVER_NAME VARCHAR(128) not null,    HOST_NAME VARCHAR(64) not null,    SHARE_NAME VARCHAR(128),    PLUGIN INTEGER,    constraint PK_HOST_QUEUE_INFO primary key (QUEUE_ID) );
+create table HOST_DRIVER_INFO (    DRIVER_NAME VARCHAR(128) not null,    DRIVER_VERSION VARCHAR(64),    HOST_NAME VARCHAR(64) not null,    CATEGORY INTEGER,    constraint PK_HOST_DRIVER_INFO primary key (DRIVER_NAME, HOST_NAME) );
+create table HOST_EXCLUDED_HOST (    HOST_NAME VARCHAR(64) not null,    OS_INFO VARCHAR(96),    BIT_TYPE VARCHAR(8),    MAC_ADDRESS VARCHAR(24),    constraint PK_HOST_EXCLUDED_HOST primary key (HOST_NAME) );
