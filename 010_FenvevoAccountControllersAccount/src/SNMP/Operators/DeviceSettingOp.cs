@@ -159,14 +159,14 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             // re-enables it only in that case.
             try
             {
-                this.Log.Debug("EditDeviceAccountSettings() called...");
+                Log.Debug("EditDeviceAccountSettings() called...");
 
                 // SF and non-SF devices differ in two ways. SF logs in before checking group
                 // security, and SF writes the plain account mode even on MFPs. Non-SF writes
                 // either the main mode (MFP) or the plain mode (non-MFP), never both.
                 if (accountModel.DeviceGeneration == AccountModel.DeviceGenerations.SF)
                 {
-                    this.Log.Debug("EditDeviceAccountSettings() SF");
+                    Log.Debug("EditDeviceAccountSettings() SF");
                     // Wakes the SF device before the first SNMP set so that the login below
                     // reaches it.
                     this.wakeup(accountModel);
@@ -203,7 +203,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 }
                 else // not SF
                 {
-                    this.Log.Debug("EditDeviceAccountSettings() Not SF");
+                    Log.Debug("EditDeviceAccountSettings() Not SF");
                     // Group Security Mode check
                     if (this.SendGetIntMessage(GROUP_SECURITY_MODE_I) == 1)
                     {
@@ -379,7 +379,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 {
                     this.SetPrintPermittion(value.PrintPermittion);
                 }
-                this.Log.Debug("EditDeviceAccountSettings() Finish");
+                Log.Debug("EditDeviceAccountSettings() Finish");
 
             }
             finally
@@ -400,7 +400,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>int</returns>
         public int CountLimit_Base()
         {
-            this.Log.Debug("CountLimit_Base() called...");
+            Log.Debug("CountLimit_Base() called...");
 
             int ret = this.SendGetIntMessage(ACCOUNT_BALANCE_BASE_I);
 
@@ -408,11 +408,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             // than returned as a limit.
             if (ret == -1)
             {
-                this.Log.Error("SNMPAccountController.CountLimit_Base: SendGetIntMessage");
+                Log.Error("SNMPAccountController.CountLimit_Base: SendGetIntMessage");
                 throw new AccountOperatorException("exc_obtain_climit_base");
             }
 
-            this.Log.DebugFormat("CountLimit_Base() result = {0}", ret);
+            Log.DebugFormat("CountLimit_Base() result = {0}", ret);
 
             return ret;
         }
@@ -433,18 +433,18 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>int</returns>
         public int CountLimit_Max()
         {
-            this.Log.Debug("CountLimit_Max() called...");
+            Log.Debug("CountLimit_Max() called...");
 
             int ret = this.SendGetIntMessage(ACCOUNT_BALANCE_MAX_I);
 
             // -1 is the failure reply and is raised as exc_obtain_maxlimit, never returned.
             if (ret == -1)
             {
-                this.Log.Error("SNMPAccountController.CountLimit_Max: SendGetIntMessage");
+                Log.Error("SNMPAccountController.CountLimit_Max: SendGetIntMessage");
                 throw new AccountOperatorException("exc_obtain_maxlimit");
             }
 
-            this.Log.DebugFormat("CountLimit_Max() result = {0}", ret);
+            Log.DebugFormat("CountLimit_Max() result = {0}", ret);
             return ret;
         }
 
@@ -454,18 +454,18 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>security mode</returns>
         public securityModes GetSecuritymode()
         {
-             this.Log.Debug("GetSecuritymode() called...");
+             Log.Debug("GetSecuritymode() called...");
 
             // The raw integer is cast to securityModes unchecked. Any reply other than -1 is
             // returned as is, even if it is not a defined member.
             int ret = this.SendGetIntMessage(GROUP_SECURITY_MODE_I);
             if (ret == -1)
             {
-                this.Log.Error("SNMPAccountController.GetSecuritymode: SendGetIntMessage");
+                Log.Error("SNMPAccountController.GetSecuritymode: SendGetIntMessage");
                 throw new AccountOperatorException("exc_obtain_security_mode");
             }
 
-            this.Log.DebugFormat("GetSecuritymode() result = {0}", ret);
+            Log.DebugFormat("GetSecuritymode() result = {0}", ret);
             return (securityModes)ret;
         }
 
@@ -476,17 +476,17 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetSecuritymode(securityModes securityMode)
         {
-            this.Log.DebugFormat("SetSecuritymode() called...securityMode = {0}", securityMode);
+            Log.DebugFormat("SetSecuritymode() called...securityMode = {0}", securityMode);
             // A rejected set throws, so callers only ever see true from this method.
             bool ret = this.SendSetMessage(GROUP_SECURITY_MODE_I, (int)securityMode);
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetSecuritymode: SendSetMessage");
+                Log.Error("SNMPAccountController.SetSecuritymode: SendSetMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("SetSecuritymode() result = {0}", ret);
+            Log.DebugFormat("SetSecuritymode() result = {0}", ret);
             return ret;
         }
 
@@ -496,7 +496,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Account mode</returns>
         public accountModes GetAccountMode()
         {
-            this.Log.Debug("GetAccountMode() called...");
+            Log.Debug("GetAccountMode() called...");
             accountModes ret = accountModes.Unknown;
 
             // On WC3, GDI3 and WC4 the plain account mode is read only from non-MFP devices. MFPs
@@ -517,7 +517,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 ret = (accountModes)this.SendGetIntMessage(ACCOUNT_MODE_I);
             }
 
-            this.Log.DebugFormat("GetAccountMode() result = {0}", ret);
+            Log.DebugFormat("GetAccountMode() result = {0}", ret);
             return ret;
         }
 
@@ -527,7 +527,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Account mode</returns>
         public accountModesMain GetAccountModeMain()
         {
-            this.Log.Debug("GetAccountModeMain() called...");
+            Log.Debug("GetAccountModeMain() called...");
             accountModesMain ret = accountModesMain.Unknown;
 
             // Non-MFP devices return Unknown without a query, because the main mode exists only on
@@ -547,7 +547,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetAccountMode(accountModes mode)
         {
-            this.Log.DebugFormat("SetAccountMode() calld...mode = {0}", mode);
+            Log.DebugFormat("SetAccountMode() calld...mode = {0}", mode);
 
 
             // The enum is sent as its integer value, so the enum members must keep the numbers the
@@ -556,11 +556,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetAccountMode: SendSetMessage");
+                Log.Error("SNMPAccountController.SetAccountMode: SendSetMessage");
                 throw new AccountOperatorException("exc_config_account_mode");
             }
 
-            this.Log.DebugFormat("SetAccountMode() result = {0}", ret);
+            Log.DebugFormat("SetAccountMode() result = {0}", ret);
             return ret;
         }
 
@@ -572,7 +572,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetAccountModeMain(accountModesMain mainmode)
         {
-            this.Log.DebugFormat("SetAccountModeMain() calld...mode = {0}", mainmode);
+            Log.DebugFormat("SetAccountModeMain() calld...mode = {0}", mainmode);
             bool ret = false;
 
             // for MFP ......
@@ -583,11 +583,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetAccountModeMain: SendSetMessage");
+                Log.Error("SNMPAccountController.SetAccountModeMain: SendSetMessage");
                 throw new AccountOperatorException("exc_config_account_mode");
             }
 
-            this.Log.DebugFormat("SetAccountModeMain() result = {0}", ret);
+            Log.DebugFormat("SetAccountModeMain() result = {0}", ret);
             return ret;
         }
 
@@ -597,7 +597,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>balance pattern</returns>
         public balancePatterns GetBalancePattern()
         {
-            this.Log.Debug("GetBalancePattern() called...");
+            Log.Debug("GetBalancePattern() called...");
             balancePatterns ret = balancePatterns.Unknown;
                 // The reply is cast directly into the enum, so a failure reply that does not match
                 // a member is not caught here.
@@ -607,11 +607,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             // An MFP that returns no balance pattern has not answered as expected.
             if (ret == balancePatterns.Unknown && accountModel.IsMFP)
             {
-                this.Log.Error("SNMPAccountController.GetBalancePattern: SendGetIntMessage");
+                Log.Error("SNMPAccountController.GetBalancePattern: SendGetIntMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("GetBalancePattern() result = {0}", ret);
+            Log.DebugFormat("GetBalancePattern() result = {0}", ret);
             return ret;
         }
 
@@ -622,16 +622,16 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetBalancePattern(balancePatterns value)
         {
-            this.Log.DebugFormat("SetBalancePattern() called...value = {0}", value);
+            Log.DebugFormat("SetBalancePattern() called...value = {0}", value);
             bool ret = this.SendSetMessage(ACCOUNT_BALANCE_PATTERN_I, (int)value);
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetBalancePattern: SendSetMessage");
+                Log.Error("SNMPAccountController.SetBalancePattern: SendSetMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("SetBalancePattern() result = {0}", ret);
+            Log.DebugFormat("SetBalancePattern() result = {0}", ret);
             return ret;
         }
 
@@ -641,7 +641,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Error report</returns>
         public errorReports GetErrorReport()
         {
-            this.Log.Debug("GetErrorReport() called...");
+            Log.Debug("GetErrorReport() called...");
             errorReports ret = errorReports.Unknown;
             // A reply that casts to Unknown is treated as a failed read, and
             // GetDeviceAccountSettings is aborted.
@@ -649,11 +649,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             if (ret == errorReports.Unknown)
             {
-                this.Log.Error("SNMPAccountController.GetErrorReport: SendGetIntMessage");
+                Log.Error("SNMPAccountController.GetErrorReport: SendGetIntMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("GetErrorReport() result = {0}", ret);
+            Log.DebugFormat("GetErrorReport() result = {0}", ret);
             return ret;
         }
 
@@ -664,16 +664,16 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetErrorReport(errorReports value)
         {
-            this.Log.DebugFormat("SetErrorReport() called...value = {0}", value);
+            Log.DebugFormat("SetErrorReport() called...value = {0}", value);
             bool ret = this.SendSetMessage(ACCOUNT_ERROR_REPORT_I, (int)value);
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetErrorReport: SendSetMessage");
+                Log.Error("SNMPAccountController.SetErrorReport: SendSetMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("SetErrorReport() result = {0}", ret);
+            Log.DebugFormat("SetErrorReport() result = {0}", ret);
             return ret;
         }
 
@@ -683,7 +683,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Error cancel</returns>
         public errorCancels GetErrorCancel()
         {
-            this.Log.Debug("GetErrorCancel() called...");
+            Log.Debug("GetErrorCancel() called...");
             errorCancels ret = errorCancels.Unknown;
             // Same rule as GetErrorReport: a reply that casts to Unknown aborts the read with an
             // exception.
@@ -691,11 +691,11 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             if (ret == errorCancels.Unknown)
             {
-                this.Log.Error("SNMPAccountController.GetErrorCancel: SendGetIntMessage");
+                Log.Error("SNMPAccountController.GetErrorCancel: SendGetIntMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("GetErrorCancel() result = {0}", ret);
+            Log.DebugFormat("GetErrorCancel() result = {0}", ret);
             return ret;
         }
 
@@ -706,16 +706,16 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetErrorCancel(errorCancels value)
         {
-            this.Log.DebugFormat("SetErrorCancel() called...value = {0}", value);
+            Log.DebugFormat("SetErrorCancel() called...value = {0}", value);
             bool ret = this.SendSetMessage(ACCOUNT_ERROR_CANCEL_I, (int)value);
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetErrorCancel: SendSetMessage");
+                Log.Error("SNMPAccountController.SetErrorCancel: SendSetMessage");
                 throw new AccountOperatorException("exc_unexpected");
             }
 
-            this.Log.DebugFormat("SetErrorReport() result = {0}", ret);
+            Log.DebugFormat("SetErrorReport() result = {0}", ret);
             return ret;
         }
 
@@ -725,18 +725,18 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Print permittion</returns>
         public printPermittions GetPrintPermittion()
         {
-            this.Log.Debug("GetPrintPermittion() called...");
+            Log.Debug("GetPrintPermittion() called...");
             printPermittions ret = printPermittions.Unknown;
             // A reply that casts to Unknown throws, using the error-handling message key.
             ret = (printPermittions)this.SendGetIntMessage(ACCOUNT_PRINT_PERMISSION_I);
 
             if (ret == printPermittions.Unknown)
             {
-                this.Log.Error("SNMPAccountController.GetPrintPermittion: SendGetIntMessage");
+                Log.Error("SNMPAccountController.GetPrintPermittion: SendGetIntMessage");
                 throw new AccountOperatorException("exc_obtain_error_handling");
             }
 
-            this.Log.DebugFormat("GetPrintPermittion() result = {0}", ret);
+            Log.DebugFormat("GetPrintPermittion() result = {0}", ret);
             return ret;
         }
 
@@ -747,16 +747,16 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetPrintPermittion(printPermittions value)
         {
-            this.Log.DebugFormat("SetPrintPermittion() called...value = {0}", value);
+            Log.DebugFormat("SetPrintPermittion() called...value = {0}", value);
             bool ret = this.SendSetMessage(ACCOUNT_PRINT_PERMISSION_I, (int)value);
 
             if (!ret)
             {
-                this.Log.Error("SNMPAccountController.SetPrintPermittion: SendSetMessage");
+                Log.Error("SNMPAccountController.SetPrintPermittion: SendSetMessage");
                 throw new AccountOperatorException("exc_config_error_handling");
             }
 
-            this.Log.DebugFormat("SetPrintPermittion() result = {0}", ret);
+            Log.DebugFormat("SetPrintPermittion() result = {0}", ret);
             return ret;
         }       
 
@@ -766,7 +766,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Media name list</returns>
         public List<string> GetMediaNameList()
         {
-            this.Log.Debug("GetMediaNameList() called...");
+            Log.Debug("GetMediaNameList() called...");
             // Returns the model's own list, not a copy. Media size indexes read from the device
             // are positions in this list.
             return accountModel.Media_Size;
@@ -778,7 +778,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Media type list</returns>
         public List<string> GetMediaTypeList()
         {
-            this.Log.Debug("GetMediaType() called...");
+            Log.Debug("GetMediaType() called...");
             List<string> retList = new List<string>();
             
             // Models with no media types return an empty list without querying the device.
@@ -797,7 +797,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                     { break; }
                     else
                     {
-                        this.Log.DebugFormat("GetMediaType() result {0} = {1}", index, mediatype);
+                        Log.DebugFormat("GetMediaType() result {0} = {1}", index, mediatype);
                         if (retList.Count == 0)
                         {
                             retList.Add(this.accountModel.Media_Type[0]);
@@ -806,7 +806,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                         index++;
                     }
                 }
-                this.Log.Debug("GetMediaType() result = Empty");
+                Log.Debug("GetMediaType() result = Empty");
 
                 int i = 0;
                 // The first Count minus 8 entries are replaced by the model's own names at the
@@ -827,13 +827,13 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Media size list</returns>
         public List<string> GetMediaSizeIndex()
         {
-            this.Log.Debug("GetMediaSizeIndex() called...");
+            Log.Debug("GetMediaSizeIndex() called...");
             List<string> retList = new List<string>();
 
             for (int i = 1; i <= DeviceSettingOp.MediaTypeNum; i++)
             {
                 int ret = this.SendGetIntMessage(MEDIA_SIZE_INDEX, i);
-                this.Log.DebugFormat("GetMediaSizeIndex() result = {0}, index = {1}", ret, i);
+                Log.DebugFormat("GetMediaSizeIndex() result = {0}, index = {1}", ret, i);
                 // -1 marks a slot the device does not report and ends the scan. The list can
                 // therefore hold fewer than MediaTypeNum entries.
                 if (ret == -1)
@@ -859,7 +859,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         public bool SetMediaSize(List<string> value)
         {
             // An empty or null list returns false without sending anything.
-            this.Log.DebugFormat("SetMediaSize() ");
+            Log.DebugFormat("SetMediaSize() ");
             bool ret = false;
             if (value != null)
             {
@@ -892,7 +892,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 }
             }
 
-            this.Log.DebugFormat("SetMediaSize() result = {0}", ret);
+            Log.DebugFormat("SetMediaSize() result = {0}", ret);
             return ret;
         }
 
@@ -902,7 +902,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>Media type list</returns>
         public List<string> GetMediaTypeIndex()
         {
-            this.Log.DebugFormat("GetMediaTypeIndex() called...");
+            Log.DebugFormat("GetMediaTypeIndex() called...");
             // The capacity hint only preallocates space. Fewer entries are returned if the device
             // stops answering with -1.
             List<string> retList = new List<string>(DeviceSettingOp.MediaTypeNum);
@@ -910,7 +910,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             for (int i = 1; i <= DeviceSettingOp.MediaTypeNum; i++)
             {
                 int ret = this.SendGetIntMessage(MEDIA_TYPE_INDEX, i);
-                this.Log.DebugFormat("GetMediaTypeIndex() result = {0}, index = {1}", ret, i);
+                Log.DebugFormat("GetMediaTypeIndex() result = {0}, index = {1}", ret, i);
                 if (ret == -1)
                 {
                     break;
@@ -938,7 +938,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool SetMediaType(List<string> value)
         {
-            this.Log.Debug("SetMediaType() called...");
+            Log.Debug("SetMediaType() called...");
             bool ret = false;
             // Read once before the loop, because it needs an SNMP query of its own.
             bool japanMetric = this.getJapan_Metric();
@@ -977,7 +977,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 }
             }
 
-            this.Log.DebugFormat("SetMediaType() result = {0}", ret);
+            Log.DebugFormat("SetMediaType() result = {0}", ret);
             return ret;
         }
 
@@ -988,7 +988,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         public bool IsMfpModel()
         {
             bool ret = false;
-            this.Log.Debug("IsMfpModel() called...");
+            Log.Debug("IsMfpModel() called...");
 
             // For WC3, GDI3 and WC4 the MFP status is probed live. Any reply to the scan life
             // counter other than -1 counts as MFP.
@@ -996,7 +996,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 || accountModel.DeviceGeneration == AccountModel.DeviceGenerations.GDI3
                 || accountModel.DeviceGeneration.Equals(AccountModel.DeviceGenerations.WC4))
             {
-                this.Log.Debug("IsMfpModel() WC model...");
+                Log.Debug("IsMfpModel() WC model...");
                 if (this.SendGetIntMessage(SCAN_LIFE_COUNT) != -1)
                 {
                     ret = true;
@@ -1010,7 +1010,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             }
 
-            this.Log.DebugFormat("IsMfpModel() result = {0}", ret);
+            Log.DebugFormat("IsMfpModel() result = {0}", ret);
             return ret;
         }
         /// <summary>
@@ -1019,7 +1019,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
         /// <returns>true if successful, otherwise false</returns>
         public bool getJapan_Metric()
         {
-            this.Log.Debug("getJapan_Metric() called...");
+            Log.Debug("getJapan_Metric() called...");
             bool ret = false;
 
             // && binds tighter than ||, so the IsMFP condition applies only to WC4. WC3 and GDI3
@@ -1053,7 +1053,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
         public int GetFaxPortNum()
         {
-            this.Log.Debug("GetFaxPortNum() called...");
+            Log.Debug("GetFaxPortNum() called...");
             // -1 is returned for generations not handled below, so callers see a different value
             // than the 0 used for "no fax".
             int ret = -1;
