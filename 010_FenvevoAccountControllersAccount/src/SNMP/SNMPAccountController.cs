@@ -55,7 +55,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP
         /// The key-to-OID map, read once. Entries carry an "oid" attribute, or a "value" attribute
         /// holding text with C# escapes (the TCP wake command).
         /// </summary>
-        internal static Dictionary<string, string> GetMibDictionary()
+        private static Dictionary<string, string> GetMibDictionary()
         {
             lock (mibLock)
             {

@@ -224,9 +224,11 @@ namespace DeviceStandIn
 			return account;
 		}
 
+		/// <summary>A new account is named by its code and read by its name unless given others.</summary>
 		public Account AddAccount(string code, string name, string furigana)
 		{
-			Account account = NewAccount(code, name, furigana);
+			name = string.IsNullOrEmpty(name) ? code : name;
+			Account account = NewAccount(code, name, string.IsNullOrEmpty(furigana) ? name : furigana);
 			Accounts.Add(account);
 			return account;
 		}

@@ -220,7 +220,7 @@ namespace DeviceStandIn
 				bool other = account == state.Other;
 				Put(mib, "kmGroupAccountNumber." + slot, Octets(other ? "Other" : account.Code));
 				Put(mib, "kmGroupCaption." + slot, Octets(other ? "Other" : account.Name));
-				Put(mib, "kmGroupSubCaption." + slot, Octets(other ? string.Empty : account.Furigana));
+				Put(mib, "kmGroupSubCaption." + slot, Octets(other ? "Other" : account.Furigana));
 				Put(mib, "kmGroupFaxPortRestriction." + slot, Integer(Array.IndexOf(FaxPorts, account.FaxPort)));
 				Put(mib, "kmGroupFAXSendTime." + slot, Integer(account.Counters["fax_send_time"]));
 				Put(mib, "kmCounterItemRefArray." + slot, Octets(DeviceState.SnmpItems.Select(item => (long)(uint)item[0])));
@@ -326,7 +326,7 @@ namespace DeviceStandIn
 					{
 						return WrongValue;
 					}
-					state.AddAccount(text, text, string.Empty);
+					state.AddAccount(text, null, null);
 					return 0;
 				case "kmGroupEntryPurge_index":
 					Account purged = state.Accounts.Find(a => a.Code == text);

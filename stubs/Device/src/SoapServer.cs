@@ -306,7 +306,7 @@ namespace DeviceStandIn
 			{
 				XmlElement group = Child(entry, "group");
 				string code = Text(group, "code");
-				Account account = state.AddAccount(code, Text(group, "name") ?? code, Text(group, "furigana") ?? string.Empty);
+				Account account = state.AddAccount(code, Text(group, "name"), Text(group, "furigana"));
 				ApplyLimits(account, Child(entry, "limit"));
 			}
 			return "result_success";
