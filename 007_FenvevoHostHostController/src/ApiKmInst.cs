@@ -71,8 +71,8 @@ namespace Fenvevo.Host.HostController
 		public bool LoadApiLib() {
 			try {
 				String app_location = System.Reflection.Assembly.GetExecutingAssembly().Location;
-				// Keeps the trailing backslash, so the exe names can be appended directly.
-				String app_location_dir = app_location.Substring (0, app_location.LastIndexOf ('\\') + 1);
+				// Keeps the trailing separator, so the exe names can be appended directly.
+				String app_location_dir = app_location.Substring (0, app_location.LastIndexOf (System.IO.Path.DirectorySeparatorChar) + 1);
 				string strExe32 = app_location_dir + "KmHostInst32.exe";
 				string strExe64 = app_location_dir + "KmHostInst64.exe";
 				// Test if Windows 64Bit or 32Bit:

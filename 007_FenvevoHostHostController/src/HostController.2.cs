@@ -4,8 +4,6 @@ using System.Security.Cryptography;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.Collections;
-using Fenvevo.Diagnostics;
-using ConsoleApplication1;
 using System.Text;
 using System.Windows.Forms;
 
@@ -263,6 +261,7 @@ namespace Fenvevo.Host.HostController
 				// Credentials in ProcessStartInfo need UseShellExecute false. The "runas" verb
 				// only applies to shell execution, so it has no effect here.
 				startInfo.UseShellExecute = false;
+				Win32Native.PassLogon(startInfo, this.m_tszUserId, this.m_tszPasswd, this.m_tszDomain);
 
 				try
 				{

@@ -493,7 +493,7 @@ namespace Fenvevo.Host.HostController
             connection.Username = username;
             connection.Password = passwd;
             connection.Impersonation = System.Management.ImpersonationLevel.Impersonate;
-            ManagementScope scope = new ManagementScope(new System.Management.ManagementPath(string.Format(@"\\{0}\root\cimv2", sRemote)), connection);
+            ManagementScope scope = new ManagementScope(new ManagementPath(string.Format(@"\\{0}\root\cimv2", sRemote)), connection);
             try
             {
                 try
@@ -756,7 +756,7 @@ namespace Fenvevo.Host.HostController
                 connection.Username = username;
                 connection.Password = passwd;
                 connection.Impersonation = System.Management.ImpersonationLevel.Impersonate;
-                ManagementScope scope = new ManagementScope(new System.Management.ManagementPath(string.Format(@"\\{0}\root\cimv2", sRemote)), connection);
+                ManagementScope scope = new ManagementScope(new ManagementPath(string.Format(@"\\{0}\root\cimv2", sRemote)), connection);
                 try
                 {
                     try

@@ -1040,7 +1040,7 @@ namespace Fenvevo.Host.HostController
 					{
 						// With encryption disabled, both passwords are still written, as empty
 						// strings, so the item set stays the same.
-						if ( option.Security_Encryption != PdlSettingsObject.EPDL_PDF_OPTION_ENCRYPTION.Disable )
+						if ( option.Security_Encryption != PdlSettingsObject.EPDL_PDF_OPTION_ENCRYPTION.KCPD_PDL_OPTIONS_PDF_ENCRYPTION_OFF )
 						{
 							writer.WriteStartElement ( "item" );
 							writer.WriteAttributeString( ATTR_ID, "Security_Encryption"  );
@@ -1078,7 +1078,7 @@ namespace Fenvevo.Host.HostController
 					{
 						// With saving skipped, the auto-save mode is written as 0 and the file
 						// name as empty.
-						if ( option.PrintAndSave_SaveMode != PdlSettingsObject.EPDL_PDF_OPTION_PRINTSAVE_SAVEMODE.SkipSave )
+						if ( option.PrintAndSave_SaveMode != PdlSettingsObject.EPDL_PDF_OPTION_PRINTSAVE_SAVEMODE.KCPD_PDL_OPTIONS_PDF_PRINTSAVE_SAVEMODE_OFF )
 						{
 							writer.WriteStartElement ( "item" );
 							writer.WriteAttributeString( ATTR_ID, "PrintAndSave_SaveMode"  );
