@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using Fenvevo.Device.Controllers.DeviceController.Bases;
+using Fenvevo.Device.Controllers.BackupRestoreController.ModelHandling;
 using Fenvevo.Log;
 
 namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
@@ -331,7 +331,7 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
 
             // A null result means no matching node exists, and the method answers false. It throws
             // only when the document has not been loaded.
-            return document.SelectSingleNode(String.Format(model_list, modeName)) != null;
+            return document.SelectSingleNode(String.Format(model_list + "/*[@name='{0}']", modeName)) != null;
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
             // An unrecognised modeltype value throws from Enum.Parse instead.
             if (document == null) ThrowNotInitedException(this);
 
-            XmlNode nd = document.SelectSingleNode(String.Format(model_list, modelName));
+            XmlNode nd = document.SelectSingleNode(String.Format(model_list + "/*[@name='{0}']", modelName));
             if (nd != null)
             {
                 XmlAttribute modeltype = nd.Attributes[Modeltype];

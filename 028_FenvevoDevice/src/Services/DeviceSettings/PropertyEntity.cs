@@ -95,7 +95,16 @@ namespace Fenvevo.Device.Services.DeviceSettings
 		BaseModernUI,
 		BaseModernUI3,
 		SarfaceView,
-		Undefinded
+		Undefinded,
+		// The account model's generation names (AccountModel.DeviceGenerations), which 002 and 026
+		// parse into this enum by name.
+		Unknown = Undefinded,
+		SF = SarfaceView,
+		WC1 = Undefinded,
+		WC2 = Undefinded,
+		WC3 = BaseModernUI3,
+		GDI3 = BaseModernUI3,
+		WC4 = BaseModernUI
 	}
 
 	/// <summary>Carried under "DEVICE_SETTINGS_RESULT" after a property is saved.</summary>

@@ -1,0 +1,7 @@
+// Namespaces this part imports without using a type from them (a namespace exists in an
+// assembly only through a type declared in it).
+namespace Fenvevo.Log { internal static class NamespaceMarker { } }
+namespace Fenvevo.WSDL._2006._08._EC_Utility { internal static class NamespaceMarker { } }
+namespace Fenvevo.Device.Controllers.DeviceController.Functions { internal static class NamespaceMarker { } }
+namespace Fenvevo.Device.Controllers.DeviceController.Defines { internal static class NamespaceMarker { } }
+namespace Fenvevo.Device.Controllers.DeviceController.Utils { internal static class NamespaceMarker { } }
