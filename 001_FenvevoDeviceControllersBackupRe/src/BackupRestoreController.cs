@@ -281,7 +281,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
         }
 
         /// <summary>
-        /// This constructor neither reads the model entry nor creates the SOAP proxy.
+        /// Like the model-name constructor: reads the model entry and creates the SOAP proxy.
         /// </summary>
         public BackupRestoreController(System.Collections.Hashtable parameters, string realModelName,                                         string[] credentials, AdaptorParams adaptorParamss)
         {
@@ -291,6 +291,8 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
             _modelName = realModelName;
             _loginController = LoginController.LoginController.GetLoginController(_adaptorParams, realModelName, string.Empty);
             _deviceController = DeviceController.DeviceController.GetController(_modelName, adaptorParamss);
+            _model = ModelHandling.ModelHandler.GetModelHandler().GetBackupRestoreModelGroupHandler().GetBackupRestoreModel(realModelName);
+            StartService();
             Log.Debug("DeviceRemoteSettingsController.DeviceRemoteSettingsController(): Finished");
         }
 
@@ -359,8 +361,8 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
         }
 
         /// <summary>
-        /// Signs in and asks the device to cancel a running backup. It returns the result code's
-        /// name, or "EXCEPTION ERROR" on any exception.
+        /// Signs in, asks the device to cancel a running backup and signs out again on every path.
+        /// It returns the result code's name, or "EXCEPTION ERROR" on any exception.
         /// </summary>
         public string CancelBackupData()
         {
@@ -388,12 +390,14 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                     Log.Info("BackupRestoreController.CancelBackupData() result FAILED: " + response);
                 }
 
+                Logout();
                 return response;
             }
             catch (Exception ex)
             {
                 Log.Error("BackupRestoreController.CancelBackupData(): Exception caught:", ex);
                 response = "EXCEPTION ERROR";
+                Logout();
                 return response;
             }
         }

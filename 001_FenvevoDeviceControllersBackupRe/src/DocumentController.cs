@@ -554,7 +554,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 table.Add(header);  // Sets Headers in the starting row of csv file
                 if (sizeCount > 0)
                 {
-                    for (int i = sizeCount - 1; i >= 0; i--)
+                    for (int i = 0; i < sizeCount; i++)
                     {
                         PropertyInfo[] properties = sizeProfileListObj.SizeProfileListValue[i].SizeProfileAttribute.GetType().GetProperties();
                         List<string> row = new List<string>(header.Count);
@@ -643,7 +643,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 
                 if (sizeCount > 0)
                 {
-                    for (int i = sizeCount - 1; i >= 0; i--)
+                    for (int i = 0; i < sizeCount; i++)
                     {
                         MediaProfileObj mediaProfileList1 = mediaProfileList.MediaProfileListValue[i];
                         PropertyInfo[] properties = mediaProfileList.MediaProfileListValue[i].GetType().GetProperties();
