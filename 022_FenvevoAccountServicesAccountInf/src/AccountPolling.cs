@@ -172,11 +172,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             {
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
                 // All polling jobs live in the "default" group.
-                foreach (string jobName in scheduler.GetJobNames("default"))
+                foreach (string jobName in SchedulerManagerUtility.GetJobNames("default"))
                 {
                     if (jobName.Contains("AccountPollingSchedule"))
                     {
-                        scheduler.DeleteJob(jobName, "default");
+                        scheduler.DeleteJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
                     }
                 }
             }
@@ -189,11 +189,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             try
             {
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-                foreach (string jobName in scheduler.GetJobNames("default"))
+                foreach (string jobName in SchedulerManagerUtility.GetJobNames("default"))
                 {
                     if (jobName.Contains("AccountPollingSchedule") && jobName.Contains(deviceID))
                     {
-                        scheduler.DeleteJob(jobName, "default");
+                        scheduler.DeleteJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
                         // Only the first matching job is removed.
                         break;
                     }
@@ -764,7 +764,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 // for polling.
                 if (model == null
                     || model.MaxAccount <= 0
-                    || model.DeviceGeneration == AccountModel.DeviceGenerations.None)
+                    || model.DeviceGeneration == AccountModel.DeviceGenerations.Unknown)
                 {
                     logger.InfoFormat("AccountPolling.DiscoveryNewDeviceEvent(): Skipping device {0}. [model == null] is {1}, model.MaxAccount is {2}, model.DeviceGeneration is {3}.",
                                       deviceEntry.ID, model == null, (model != null) ? model.MaxAccount.ToString() : "N/A", (model != null) ? model.DeviceGeneration.ToString() : "N/A");

@@ -272,10 +272,10 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				int _errorReport = int.Parse(obj.ErrorReport);
 				int _limitReport = int.Parse(obj.LimitReport);
 
-				if (_errorReport == 0 && _limitReport == 0) info.ErrorReport = errorReports.off_off;
-				else if (_errorReport == 0 && _limitReport == 1) info.ErrorReport = errorReports.off_on;
-				else if (_errorReport == 1 && _limitReport == 0) info.ErrorReport = errorReports.on_off;
-				else if (_errorReport == 1 && _limitReport == 1) info.ErrorReport = errorReports.on_on;
+				if (_errorReport == 0 && _limitReport == 0) info.ErrorReport = errorReports.Illegal_OFF_Exceed_OFF;
+				else if (_errorReport == 0 && _limitReport == 1) info.ErrorReport = errorReports.Illegal_OFF_Exceed_ON;
+				else if (_errorReport == 1 && _limitReport == 0) info.ErrorReport = errorReports.Illegal_ON_Exceed_OFF;
+				else if (_errorReport == 1 && _limitReport == 1) info.ErrorReport = errorReports.Illegal_ON_Exceed_ON;
 				else info.ErrorReport = errorReports.Unknown;
 			}
 			
@@ -288,12 +288,12 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				int _errorCancel = int.Parse(obj.JobError);
 				int _limitCancel = int.Parse(obj.JobLimmit);
 
-				if (_errorCancel == 0 && _limitCancel == 0) info.ErrorCancel = errorCancels.warningOnly_warningOnly;
-				else if (_errorCancel == 0 && _limitCancel == 1) info.ErrorCancel = errorCancels.warningOnly_cancel;
-				else if (_errorCancel == 0 && _limitCancel == 2) info.ErrorCancel = errorCancels.warningOnly_cancelNow;
-				else if (_errorCancel == 1 && _limitCancel == 0) info.ErrorCancel = errorCancels.cancel_warningOnly;
-				else if (_errorCancel == 1 && _limitCancel == 1) info.ErrorCancel = errorCancels.cancel_cancel;
-				else if (_errorCancel == 1 && _limitCancel == 2) info.ErrorCancel = errorCancels.cancel_cancelNow;
+				if (_errorCancel == 0 && _limitCancel == 0) info.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_OFF;
+				else if (_errorCancel == 0 && _limitCancel == 1) info.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_Subsequently;
+				else if (_errorCancel == 0 && _limitCancel == 2) info.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_Immediately;
+				else if (_errorCancel == 1 && _limitCancel == 0) info.ErrorCancel = errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert;
+				else if (_errorCancel == 1 && _limitCancel == 1) info.ErrorCancel = errorCancels.Illegal_ON_Exceeded_Subsequently;
+				else if (_errorCancel == 1 && _limitCancel == 2) info.ErrorCancel = errorCancels.Illegal_ON_Exceeded_Immediately;
 				else info.ErrorCancel = errorCancels.Unknown;
 			}
 			
@@ -336,7 +336,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 			if (model != null) 
 			{
 				_isMFP = model.IsMFP;
-				_deviceGeneration = model.DeviceGeneration;
+				_deviceGeneration = (int)model.DeviceGeneration;
 			}
 
 			AccountsValue info = new AccountsValue(acc.AccountID);
@@ -567,11 +567,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				// neither column is written.
 				switch (deviceValue.ErrorReport)
 				{
-					case errorReports.off_off:
+					case errorReports.Illegal_OFF_Exceed_OFF:
 						objE.Properties.Add("ERROR_REPORT", 0);
 						objE.Properties.Add("LIMIT_REPORT", 0);
 						break;
-					case errorReports.on_off:
+					case errorReports.Illegal_ON_Exceed_OFF:
 						objE.Properties.Add("ERROR_REPORT", 1);
 						// With isSF_MPF set, on_off writes the limit flag as 1 and off_on writes
 						// it as 0, the reverse of the other devices. Keep both branches in step
@@ -585,7 +585,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 							objE.Properties.Add("LIMIT_REPORT", 0);
 						}
 						break;
-					case errorReports.off_on:
+					case errorReports.Illegal_OFF_Exceed_ON:
 						objE.Properties.Add("ERROR_REPORT", 0);
 						if(isSF_MPF)
 						{
@@ -596,7 +596,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 							objE.Properties.Add("LIMIT_REPORT", 1);
 						}
 						break;
-					case errorReports.on_on:
+					case errorReports.Illegal_ON_Exceed_ON:
 						objE.Properties.Add("ERROR_REPORT", 1);
 						objE.Properties.Add("LIMIT_REPORT", 1);
 						break;
@@ -607,7 +607,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				// column.
 				switch (deviceValue.ErrorCancel)
 				{
-					case errorCancels.warningOnly_warningOnly:
+					case errorCancels.Illegal_OFF_Exceeded_OFF:
 						if(isSF_MPF)
 						{
 							objE.Properties.Add("JOB_ERROR", 1);
@@ -618,11 +618,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 						}
 						objE.Properties.Add("JOB_LIMMIT", 0);
 						break;
-					case errorCancels.cancel_warningOnly:
+					case errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
 						objE.Properties.Add("JOB_ERROR", 1);
 						objE.Properties.Add("JOB_LIMMIT", 0);
 						break;
-					case errorCancels.warningOnly_cancel:
+					case errorCancels.Illegal_OFF_Exceeded_Subsequently:
 						if(isSF_MPF)
 						{
 							objE.Properties.Add("JOB_ERROR", 1);
@@ -633,11 +633,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 						}
 						objE.Properties.Add("JOB_LIMMIT", 1);
 						break;
-					case errorCancels.cancel_cancel:
+					case errorCancels.Illegal_ON_Exceeded_Subsequently:
 						objE.Properties.Add("JOB_ERROR", 1);
 						objE.Properties.Add("JOB_LIMMIT", 1);
 						break;
-					case errorCancels.warningOnly_cancelNow:
+					case errorCancels.Illegal_OFF_Exceeded_Immediately:
 						if(isSF_MPF)
 						{
 							objE.Properties.Add("JOB_ERROR", 1);
@@ -648,7 +648,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 						}
 						objE.Properties.Add("JOB_LIMMIT", 2);
 						break;
-					case errorCancels.cancel_cancelNow:
+					case errorCancels.Illegal_ON_Exceeded_Immediately:
 						objE.Properties.Add("JOB_ERROR", 1);
 						objE.Properties.Add("JOB_LIMMIT", 2);
 						break;
@@ -736,19 +736,19 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				
 					switch (deviceValue.ErrorReport)
 					{
-						case errorReports.off_off:
+						case errorReports.Illegal_OFF_Exceed_OFF:
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Error report - {0}", "OFF");
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Limit report - {0}", "OFF");
 							break;
-						case errorReports.on_off:
+						case errorReports.Illegal_ON_Exceed_OFF:
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Error report - {0}", "ON");
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Limit report - {0}", "OFF");
 							break;
-						case errorReports.off_on:
+						case errorReports.Illegal_OFF_Exceed_ON:
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Error report - {0}", "OFF");
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Limit report - {0}", "ON");
 							break;
-						case errorReports.on_on:
+						case errorReports.Illegal_ON_Exceed_ON:
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Error report - {0}", "ON");
 							logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Limit report - {0}", "ON");
 							break;
@@ -762,27 +762,27 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
 				switch (deviceValue.ErrorCancel)
 				{
-					case errorCancels.warningOnly_warningOnly:
+					case errorCancels.Illegal_OFF_Exceeded_OFF:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Warning only");
 						break;
-					case errorCancels.cancel_warningOnly:
+					case errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Warning only");
 						break;
-					case errorCancels.warningOnly_cancel:
+					case errorCancels.Illegal_OFF_Exceeded_Subsequently:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Cancel");
 						break;
-					case errorCancels.cancel_cancel:
+					case errorCancels.Illegal_ON_Exceeded_Subsequently:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Cancel");
 						break;
-					case errorCancels.warningOnly_cancelNow:
+					case errorCancels.Illegal_OFF_Exceeded_Immediately:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Cancel immediately");
 						break;
-					case errorCancels.cancel_cancelNow:
+					case errorCancels.Illegal_ON_Exceeded_Immediately:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. Job limit - {0}", "Cancel immediately");
 						break;

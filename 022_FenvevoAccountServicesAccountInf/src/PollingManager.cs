@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Services.Scheduler;
@@ -342,7 +343,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             IScheduler iScheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
             foreach (string str in jobNameList)
             {
-                iScheduler.PauseJob(str, "default");
+                iScheduler.PauseJob(new JobKey(str, "default")).GetAwaiter().GetResult();
             }
         }
 
@@ -364,7 +365,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
         public void Resume(string deviceId, string pollingId)
         {
             IScheduler iScheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-            string[] jobNames = iScheduler.GetJobNames("default");
+            string[] jobNames = SchedulerManagerUtility.GetJobNames("default").ToArray();
             if (jobNames != null)
             {
                 foreach (string jobName in jobNames)
@@ -373,7 +374,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                     // is resumed.
                     if (jobName.Contains(deviceId))
                     {
-                        iScheduler.ResumeJob(jobName, "default");
+                        iScheduler.ResumeJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
                     }
                 }
             }
@@ -404,9 +405,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 Properties ps = p.Get<Properties>(ACCOUNT_POLLING_DEFAULT, null);
                 if (ps == null) return new AccountPollingRecord();
                 // Each field is read in its own try, so an unreadable value keeps its default
-                // while the rest still load. The defaults here are Mode None, MonthDay 1, Weekday
+                // while the rest still load. The defaults here are Mode Daily, MonthDay 1, Weekday
                 // 0, Enable true and WarningLevel 1; Time keeps the value of a new record.
-                try { sett.Mode = (AccountPollingRecord.AccountPollingMode)ps.Get("Mode", (int)AccountPollingRecord.AccountPollingMode.None); } catch { }
+                try { sett.Mode = (AccountPollingRecord.AccountPollingMode)ps.Get("Mode", (int)AccountPollingRecord.AccountPollingMode.Daily); } catch { }
                 try { sett.MonthDay = ps.Get("MonthDay", 1); } catch { }
                 try { sett.Weekday = (AccountPollingRecord.Weekdays)ps.Get("Weekday", 0); } catch { }
                 // Time is stored as ticks.
@@ -630,7 +631,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                             ObjectE mediaEntry;
                             // Here isMfp is true only for a premium-generation MFP, while
                             // SaveAccount uses IsMFP alone.
-                            var isMfp = controllerModel.DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.Premium && controllerModel.IsMFP;
+                            var isMfp = controllerModel.DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF && controllerModel.IsMFP;
                             var accountingSettings = controller.GetDeviceAccountSettings();
                             // The settings are needed even when only the account list is
                             // requested, because isTotal decides which counters SaveAccount
@@ -660,19 +661,19 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                     // reverse.
                                     switch (accountingSettings.ErrorReport)
                                     {
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Off:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_OFF_Exceed_OFF:
                                             deviceEntry.Properties.Add("ERROR_REPORT", 0);
                                             deviceEntry.Properties.Add("LIMIT_REPORT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.On_Res:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_ON_Exceed_OFF:
                                             deviceEntry.Properties.Add("ERROR_REPORT", 1);
                                             deviceEntry.Properties.Add("LIMIT_REPORT", isMfp ? 1 : 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.On_Acc:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_OFF_Exceed_ON:
                                             deviceEntry.Properties.Add("ERROR_REPORT", 0);
                                             deviceEntry.Properties.Add("LIMIT_REPORT", isMfp ? 0 : 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.On_All:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_ON_Exceed_ON:
                                             deviceEntry.Properties.Add("ERROR_REPORT", 1);
                                             deviceEntry.Properties.Add("LIMIT_REPORT", 1);
                                             break;
@@ -687,27 +688,27 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                     // both.
                                     switch (accountingSettings.ErrorCancel)
                                     {
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Off_Off:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_OFF:
                                             deviceEntry.Properties.Add("JOB_ERROR", isMfp ? 1 : 0);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Off_On:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
                                             deviceEntry.Properties.Add("JOB_ERROR", 1);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.RestrictOnly_Off:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_Subsequently:
                                             deviceEntry.Properties.Add("JOB_ERROR", isMfp ? 1 : 0);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.RestrictOnly_On:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_Subsequently:
                                             deviceEntry.Properties.Add("JOB_ERROR", 1);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.AllJobs_Off:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_Immediately:
                                             deviceEntry.Properties.Add("JOB_ERROR", isMfp ? 1 : 0);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 2);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.AllJobs_On:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_Immediately:
                                             deviceEntry.Properties.Add("JOB_ERROR", 1);
                                             deviceEntry.Properties.Add("JOB_LIMMIT", 2);
                                             break;
@@ -983,7 +984,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             // Over is checked first, so it wins when both thresholds are met. Example: limit 1000
             // with warning level 0.8 gives Warn from 800 and Over from 1000. A limit of 0 gives
             // Over for any counter of 0 or more.
-            if (restriction == Account.Controllers.AccountController.ValueObjects.balanceLimits.On)
+            if (restriction == Account.Controllers.AccountController.ValueObjects.balanceLimits.CounterLimit)
             {
                 if (counter >= counterLimit) return (int)AccountDBStatus.Over;
                 if (counter >= Math.Floor(counterLimit * warningLevel)) return (int)AccountDBStatus.Warn;
@@ -1109,7 +1110,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             if (model != null)
             {
                 isMfp = model.IsMFP;
-                isPremium = model.DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.Premium;
+                isPremium = model.DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF;
             }
             // The status is computed before the premium limit replacement below, from the limits
             // exactly as the device sent them.
@@ -1247,58 +1248,58 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 // This changes the caller's value object, not only the stored strings.
                 if (isPremium)
                 {
-                    if (value.BalLimitValue.BalLim_CopyFullColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_CopyFullColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_CopyFullColor == -1)
                     {
                         value.BalItemValue.BalItem_CopyFullColor = 999999;
                     }
 
-                    if (value.BalLimitValue.BalLim_CopyMonoColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_CopyMonoColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_CopyMonoColor == -1)
                     {
                         value.BalItemValue.BalItem_CopyMonoColor = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_CopyTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_CopyTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_CopyTotal == -1)
                     {
                         value.BalItemValue.BalItem_CopyTotal = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_FaxSend == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_FaxSend == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_FaxSend == -1)
                     {
                         value.BalItemValue.BalItem_FaxSend = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_PrinterFullColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_PrinterFullColor == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_PrinterColor == -1)
                     {
                         value.BalItemValue.BalItem_PrinterColor = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_PrinterTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_PrinterTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_PrinterTotal == -1)
                     {
                         value.BalItemValue.BalItem_PrinterTotal = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_ScanOther == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_ScanOther == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_ScanOther == -1)
                     {
                         value.BalItemValue.BalItem_ScanOther = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_ScanTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_ScanTotal == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_ScanTotal == -1)
                     {
                         value.BalItemValue.BalItem_ScanTotal = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_TotalFullColorPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_TotalFullColorPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_TotalFullColorPrint == -1)
                     {
                         value.BalItemValue.BalItem_TotalFullColorPrint = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_TotalMonoColorPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_TotalMonoColorPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_TotalMonoColorPrint == -1)
                     {
                         value.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
                     }
-                    if (value.BalLimitValue.BalLim_TotalPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.Off
+                    if (value.BalLimitValue.BalLim_TotalPrint == Account.Controllers.AccountController.ValueObjects.balanceLimits.OFF
                         && value.BalItemValue.BalItem_TotalPrint == -1)
                     {
                         value.BalItemValue.BalItem_TotalPrint = 999999;

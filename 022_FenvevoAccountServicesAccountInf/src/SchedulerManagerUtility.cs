@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fenvevo.Core.Services.Scheduler;
+using Quartz.Impl.Matchers;
 
 namespace Fenvevo.Account.Services.AccountInfoPolling
 {
@@ -24,7 +25,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
         public static List<string> GetJobNames(string groupName)
         {
             List<string> list = new List<string>();
-            string[] result = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetJobNames(groupName);
+            string[] result = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetJobKeys(GroupMatcher<JobKey>.GroupEquals(groupName)).GetAwaiter().GetResult().Select(key => key.Name).ToArray();
             if (result != null)
             {
                 list.AddRange(result);

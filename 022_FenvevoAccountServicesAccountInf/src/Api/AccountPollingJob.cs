@@ -12,12 +12,12 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
     {
         #region IJob ≥…‘±
 
-        public virtual void Execute(JobExecutionContext context)
+        public virtual System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             try
             {
                 if (context == null)
-                    return;
+                    return System.Threading.Tasks.Task.CompletedTask;
 
                 string deviceID = context.MergedJobDataMap["device-id"] as string;
                 AccountPolling.AccountPollingProperties properties = (AccountPolling.AccountPollingProperties)context.MergedJobDataMap["properties"];
@@ -26,7 +26,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 // True means every requested property is already in flight for this device, so
                 // nothing new is started.
                 if (PollingExecutiveContext.Instance.IsExecute(deviceID, properties))
-                    return;
+                    return System.Threading.Tasks.Task.CompletedTask;
 
                 PollingManager.Instance.StartPolling(deviceID, properties);
             }
@@ -37,6 +37,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 AccountUtilites.Logger.Error("AccountInfoPolling.AccountPollingJob.Exception.Message: " + e.Message);
                 AccountUtilites.Logger.Error("AccountInfoPolling.AccountPollingJob.Exception.StackTrace: " + e.StackTrace);
             }
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
         #endregion

@@ -1,12 +1,13 @@
-namespace Account.Services.AccountInfoPolling
+namespace Fenvevo.Account.Services.AccountInfoPolling.Data
 {
     /// <summary>
     /// Internal, so constructible only within this assembly.
     /// </summary>
-    internal class PollingDataSet
+    internal partial class PollingDataSet
     {
         public PollingDataSet()
         {
+            InitClass();
         }
     }
 }
