@@ -73,7 +73,7 @@ namespace Fenvevo.Tests
 				workbench.AddQuickView(ViewType.Manual);
 				QuickView qv = workbench.SelectedQuickView;
 				Assert.Same(qv, workbench.FindQvById(qv.ViewID));
-				Properties saved = Properties.Load(Path.Combine(data, "Workspace", "QuickViews.xml")).Get("QV0") as Properties;
+				Properties saved = Properties.Load(Path.Combine(data, "Workspace", "workspace.xml")).Get("QV0") as Properties;
 				Assert.Equal(new[] { "2", "Test|TestView", qv.ViewName }, new[] { saved["Type"], saved["ManagerView"], saved["Name"] });
 			} finally {
 				Program.Stop();

@@ -128,7 +128,8 @@ namespace Fenvevo.Core
 		// ---- Workspace: the one place the program opens it (at start) ----
 		static void OpenWorkspace(string dataDirectory)
 		{
-			WorkspaceManager.Instance.Open(Path.Combine(dataDirectory, "Workspace"));
+			string directory = Environment.GetEnvironmentVariable("FENVEVO_WORKSPACE");
+			WorkspaceManager.Instance.Open(string.IsNullOrEmpty(directory) ? Path.Combine(dataDirectory, "Workspace") : directory);
 		}
 
 		/// <summary>Closes the workbench if still open, closes the workspace, stops the activators and saves the properties.</summary>

@@ -9,13 +9,11 @@ using Fenvevo.Core.Workspace;
 namespace Fenvevo.Core.Workbench
 {
 	/// <summary>
-	/// The quick views: nodes under their manager view's node, kept in the open workspace's folder
-	/// as QuickViews.xml (a Properties file holding QV0, QV1, ... each with the quick view's keys).
+	/// The quick views: nodes under their manager view's node, kept in the open workspace's
+	/// properties (workspace.xml) as QV0, QV1, ... each with the quick view's keys.
 	/// </summary>
 	public partial class WorkbenchForm
 	{
-		const string QuickViewsFile = "QuickViews.xml";
-
 		/// <summary>Quick views of manager views that are not installed: kept so saving does not drop them.</summary>
 		readonly List<Properties> unplacedQuickViews = new List<Properties>();
 		Font changedFont;
@@ -166,20 +164,12 @@ namespace Fenvevo.Core.Workbench
 			SaveQuickViews();
 		}
 
-		static string QuickViewsFileName {
-			get {
-				string dir = Services.Configuration.Configuration.WorkspaceDirectory;
-				return WorkspaceManager.Instance.IsOpen && !string.IsNullOrEmpty(dir) ? Path.Combine(dir, QuickViewsFile) : null;
-			}
-		}
-
 		internal void LoadQuickViews()
 		{
 			unplacedQuickViews.Clear();
-			string file = QuickViewsFileName;
-			if (file == null || !File.Exists(file))
+			if (!WorkspaceManager.Instance.IsOpen)
 				return;
-			Properties all = Properties.Load(file);
+			Properties all = Services.Configuration.Configuration.WorkspaceProperty.Properties;
 			for (int i = 0; all.Contains("QV" + i); i++) {
 				Properties properties = all.Get("QV" + i) as Properties;
 				if (properties == null)
@@ -194,17 +184,17 @@ namespace Fenvevo.Core.Workbench
 
 		internal void SaveQuickViews()
 		{
-			string file = QuickViewsFileName;
-			if (file == null)
+			if (!WorkspaceManager.Instance.IsOpen)
 				return;
-			Properties all = new Properties();
+			Properties all = Services.Configuration.Configuration.WorkspaceProperty.Properties;
+			for (int j = 0; all.Contains("QV" + j); j++)
+				all.Remove("QV" + j);
 			int i = 0;
 			foreach (QuickView qv in QuickViews())
 				all.Set("QV" + i++, qv.Properties);
 			foreach (Properties properties in unplacedQuickViews)
 				all.Set("QV" + i++, properties);
-			Directory.CreateDirectory(Path.GetDirectoryName(file));
-			all.Save(file);
+			Services.Configuration.Configuration.WorkspaceProperty.Save();
 		}
 	}
 }
