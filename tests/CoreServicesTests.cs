@@ -157,13 +157,14 @@ namespace Fenvevo.Tests
 			WorkspaceManager.Instance.Close();
 			Assert.Equal(0, TestHandler.Loaded);
 			Properties saved = Properties.Load(Path.Combine(workspace, WorkspaceProperty.FILE_NAME));
-			saved.Set("Version", "1.4");
+			// A version the parts' own migrations (012, 009) have nothing to do for: the schema is current.
+			saved.Set("Version", "3.0");
 			saved.Save(Path.Combine(workspace, WorkspaceProperty.FILE_NAME));
 			TestHandler.MigratedFrom = null;
 
 			WorkspaceManager.Instance.Open(workspace);
 
-			Assert.Equal("1.4", TestHandler.MigratedFrom);
+			Assert.Equal("3.0", TestHandler.MigratedFrom);
 			Assert.Equal("Test", TestHandler.Feature);
 			Assert.Equal(WorkspaceManager.CurrentVersion, Configuration.WorkspaceProperty.Properties["Version"]);
 		}

@@ -151,10 +151,14 @@ namespace Fenvevo.Account.Data.WorkspaceMigration
 				});
 
 
-                // For 1.0 and 1.1 only MANAGEMENT_TYPE is added. The fullcolor level columns are
-                // never added here, and ACC_VIEW is not created in this branch.
+                // MANAGEMENT_TYPE, the fullcolor level columns and ACC_VIEW of the later versions
+                // follow, so the tables end as the 1.4 to 1.7 branches leave them.
                 migrateDatabase.PrepareSQL(new string[]{"ALTER TABLE ACC_DEVICE " + 
                                                        "ADD MANAGEMENT_TYPE VARCHAR(64);"});
+                foreach (string level in new string[] { "COPY_FULLCOLOR_LEVEL1", "COPY_FULLCOLOR_LEVEL2", "COPY_FULLCOLOR_LEVEL3",
+                                                        "PRINT_FULLCOLOR_LEVEL1", "PRINT_FULLCOLOR_LEVEL2", "PRINT_FULLCOLOR_LEVEL3" })
+                    migrateDatabase.PrepareSQL(new string[] { "ALTER TABLE ACC_COUNTERS ADD " + level + " DECIMAL(16,0);" });
+                migrateDatabase.PrepareSQL(new string[]{ CreateAcc_View() });
             }
             else if (oldVersion == "1.4")
             {

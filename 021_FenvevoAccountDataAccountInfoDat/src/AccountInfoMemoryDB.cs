@@ -700,7 +700,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
         }
 
 
-        public static int GetAccountsCount(string deviceID, Boolean displayMessage)
+        public static int GetAccountsCount(string deviceID, Boolean displayMessage = true)
         {
             logger.DebugFormat("AccountInfoMemoryDB: starting GetAccountsCount. DeviceID = {0}", deviceID);
 
@@ -1012,15 +1012,6 @@ namespace Fenvevo.Account.Data.AccountInfoData
                     return null;
                 
                 retVal = Convert.IsDBNull(rows[0]["ACCOUNT_STATUS"]) ? null : (string)rows[0]["ACCOUNT_STATUS"];
-
-                int v = System.Math.Abs(accountId.GetHashCode()) % 3;
-
-                if (v == 1)
-                    retVal = "Limit Warning";
-                else if (v == 2)
-                    retVal = "Limit Exceeded";
-                else
-                    retVal = "Ready";
 
                 return retVal;
             }
