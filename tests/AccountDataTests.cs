@@ -174,6 +174,13 @@ namespace Fenvevo.Tests
 			Assert.Equal(450, ((Hashtable)e["DeviceAccountingDataNewValue"])["PRINT_TOTAL"]);
 			Assert.Equal("1(500)", ((Hashtable)e["DeviceAccountingDataNewValue"])["PRINT_TOTAL_R"]);
 
+			// A changed device record reaches the (cached) accounting devices list.
+			Assert.Equal(450m, AccountInfoMemoryDB.GetAccountingDevices().Rows[0]["PRINT_TOTAL"]);
+			ObjectEntry renamed = new ObjectEntry("dev-1");
+			renamed.Properties.Add(DeviceInfoDBConstant.GetPropertyName("DISPLAY_NAME"), "Floor 2");
+			DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(renamed);
+			Assert.Equal("Floor 2", AccountInfoMemoryDB.GetAccountingDevices().Rows[0]["DISPLAY_NAME"]);
+
 			e = Catch("EVENT_DEVICE_MANAGE", () => AccountInfoMemoryDB.ChangeManage("dev-1", false));
 			Assert.Equal("False", e["Manage"]);
 			Assert.Equal(0, AccountInfoMemoryDB.GetDeviceCounters("dev-1").Rows.Count);
