@@ -109,3 +109,69 @@ namespace Fenvevo.Core.Workbench
 		}
 	}
 }
+
+namespace Fenvevo.Core.Workbench
+{
+	// The File menu's workspace commands: they hand the work to WorkspaceManager's handlers.
+
+	public sealed class ExportWorkspaceCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog()) {
+				dialog.Description = StringParser.Parse("${res:core_ws_export_folder}");
+				if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+					WorkspaceManager.Instance.Export(dialog.SelectedPath);
+			}
+		}
+	}
+
+	public sealed class ImportWorkspaceCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog()) {
+				dialog.Description = StringParser.Parse("${res:core_ws_import_folder}");
+				if (dialog.ShowDialog(WorkbenchForm.Instance) != DialogResult.OK)
+					return;
+				try {
+					WorkspaceManager.Instance.Import(dialog.SelectedPath);
+				} catch (System.IO.FileNotFoundException ex) {
+					MessageBox.Show(WorkbenchForm.Instance, ex.Message, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+		}
+	}
+
+	public sealed class ClearOutWorkspaceCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			if (MessageBox.Show(WorkbenchForm.Instance, StringParser.Parse("${res:core_ws_clear_out_confirm}"), WorkbenchForm.Instance.ApplicationName,
+			                    MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+				WorkspaceManager.Instance.ClearOut();
+		}
+	}
+
+	/// <summary>Refreshes the workspace's data in the background, with a progress bar the user can cancel.</summary>
+	public sealed class RefreshWorkspaceCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			Workspace.ExtensionPoints.RefreshBackgroundWorker worker = WorkspaceManager.Instance.CreateRefreshWorker();
+			Form progress = new Form();
+			progress.Text = StringParser.Parse("${res:core_menu_ws_refresh}");
+			progress.FormBorderStyle = FormBorderStyle.FixedDialog;
+			progress.StartPosition = FormStartPosition.CenterParent;
+			progress.ClientSize = new System.Drawing.Size(320, 70);
+			ProgressBar bar = new ProgressBar { Left = 10, Top = 10, Width = 300 };
+			Button cancel = new Button { Left = 235, Top = 40, Text = StringParser.Parse("${res:core_cancel}") };
+			cancel.Click += delegate { worker.CancelAsync(); };
+			progress.Controls.AddRange(new Control[] { bar, cancel });
+			worker.ProgressChanged += (s, e) => bar.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
+			worker.RunWorkerCompleted += (s, e) => progress.Close();
+			worker.RunWorkerAsync();
+			progress.ShowDialog(WorkbenchForm.Instance);
+		}
+	}
+}

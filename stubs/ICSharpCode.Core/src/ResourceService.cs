@@ -30,11 +30,23 @@ namespace ICSharpCode.Core
 			lock (images) images.Insert(0, manager);
 		}
 
+		/// <summary>
+		/// The string of the newest registration holding the key; a key that no registration holds
+		/// as written is matched ignoring case (resource files cannot hold two keys that differ only
+		/// in case, while the parts ask for both forms).
+		/// </summary>
 		public static string GetString(string name)
 		{
 			lock (strings) {
 				foreach (ResourceManager manager in strings) {
 					string s = manager.GetString(name);
+					if (s != null)
+						return s;
+				}
+				foreach (ResourceManager manager in strings) {
+					manager.IgnoreCase = true;
+					string s = manager.GetString(name);
+					manager.IgnoreCase = false;
 					if (s != null)
 						return s;
 				}
