@@ -9,7 +9,21 @@ using Fenvevo.Account.Controllers.AccountController.Exceptions;
 using Fenvevo.Account.Controllers.AccountController.SNMP;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Core.Adaptors;
+using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Account.Services.AccountInfoPolling.Api;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Messaging;
+using Fenvevo.Core.Services.Scheduler;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Controllers.BackupRestoreController;
+using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using FirebirdSql.Data.FirebirdClient;
+using ICSharpCode.Core;
+using Quartz;
+using Quartz.Impl.Matchers;
 using Xunit;
 
 namespace Fenvevo.Tests
@@ -155,6 +169,163 @@ namespace Fenvevo.Tests
 			{
 				File.Delete(file);
 			}
+		}
+	}
+
+	/// <summary>
+	/// Account polling (022) on a workspace database: stand-in devices added through the device
+	/// layer, polled through the core scheduler into the accounting tables.
+	/// </summary>
+	public class AccountPollingTests : IDisposable
+	{
+		private readonly string workspace = Path.Combine(Path.GetTempPath(), "fenvevo-poll-" + Guid.NewGuid().ToString("N"));
+		private readonly List<StandInDevice> devices = new List<StandInDevice>();
+
+		public AccountPollingTests()
+		{
+			// 022's activator and workspace handlers, as the program registers them from bin/ (once per process).
+			if (!AddInTree.AddIns.Exists(a => a.Name == "AccountInfoPolling"))
+			{
+				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fenvevo.Account.Services.AccountInfoPolling.addin");
+				AddInTree.Load(file, File.ReadAllText(file));
+				foreach (IActivator activator in AddInTree.BuildItems<IActivator>("/Fenvevo/Activators", null, false))
+				{
+					if (activator.GetType().Assembly == typeof(AccountPolling).Assembly)
+						activator.Initialize(new Dictionary<string, string[]>());
+				}
+			}
+			WorkspaceManager.Instance.Open(workspace);
+		}
+
+		public void Dispose()
+		{
+			devices.ForEach(d => d.Stop());
+			WorkspaceManager.Instance.Close();
+			FbConnection.ClearAllPools();
+			if (Directory.Exists(workspace))
+				Directory.Delete(workspace, true);
+		}
+
+		/// <summary>Starts a stand-in and adds it as the program's add device wizard does.</summary>
+		private string Add(string dataFile, out StandInDevice device)
+		{
+			device = new StandInDevice(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", dataFile), 0, 0, 0, null);
+			device.Start();
+			devices.Add(device);
+			ConnectionInfo connection = new ConnectionInfo();
+			connection.IpAddress = "127.0.0.1";
+			connection.SnmpPort = device.SnmpPort;
+			connection.IsUseSoap = true;
+			connection.SoapPort = device.SoapPort;
+			connection.TcpPort = device.TcpPort;
+			connection.Timeout = 1000;
+			connection.Login.UserAccessLogin = "Admin";
+			connection.Login.UserAccessPassword = "Admin";
+			connection.Login.AccountingAdministratorCode = device.State.AdminCode;
+			return AddDeviceWizard.AddDevice(connection);
+		}
+
+		private static string[] StoredAccounts(string deviceId)
+		{
+			return AccountInfoMemoryDB.GetDeviceAccountObject(deviceId, false, false).AccountsCounters.Select(a => a.AccountID).OrderBy(a => a).ToArray();
+		}
+
+		[Fact]
+		public void ScheduledPollingFillsTheAccountTablesAndRefreshShowsNewAccounts()
+		{
+			StandInDevice soap, snmp;
+			string soapId = Add("soap-device.xml", out soap);
+			string snmpId = Add("snmp-device.xml", out snmp);
+			// A new device gets its default polling record; managing it schedules its cron job.
+			Assert.NotNull(AccountPolling.Manager.GetAccountPollingRecord(soapId));
+			AccountInfoMemoryDB.ChangeManage(soapId, true);
+			AccountInfoMemoryDB.ChangeManage(snmpId, true);
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			List<JobKey> jobs = null;
+			for (int i = 0; i < 50 && (jobs == null || jobs.Count < 2); i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				jobs = scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("default")).GetAwaiter().GetResult()
+					.Where(k => k.Name.StartsWith("AccountPollingSchedule") && (k.Name.Contains(soapId) || k.Name.Contains(snmpId))).ToList();
+			}
+			Assert.Equal(2, jobs.Count);
+
+			// The scheduled jobs run (fired now rather than at their time).
+			jobs.ForEach(k => scheduler.TriggerJob(k).GetAwaiter().GetResult());
+			for (int i = 0; i < 600 && (StoredAccounts(soapId).Length < 3 || StoredAccounts(snmpId).Length < 3); i++)
+				System.Threading.Thread.Sleep(100);
+			Assert.Equal(new[] { "1001", "1002", "Other" }, StoredAccounts(soapId));
+			Assert.Equal(new[] { "1001", "1002", "Other" }, StoredAccounts(snmpId));
+			AccountingDevice stored = AccountInfoMemoryDB.GetDeviceAccountObject(snmpId, false, false);
+			Assert.Equal(1200, (int)stored.AccountsCounters.First(a => a.AccountID == "1001").PrintTotal);
+
+			// An account added on the device appears after a refresh.
+			snmp.State.AddAccount("5005", "Support", "support");
+			AccountPolling.RefreshDeviceImmediate(snmpId, AccountPolling.AccountPollingProperties.AccountList);
+			Assert.Contains("5005", StoredAccounts(snmpId));
+		}
+
+		[Fact]
+		public void DeviceThatDoesNotAnswerIsMarkedNotConnected()
+		{
+			StandInDevice device;
+			string deviceId = Add("snmp-device.xml", out device);
+			device.Stop();
+			devices.Remove(device);
+			AccountPollingResult result = null;
+			GlobalEventHandler listener = delegate(object sender, GlobalEventArgs e) { result = (AccountPollingResult)e["ACCOUNT_POLLING_RESULT"]; };
+			EventManagerFactory.GetEventManager().AddHandler("ACCOUNT_POLLING_RESULT", listener);
+			try
+			{
+				AccountPolling.RefreshDeviceImmediate(deviceId, AccountPolling.AccountPollingProperties.All);
+			}
+			finally
+			{
+				EventManagerFactory.GetEventManager().RemoveHandler("ACCOUNT_POLLING_RESULT", listener);
+			}
+			Assert.False(result.Result);
+			Assert.True(result.IsTimeout);
+			Assert.Equal("Not Connected", DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "DEVICE_STATUS"));
+			Assert.Empty(StoredAccounts(deviceId));
+		}
+
+		[Theory]
+		[InlineData(AccountPollingRecord.WarningLevels.Warm80, 3500, AccountDBStatus.OK)]
+		[InlineData(AccountPollingRecord.WarningLevels.Warm60, 3500, AccountDBStatus.Warn)]
+		[InlineData(AccountPollingRecord.WarningLevels.Warm80, 5000, AccountDBStatus.Over)]
+		public void AccountStatusFollowsTheDefaultWarningLevel(AccountPollingRecord.WarningLevels level, int printed, AccountDBStatus expected)
+		{
+			AccountPollingRecord settings = AccountPolling.Manager.GetDefaulAccountPollingRecord();
+			settings.WarningLevel = level;
+			AccountPolling.Manager.SetDefaulAccountPollingRecord(settings);
+			AccountsValue account = new AccountsValue("1001");
+			account.BalItemValue = new AccountsBalanceItemValue(0);
+			account.BalLimitValue = new AccountsBalanceLimitValue(0);
+			account.Count_PrinterTotal = printed;
+			account.BalItemValue.BalItem_PrinterTotal = 5000;
+			account.BalLimitValue.BalLim_PrinterTotal = balanceLimits.CounterLimit;
+			Assert.Equal((int)expected, AccountPolling.Manager.GetAccountStatus("dev-1", account));
+		}
+
+		[Fact]
+		public void PollingSchedulesTravelWithTheWorkspaceExport()
+		{
+			StandInDevice device;
+			string deviceId = Add("snmp-device.xml", out device);
+			AccountPollingRecord record = AccountPolling.Manager.GetAccountPollingRecord(deviceId);
+			record.Mode = AccountPollingRecord.AccountPollingMode.Weekly;
+			record.Weekday = AccountPollingRecord.Weekdays.Friday;
+			AccountPolling.Manager.SetAccountPollingRecord(record);
+			string export = Path.Combine(workspace, "export");
+			WorkspaceManager.Instance.Export(export);
+			AccountPolling.Manager.DeleteAccountPollingRecord(deviceId);
+			Assert.Null(AccountPolling.Manager.GetAccountPollingRecord(deviceId));
+
+			WorkspaceManager.Instance.Import(export);
+
+			record = AccountPolling.Manager.GetAccountPollingRecord(deviceId);
+			Assert.Equal(AccountPollingRecord.AccountPollingMode.Weekly, record.Mode);
+			Assert.Equal(AccountPollingRecord.Weekdays.Friday, record.Weekday);
 		}
 	}
 }

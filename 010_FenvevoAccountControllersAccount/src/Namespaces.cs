@@ -2,6 +2,3 @@
 // assembly only through a type declared in it).
 namespace Fenvevo.Log { internal static class NamespaceMarker { } }
 namespace Fenvevo.WSDL._2006._08._EC_Utility { internal static class NamespaceMarker { } }
-namespace Fenvevo.Device.Controllers.DeviceController.Functions { internal static class NamespaceMarker { } }
-namespace Fenvevo.Device.Controllers.DeviceController.Defines { internal static class NamespaceMarker { } }
-namespace Fenvevo.Device.Controllers.DeviceController.Utils { internal static class NamespaceMarker { } }

@@ -1,4 +1,3 @@
-using Device.Data.DeviceInfoData;
 using ICSharpCode.Core;
 using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
