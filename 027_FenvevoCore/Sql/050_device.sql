@@ -21,3 +21,26 @@ CREATE TABLE DEV_DEVICE_INFO (
     MANAGE                  INTEGER,
     CONSTRAINT PK_DEV_DEVICE_INFO PRIMARY KEY (DEVICE_ID)
 );
+
+-- DEV_CONNECTION: how the program reaches each device (Fenvevo.Device DeviceConnection): its
+-- address, SNMP port and communities, SOAP use and port, raw TCP port, timeout (ms), the system
+-- version the device reported and the credentials used on it. IS_PRIMARY marks the connection used.
+CREATE TABLE DEV_CONNECTION (
+    CONNECTION_ID           VARCHAR(64) NOT NULL,
+    DEVICE_ID               VARCHAR(64) NOT NULL,
+    IS_PRIMARY              SMALLINT,
+    ENABLE_NETWORK          SMALLINT,
+    IP_ADDRESS              VARCHAR(128),
+    SNMP_PORT               INTEGER,
+    SNMP_READ_COMMUNITY     VARCHAR(64),
+    SNMP_WRITE_COMMUNITY    VARCHAR(64),
+    USE_SOAP                SMALLINT,
+    SOAP_PORT               INTEGER,
+    TCP_PORT                INTEGER,
+    TIMEOUT_MS              INTEGER,
+    SYSTEM_VERSION          VARCHAR(32),
+    ACCOUNTING_ADMIN_CODE   VARCHAR(64),
+    USER_ACCESS_LOGIN       VARCHAR(64),
+    USER_ACCESS_PASSWORD    VARCHAR(64),
+    CONSTRAINT PK_DEV_CONNECTION PRIMARY KEY (CONNECTION_ID)
+);

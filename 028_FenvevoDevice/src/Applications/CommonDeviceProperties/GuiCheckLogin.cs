@@ -1,5 +1,8 @@
 using System;
 using System.Windows.Forms;
+using Fenvevo.Device.Controllers.LoginController;
+using Fenvevo.Device.Services.DeviceConnection;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using log4net;
 
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
@@ -80,9 +83,23 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 		/// </summary>
 		static bool LoginToDevice(string deviceId, LoginLevel level, string login, string password)
 		{
-			// JOIN POINT (device login): call Fenvevo.Device.Controllers.LoginController here, through
-			// the device's DeviceConnection (store login/password in its connection when given).
-			throw new NotSupportedException("The device login is not joined yet (GuiCheckLogin.LoginToDevice)");
+			ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			if (connInfo == null)
+				throw new ConnectException("No connection to device " + deviceId);
+			if (login != null)
+			{
+				connInfo.Login.UserAccessLogin = login;
+				connInfo.Login.UserAccessPassword = password;
+			}
+			LoginController controller = LoginController.GetLoginController(connInfo.GetAdaptorParams(), connInfo.ModelName, deviceId);
+			bool accepted = controller.Login(LoginController.LoginLevel.UsrAcLogin, LoginController.LoginLevel.UsrAcLogin);
+			logger.DebugFormat("GuiCheckLogin: device {0} ({1}) {2} the login", deviceId, level, accepted ? "accepted" : "refused");
+			if (accepted && login != null)
+			{
+				connInfo.FirePimaryNicChangedEvanent = false;
+				DeviceConnection.Instance.UpdateConnection(connInfo);
+			}
+			return accepted;
 		}
 	}
 }

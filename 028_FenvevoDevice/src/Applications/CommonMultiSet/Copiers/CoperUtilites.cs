@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
 using System.Xml.Schema;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Data.DeviceInfoData;
 using log4net;
 
 namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
@@ -53,10 +55,68 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
 		public static void AddExtendedMessage(IProgressSender sender, string target, string operation, string state,
 		                                      string details, ProgressSenderIconList icon, bool isFile = false)
 		{
-			// A device (isFile false) shows as its id here; its name and address come with the
-			// device information members (GetDeviceInformation), which are not written yet.
+			if (!isFile)
+				target = GetShortDeviceInformation(target);
 			sender.SendMessage(new string[] { target, operation, state, details }, icon);
 			WriteDebugLog(string.Format("{0}: {1} - {2} {3}", target, operation, state, details));
+		}
+
+		/// <summary>Adds a details row about a device.</summary>
+		public static void AddExtendedDeviceMessage(IProgressSender sender, string deviceId, string operation, string state,
+		                                            string details, ProgressSenderIconList icon)
+		{
+			AddExtendedMessage(sender, deviceId, operation, state, details, icon, false);
+		}
+
+		/// <summary>"model (address, host name, serial number)" of a device; its id when it is unknown.</summary>
+		public static string GetDeviceInformation(string deviceId)
+		{
+			List<string> details = new List<string>();
+			foreach (string column in new string[] { "IP_ADDRESS", "HOST_NAME", "SERIAL_NUMBER" })
+			{
+				object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, column);
+				if (value != null && value.ToString().Length > 0)
+					details.Add(value.ToString());
+			}
+			return Describe(deviceId, details);
+		}
+
+		/// <summary>"model (address)" of a device; its id when it is unknown.</summary>
+		public static string GetShortDeviceInformation(string deviceId)
+		{
+			List<string> details = new List<string>();
+			object address = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "IP_ADDRESS");
+			if (address != null)
+				details.Add(address.ToString());
+			return Describe(deviceId, details);
+		}
+
+		static string Describe(string deviceId, List<string> details)
+		{
+			object model = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "MODEL_NAME");
+			if (model == null)
+				return deviceId;
+			return details.Count == 0 ? model.ToString() : model + " (" + string.Join(", ", details.ToArray()) + ")";
+		}
+
+		/// <summary>
+		/// Logs in to the device (GuiCheckLogin.Login); when that fails, adds a row telling why and
+		/// opens the details.
+		/// </summary>
+		public static bool CheckLoginWithStandardDeviceColumns(IProgressSender sender, string deviceId, GuiCheckLogin.LoginLevel level)
+		{
+			if (GuiCheckLogin.Login(sender, deviceId, level))
+				return true;
+			string reason = sender.Result as string;
+			if (sender.Result is Exception)
+				reason = LocalizeManager.GetLocalized("deviceStatusErrorConnectionFailed");
+			else if (reason == null)
+				reason = LocalizeManager.GetLocalized("authenticationError");
+			WriteLog(string.Format(LocalizeManager.GetLocalized("cantConnect"), GetDeviceInformation(deviceId)));
+			AddExtendedDeviceMessage(sender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"),
+				LocalizeManager.GetLocalized(GuiCheckLogin.FAILED_STATE), reason, ProgressSenderIconList.Error);
+			sender.OpenDetails();
+			return false;
 		}
 
 		/// <summary>Appends to a written file a comment holding the MD5 of everything before it.</summary>
