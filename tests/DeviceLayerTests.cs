@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using DeviceStandIn;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Common.DeviceConstants;
@@ -11,6 +13,7 @@ using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
+using Fenvevo.Device.Applications.CommunicationSettings.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;
@@ -159,6 +162,25 @@ namespace Fenvevo.Tests
 			connInfo.Login.UserAccessPassword = "Secret";
 			DeviceConnection.Instance.UpdateConnection(connInfo);
 			Assert.True(GuiCheckLogin.Login(sender, deviceId, GuiCheckLogin.LoginLevel.SuppressErrorMessage));
+		}
+
+		[Fact]
+		public void SettingsForSeveralDevicesChangeOnlyTheFilledInValues()
+		{
+			string deviceId = AddStandIn("Secret");
+			using (MultiDeviceCommunicationSettingsDlg dialog = new MultiDeviceCommunicationSettingsDlg(new List<string> { deviceId }))
+			{
+				TableLayoutPanel rows = dialog.Controls.OfType<TableLayoutPanel>().Single();
+				rows.GetControlFromPosition(1, 2).Text = "private";
+				dialog.Show();
+				rows.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			}
+			ConnectionInfo stored = DeviceConnection.Instance.GetPrimaryConnection(deviceId);
+			Assert.Equal("private", stored.SnmpReadCommunity);
+			Assert.Equal("public", stored.SnmpWriteCommunity);
+			Assert.Equal(fixture.Device.SnmpPort, stored.SnmpPort);
+			Assert.True(stored.IsUseSoap);
+			Assert.Equal("Secret", stored.Login.GetPassword);
 		}
 
 		[Fact]
