@@ -629,7 +629,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         {
                             if (isCanceled) return null;
                             ObjectE mediaEntry;
-                            // Here isMfp is true only for a premium-generation MFP, while
+                            // Here isMfp is true only for an SF-generation MFP, while
                             // SaveAccount uses IsMFP alone.
                             var isMfp = controllerModel.DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF && controllerModel.IsMFP;
                             var accountingSettings = controller.GetDeviceAccountSettings();
@@ -656,9 +656,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                                     deviceEntry.Properties.Add("MANAGEMENT_TYPE", (int)accountingSettings.ManagementType);
                                     // ERROR_REPORT and LIMIT_REPORT are stored as 1 for on, 0 for
-                                    // off and -1 for an unknown setting. For On_Res, LIMIT_REPORT
-                                    // is 1 on a premium MFP and 0 otherwise; On_Acc gives the
-                                    // reverse.
+                                    // off and -1 for an unknown setting. For Illegal_ON_Exceed_OFF,
+                                    // LIMIT_REPORT is 1 on an SF MFP and 0 otherwise;
+                                    // Illegal_OFF_Exceed_ON gives the reverse.
                                     switch (accountingSettings.ErrorReport)
                                     {
                                         case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_OFF_Exceed_OFF:
@@ -682,10 +682,10 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                             deviceEntry.Properties.Add("ERROR_REPORT", -1);
                                             break;
                                     }
-                                    // JOB_LIMMIT is 0, 1 or 2 for Off, RestrictOnly and AllJobs.
-                                    // JOB_ERROR is 1 for every *_On value; for *_Off values it is
-                                    // 1 only when isMfp is true. An unknown value stores -1 in
-                                    // both.
+                                    // JOB_LIMMIT is 0, 1 or 2 for Exceeded OFF, Subsequently and
+                                    // Immediately. JOB_ERROR is 1 for every Illegal_ON value; for
+                                    // Illegal_OFF values it is 1 only when isMfp is true. An
+                                    // unknown value stores -1 in both.
                                     switch (accountingSettings.ErrorCancel)
                                     {
                                         case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_OFF:
