@@ -357,11 +357,11 @@ namespace Fenvevo.Host.Services.HostPolling
                     DriverList driverList = new DriverList();
                     if (Is32Bit(response.HostValue.BitType))
                     {
-                        rh.EnumDrivers(param.HostNameOrIP, param.UserName, param.Password, param.Domain, HostController.HostController.EEnvironment.THIRTY_TWO_BIT, ref driverList);
+                        rh.EnumDrivers(param.HostNameOrIP, param.UserName, param.Password, param.Domain, HostController.HostController.EEnvironment.x86, ref driverList);
                     }
                     else
                     {
-                        rh.EnumDrivers(param.HostNameOrIP, param.UserName, param.Password, param.Domain, HostController.HostController.EEnvironment.SIXTY_FOUR_BIT, ref driverList);
+                        rh.EnumDrivers(param.HostNameOrIP, param.UserName, param.Password, param.Domain, HostController.HostController.EEnvironment.x64, ref driverList);
                     }
                     if (logger.IsDebugEnabled)
                     {
@@ -432,7 +432,7 @@ namespace Fenvevo.Host.Services.HostPolling
                             // already set are kept and the queue is still added below.
                             if (IsKxDriver(response.DriverList, ((DriverObject)printerList[i]).DriverName))
                             {
-                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.output_pdf).Status)
+                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.OUTPUT_TO_PDF).Status)
                                 {
                                     if (logger.IsDebugEnabled)
                                     {
@@ -441,7 +441,7 @@ namespace Fenvevo.Host.Services.HostPolling
                                     queueValue.OutputPdf = true;
                                 }
 
-                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.security_package).Status)
+                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.SECURITY_PACKAGE).Status)
                                 {
                                     if (logger.IsDebugEnabled)
                                     {
@@ -449,7 +449,7 @@ namespace Fenvevo.Host.Services.HostPolling
                                     }
                                     queueValue.SecurityPack = true;
                                 }
-                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.color_optimizer).Status)
+                                if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.COLOR_OPTIMIZER).Status)
                                 {
                                     if (logger.IsDebugEnabled)
                                     {

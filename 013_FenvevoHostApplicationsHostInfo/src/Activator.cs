@@ -31,9 +31,10 @@ namespace Fenvevo.Host.Applications.HostInfo
         /// <param name="args">Arguments</param>
         public void Initialize(Dictionary<string, string[]> args)
         {
-            // Register the addin resource
+            // Register the addin resource; its keys are also read as column names and status
+            // values ("HOST_NAME", "Connected"), so they match in any case.
             ResourceService.RegisterNeutralStrings(
-                new System.Resources.ResourceManager(typeof(Fenvevo.Host.Applications.HostInfo.Resources.StringResource)));
+                new System.Resources.ResourceManager(typeof(Fenvevo.Host.Applications.HostInfo.Resources.StringResource)) { IgnoreCase = true });
             // The neutral strings and images are registered before any handler, so dialogs and
             // menus opened from event handlers can resolve their resource keys.
             ResourceService.RegisterNeutralImages(

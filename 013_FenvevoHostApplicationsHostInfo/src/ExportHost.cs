@@ -56,15 +56,13 @@ namespace Fenvevo.Host.Applications.HostInfo
             
             foreach(HostValue host in listValueHosts)
             {
-                 // Each data row ends with a delimiter before the newline, unlike the header row,
-                 // so every data row has one more field than the header.
                  csvData += Str2CSV(LocalizeManager.GetLocalized(host.Status)) + delimeter +
                             Str2CSV(host.HostName) +delimeter +
                             Str2CSV(host.IpAddress) +delimeter +
                             Str2CSV(host.OsInfo) +delimeter +
                             Str2CSV(host.BitType) +delimeter +
                             Str2CSV(host.MacAddress) +delimeter +
-                            Str2CSV(host.Memory.ToString()) +delimeter +
+                            Str2CSV(host.Memory.ToString()) +
                             Environment.NewLine;
 
             }

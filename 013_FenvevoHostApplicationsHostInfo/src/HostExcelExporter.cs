@@ -265,7 +265,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 						// This makes one host-controller query per queue per plugin column. For
 						// example, 50 queues with a known host make 200 calls while the export is
 						// built.
-						if (CheckPlugin(queue.DriverName , queue.HostName,plugin))
+						if (CheckPlugin(queue.QueueName , queue.HostName,plugin))
 						{
 							AddCell(sb, LocalizeManager.GetLocalized("Enabled"));
 						}
@@ -284,7 +284,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 		}
 
         /// <summary>
-        /// Maps a plugin column name to EPLUGIN by index: [0] EDPA, [1] SIL, [2] PIP, [3] SHP. A
+        /// Maps a plugin column name to EPLUGIN by index: [0] OUTPUT_TO_PDF, [1] SECURITY_PACKAGE, [2] COLOR_OPTIMIZER, [3] KMPM. A
         /// name that matches none returns the Status of a fresh HostResult.
         /// </summary>
         private static bool CheckPlugin(string PrinterName, string HostName, string pluginname)
@@ -294,13 +294,13 @@ namespace Fenvevo.Host.Applications.HostInfo
 			// dialog during export when no host or domain login is stored.
 			hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
 			 if(pluginname == PLUGIN_COLLUMNS[2])
-			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.PIP);
+			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.COLOR_OPTIMIZER);
 			if (pluginname == PLUGIN_COLLUMNS[1])
-			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.SIL);
+			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.SECURITY_PACKAGE);
 			 if (pluginname == PLUGIN_COLLUMNS[0])
-			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.EDPA);
+			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.OUTPUT_TO_PDF);
 			 if (pluginname == PLUGIN_COLLUMNS[3])
-			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.SHP);
+			result = HostController.HostController.Instance.IsPlugInOn(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName, HostController.HostController.EPLUGIN.KMPM);
 			return result.Status;
         }
 

@@ -82,6 +82,19 @@ namespace Fenvevo.Host.Data.HostInfoData
 			InitExcludedHostTable();
 		}
 
+		/// <summary>
+		/// A parameter like the given one for another command: a parameter belongs to one
+		/// command only.
+		/// </summary>
+		private static DbParameter Copy(DbParameter parameter)
+		{
+			DbParameter copy = DbControllerFactory.GetDbController().CreateParameter();
+			copy.DbType = parameter.DbType;
+			copy.ParameterName = parameter.ParameterName;
+			copy.SourceColumn = parameter.SourceColumn;
+			return copy;
+		}
+
 		public void InitCommands()
 		{
 			InitHostCommands();
@@ -245,14 +258,14 @@ namespace Fenvevo.Host.Data.HostInfoData
 			updateCommand.CommandText = 
 				"UPDATE HOST_HOST_INFO SET IP_ADDRESS = ?, IP_ADDRESS_FOR_SORT = ?, OS_INFO = ?, BIT_TYPE = ?, MAC_ADDRESS = ?, STATUS = ?, MEMORY = ? WHERE HOST_NAME = ?";
 
-			updateCommand.Parameters.Add(colIpAddress);	
-			updateCommand.Parameters.Add(colIpAddressSort);	
-			updateCommand.Parameters.Add(colOs);
-			updateCommand.Parameters.Add(colBit);
-			updateCommand.Parameters.Add(colMac);
-			updateCommand.Parameters.Add(colStatus);
-			updateCommand.Parameters.Add(colMemory);
-			updateCommand.Parameters.Add(colName);
+			updateCommand.Parameters.Add(Copy(colIpAddress));	
+			updateCommand.Parameters.Add(Copy(colIpAddressSort));	
+			updateCommand.Parameters.Add(Copy(colOs));
+			updateCommand.Parameters.Add(Copy(colBit));
+			updateCommand.Parameters.Add(Copy(colMac));
+			updateCommand.Parameters.Add(Copy(colStatus));
+			updateCommand.Parameters.Add(Copy(colMemory));
+			updateCommand.Parameters.Add(Copy(colName));
 
 			hostAdapter.UpdateCommand = updateCommand;
 
@@ -260,7 +273,7 @@ namespace Fenvevo.Host.Data.HostInfoData
 			deleteCommand.CommandText = 
 				"DELETE FROM HOST_HOST_INFO WHERE HOST_NAME = ?";
 
-			deleteCommand.Parameters.Add(colName);
+			deleteCommand.Parameters.Add(Copy(colName));
 
 			hostAdapter.DeleteCommand = deleteCommand;	
 		}
@@ -308,10 +321,10 @@ namespace Fenvevo.Host.Data.HostInfoData
 			updateCommand.CommandText = 
 				"UPDATE HOST_EXCLUDED_HOST SET OS_INFO = ?, BIT_TYPE = ?, MAC_ADDRESS = ?WHERE HOST_NAME = ?";
 
-			updateCommand.Parameters.Add(colOs);
-			updateCommand.Parameters.Add(colBit);
-			updateCommand.Parameters.Add(colMac);
-			updateCommand.Parameters.Add(colName);
+			updateCommand.Parameters.Add(Copy(colOs));
+			updateCommand.Parameters.Add(Copy(colBit));
+			updateCommand.Parameters.Add(Copy(colMac));
+			updateCommand.Parameters.Add(Copy(colName));
 
 			excludedHostAdapter.UpdateCommand = updateCommand;
 
@@ -319,7 +332,7 @@ namespace Fenvevo.Host.Data.HostInfoData
 			deleteCommand.CommandText = 
 				"DELETE FROM HOST_EXCLUDED_HOST WHERE HOST_NAME = ?";
 
-			deleteCommand.Parameters.Add(colName);
+			deleteCommand.Parameters.Add(Copy(colName));
 
 			excludedHostAdapter.DeleteCommand = deleteCommand;	
 		}
@@ -368,10 +381,10 @@ namespace Fenvevo.Host.Data.HostInfoData
 			updateCommand.CommandText = 
 				"UPDATE HOST_DRIVER_INFO SET DRIVER_VERSION = ?, CATEGORY = ? WHERE DRIVER_NAME = ? AND HOST_NAME = ? ";
 
-			updateCommand.Parameters.Add(colVersion);
-			updateCommand.Parameters.Add(colCategory);
-			updateCommand.Parameters.Add(colName);
-			updateCommand.Parameters.Add(colHost);
+			updateCommand.Parameters.Add(Copy(colVersion));
+			updateCommand.Parameters.Add(Copy(colCategory));
+			updateCommand.Parameters.Add(Copy(colName));
+			updateCommand.Parameters.Add(Copy(colHost));
 
 			driverAdapter.UpdateCommand = updateCommand;
 
@@ -379,8 +392,8 @@ namespace Fenvevo.Host.Data.HostInfoData
 			deleteCommand.CommandText = 
 				"DELETE FROM HOST_DRIVER_INFO WHERE DRIVER_NAME = ? AND HOST_NAME = ?";
 
-			deleteCommand.Parameters.Add(colName);
-			deleteCommand.Parameters.Add(colHost);
+			deleteCommand.Parameters.Add(Copy(colName));
+			deleteCommand.Parameters.Add(Copy(colHost));
 
 			driverAdapter.DeleteCommand = deleteCommand;		
 		}
@@ -440,11 +453,11 @@ namespace Fenvevo.Host.Data.HostInfoData
 			updateCommand.CommandText = 
 				"UPDATE HOST_QUEUE_INFO SET DRIVER_NAME = ?, SHARE_NAME = ?, PLUGIN = ? WHERE QUEUE_NAME = ? AND HOST_NAME = ? ";
 
-			updateCommand.Parameters.Add(colDriver);
-			updateCommand.Parameters.Add(colShare);
-			updateCommand.Parameters.Add(colPlugin);
-			updateCommand.Parameters.Add(colName);
-			updateCommand.Parameters.Add(colHost);
+			updateCommand.Parameters.Add(Copy(colDriver));
+			updateCommand.Parameters.Add(Copy(colShare));
+			updateCommand.Parameters.Add(Copy(colPlugin));
+			updateCommand.Parameters.Add(Copy(colName));
+			updateCommand.Parameters.Add(Copy(colHost));
 
 			queueAdapter.UpdateCommand = updateCommand;
 
@@ -452,8 +465,8 @@ namespace Fenvevo.Host.Data.HostInfoData
 			deleteCommand.CommandText = 
 				"DELETE FROM HOST_QUEUE_INFO WHERE QUEUE_NAME = ? AND HOST_NAME = ?";
 
-			deleteCommand.Parameters.Add(colName);
-			deleteCommand.Parameters.Add(colHost);
+			deleteCommand.Parameters.Add(Copy(colName));
+			deleteCommand.Parameters.Add(Copy(colHost));
 
 			queueAdapter.DeleteCommand = deleteCommand;	
 		}

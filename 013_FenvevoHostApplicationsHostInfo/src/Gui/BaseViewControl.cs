@@ -30,6 +30,9 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         public BaseViewControl()
 		{
 			InitializeComponent();
+			// Mono's grid builds its columns again when its window is made, dropping the header
+			// texts the views set while binding; made here, before they bind, it keeps them.
+			IntPtr gridHandle = dgvListView.Handle;
 			dgvListView.MouseMove +=new MouseEventHandler(dgvListView_DragRows);
 			dgvListView.AllowDrop = true;
 			dgvListView.DragOver +=new DragEventHandler(dgvListView_DragOver);
@@ -624,11 +627,12 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 
 		/// <summary>
 		/// Only the active content view writes to the status bar. The total is the filtered row
-		/// count.
+		/// count. A control not placed yet (its grid selects while it is being built) is not the
+		/// active one; asking its view for the content view then would build another.
 		/// </summary>
 		public void ShowSelectionString()
 		{
-			if (WorkbenchForm.Instance.ActiveManagerView.ContentView == this)
+			if (Parent != null && WorkbenchForm.Instance.ActiveManagerView.ContentView == this)
 			{
 				DataTable dt = dgvListView.DataSource as DataTable;
 				if (dt != null)
@@ -938,7 +942,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
                     {
                         var commandName = this is DriverViewControl ? "DriverUnInstallPrinterToolCommand" : "DeleteQueueToolCommand";
 
-                        var obj = Activator.CreateInstance(target.FullName, "Fenvevo.Host.Applications.PrinterUnInstallationWizard." + commandName);
+                        var obj = System.Activator.CreateInstance(target.FullName, "Fenvevo.Host.Applications.PrinterUnInstallationWizard." + commandName);
                         var type = obj.Unwrap().GetType();
                         var methodInfo = type.GetMethod("Run");
                         methodInfo.Invoke(obj.Unwrap(), null);

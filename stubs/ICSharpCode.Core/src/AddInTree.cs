@@ -205,13 +205,14 @@ namespace ICSharpCode.Core
 			get { return conditionEvaluators; }
 		}
 
-		/// <summary>Loads every *.addin file of the directory, in file-name order.</summary>
+		/// <summary>Loads every *.addin file of the directory not loaded yet, in file-name order.</summary>
 		public static void Load(string directory)
 		{
 			string[] files = Directory.GetFiles(directory, "*.addin");
 			Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 			foreach (string file in files)
-				Load(file, File.ReadAllText(file));
+				if (!addIns.Exists(a => a.FileName == file))
+					Load(file, File.ReadAllText(file));
 		}
 
 		public static AddIn Load(string fileName, string xml)
