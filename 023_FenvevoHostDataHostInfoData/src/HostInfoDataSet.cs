@@ -611,9 +611,9 @@ namespace Fenvevo.Host.Data.HostInfoData
 					excludedHostAdapter.UpdateCommand.Transaction = trans;
 					excludedHostAdapter.DeleteCommand.Transaction = trans;
 
-					hostTable.Rows.Clear();
 					queueTable.Rows.Clear();
 					driverTable.Rows.Clear();	
+					hostTable.Rows.Clear();
 					excludedHostTable.Rows.Clear();
 
 					hostInfoDataSet.ReadXml(xmlName);

@@ -128,12 +128,12 @@ WHERE ({0}))
             // Gets all the number of criterion
             if (searchCriteria.Contains("(|AND|)")) {
                 conditionOperator = " AND ";
-                criterion = new List<string>(searchCriteria.Split(new string[] { "(|AND|)" }, StringSplitOptions.RemoveEmptyEntries));
+                criterion = new List<string>(searchCriteria.Split(new string[] { "(|AND|)" }, StringSplitOptions.None));
             }
             else {
                 if (searchCriteria.Contains("(|OR|)")) {
                     conditionOperator = " OR ";
-                    criterion = new List<string>(searchCriteria.Split(new string[] { "(|OR|)" }, StringSplitOptions.RemoveEmptyEntries));
+                    criterion = new List<string>(searchCriteria.Split(new string[] { "(|OR|)" }, StringSplitOptions.None));
                 }
                 else {
                     criterion = new List<string>(new string[] { searchCriteria });
