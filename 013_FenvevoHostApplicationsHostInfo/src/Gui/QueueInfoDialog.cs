@@ -15,7 +15,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 		public QueueInfoDialog(string hostName, string formKey)
 			: base(hostName, formKey, "print_queues",
 				new string[] { "queue_name", "share_name", "port_name", "driver_name", "comments", "is_default" },
-				new int[] { 120, 90, 110, 140, 110, 50 },
+				new int[] { 110, 80, 100, 130, 120, 56 },
 				new string[] { "queue_name_msg", "share_name_msg", "port_name_msg", "driver_name_msg", "comments_msg" })
 		{
 		}
