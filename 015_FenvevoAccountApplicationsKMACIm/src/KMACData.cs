@@ -15,7 +15,7 @@ using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Account.Data.AccountInfoData;
 
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.CommonDeviceProperties;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 
 
 namespace Fenvevo.Account.Applications.KMACImport
@@ -504,7 +504,7 @@ namespace Fenvevo.Account.Applications.KMACImport
                 AccountModel deviceModel = AccountController.GetDeviceModel(deviceType);
 
                 // can we import it into our workspace?
-                if (deviceModel == null || deviceModel.MaxAccount <= 0 || deviceModel.DeviceGeneration == AccountModel.DeviceGenerations.None)
+                if (deviceModel == null || deviceModel.MaxAccount <= 0 || deviceModel.DeviceGeneration == AccountModel.DeviceGenerations.Unknown)
                 {
                     logger.InfoFormat("KMACData->AddDeviceAccountsToWorkSapce(): Skipping device {0}. [model == null] is {1}, model.MaxAccount is {2}, model.DeviceGeneration is {3}.",
                         deviceId, deviceModel == null, (deviceModel == null) ? "N/A" : deviceModel.MaxAccount.ToString(), (deviceModel == null) ? "N/A" : deviceModel.DeviceGeneration.ToString());

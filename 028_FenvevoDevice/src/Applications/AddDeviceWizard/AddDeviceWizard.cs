@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.DeviceConstants;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
 using Fenvevo.Device.Controllers.DeviceController;
@@ -75,6 +78,45 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
 			DeviceInfoMemoryDB.InsertUpdateDeviceInfoEntry(record);
 			logger.InfoFormat("AddDeviceWizard: added {0} {1} ({2}) as {3}", model, record.Properties[DeviceInfoDBConstant.DEV_SERIALNUMBER], connInfo.IpAddress, deviceId);
 			return deviceId;
+		}
+
+		/// <summary>
+		/// NEW_DEVICE_DEVENT: a part that stored a device record itself (015's account import)
+		/// announces the device; its primary connection gets target-info's address and SNMP communities.
+		/// </summary>
+		static void OnNewDeviceEvent(object sender, GlobalEventArgs e)
+		{
+			string deviceId = (string)e["device-id"];
+			Hashtable target = (Hashtable)e["target-info"];
+			ConnectionInfo connInfo = DeviceConnection.Instance.GetPrimaryConnection(deviceId) ?? new ConnectionInfo();
+			connInfo.DeviceId = deviceId;
+			connInfo.IpAddress = (string)target["address"];
+			connInfo.SnmpReadCommunity = (string)target["snmp-readcomm"];
+			connInfo.SnmpWriteCommunity = (string)target["snmp-writecomm"];
+			DeviceConnection.Instance.UpdateConnection(connInfo);
+			logger.InfoFormat("AddDeviceWizard: connection of {0} at {1}", deviceId, connInfo.IpAddress);
+		}
+
+		/// <summary>Registered at /Fenvevo/Activators: listens to NEW_DEVICE_DEVENT.</summary>
+		public class Activator : IActivator
+		{
+			public object Owner { get; set; }
+
+			public event EventHandler OwnerChanged;
+
+			public void Initialize(Dictionary<string, string[]> args)
+			{
+				EventManagerFactory.GetEventManager().AddHandler("NEW_DEVICE_DEVENT", OnNewDeviceEvent);
+			}
+
+			public void Start(Dictionary<string, string[]> args)
+			{
+			}
+
+			public void Stop(Dictionary<string, string[]> args)
+			{
+				EventManagerFactory.GetEventManager().RemoveHandler("NEW_DEVICE_DEVENT", OnNewDeviceEvent);
+			}
 		}
 
 		static object Read(IDeviceController controller, int propertyId)
