@@ -6,27 +6,47 @@ using System.IO;
 using System.Xml;
 using Fenvevo.Account.Applications.KMACImport;
 using Fenvevo.Core;
+using Fenvevo.Core.Extension;
 using Fenvevo.Core.Services.DbController;
+using Fenvevo.Core.Workspace;
+using Fenvevo.Device.Applications.AddDeviceWizard;
 using FirebirdSql.Data.FirebirdClient;
+using ICSharpCode.Core;
 using Xunit;
 
 namespace Fenvevo.Tests
 {
-	/// <summary>The program started on a new workspace, as the KMAC import command runs in it.</summary>
+	/// <summary>
+	/// A new workspace with the activators of 015 and 028 from their .addin files, as the program
+	/// starts them (028's stores the connection of each device 015 announces).
+	/// </summary>
 	public class KmacImportFixture : IDisposable
 	{
-		readonly string data = Path.Combine(Path.GetTempPath(), "kmac-" + Guid.NewGuid().ToString("N"));
+		readonly string workspace = Path.Combine(Path.GetTempPath(), "fenvevo-kmac-" + Guid.NewGuid().ToString("N"));
+		readonly List<IActivator> activators = new List<IActivator>();
 
 		public KmacImportFixture()
 		{
-			Program.Start(AppDomain.CurrentDomain.BaseDirectory, data);
+			foreach (string name in new[] { "Fenvevo.Device.addin", "Fenvevo.Account.Applications.KMACImport.addin" }) {
+				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+				if (!AddInTree.AddIns.Exists(a => a.FileName == file))
+					AddInTree.Load(file, System.IO.File.ReadAllText(file));
+			}
+			foreach (IActivator activator in AddInTree.BuildItems<IActivator>(Program.ActivatorsPath, null, false)) {
+				if (activator is AddDeviceWizard.Activator || activator is Fenvevo.Account.Applications.KMACImport.Activator) {
+					activator.Initialize(null);
+					activators.Add(activator);
+				}
+			}
+			WorkspaceManager.Instance.Open(workspace);
 		}
 
 		public void Dispose()
 		{
-			Program.Stop();
+			activators.ForEach(a => a.Stop(null));
+			WorkspaceManager.Instance.Close();
 			FbConnection.ClearAllPools();
-			Directory.Delete(data, true);
+			Directory.Delete(workspace, true);
 		}
 	}
 
