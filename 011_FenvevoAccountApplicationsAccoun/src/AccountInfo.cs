@@ -12,7 +12,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
     using System.Threading;
     using System.Windows.Forms;
 
-    using Fenvevo.Account.Applications.AccountInfo.AddRemove.UIController;
+    using Fenvevo.Account.Applications.AccountInfo.AddRemove;
+    using static Fenvevo.Account.Applications.AccountInfo.AddRemove.UIController;
     using Fenvevo.Account.Applications.AccountInfo.AddRemove.UIModel;
     using Fenvevo.Account.Applications.AccountInfo.DeviceInformation;
     using Fenvevo.Account.Data.AccountInfoData;
@@ -188,8 +189,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 {
                     SelectedMultiManagedDeviceConditionEvaluator mdce = new SelectedMultiManagedDeviceConditionEvaluator();
                     AccountingDevicesViewExcludeCondition adce = new AccountingDevicesViewExcludeCondition();
-                    if (mdce.IsValid(null, new Condition("Device_RefreshDevice1", new Properties())) &&
-                        adce.IsValid(null, new Condition("Device_RefreshDevice2", new Properties())))
+                    if (mdce.IsValid(null, new Condition("Device_RefreshDevice1", new ICSharpCode.Core.Properties())) &&
+                        adce.IsValid(null, new Condition("Device_RefreshDevice2", new ICSharpCode.Core.Properties())))
                     {
                         return true;
                     }
@@ -224,7 +225,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 try
                 {
                     AccountingRefreshAllStatesConditionEvaluator mdce = new AccountingRefreshAllStatesConditionEvaluator();
-                    if (mdce.IsValid(null, new Condition("Device_RefreshAll", new Properties())))
+                    if (mdce.IsValid(null, new Condition("Device_RefreshAll", new ICSharpCode.Core.Properties())))
                     {
                         return true;
                     }
@@ -264,7 +265,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         if (viewId.StartsWith(FEATURE_ACCOUNT + "|" + MGN_VIEW_ID_ACCOUNTS))
                         {
                             RemoveFromViewAccountConditionEvaluator rmcEval1 = new RemoveFromViewAccountConditionEvaluator();
-                            if (rmcEval1.IsValid(null, new Condition("Account_IsRemoveFromViewEnabled", new Properties())))
+                            if (rmcEval1.IsValid(null, new Condition("Account_IsRemoveFromViewEnabled", new ICSharpCode.Core.Properties())))
                             {
                                 return true;
                             }
@@ -272,7 +273,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         else if (viewId.StartsWith(FEATURE_ACCOUNT + "|" + MGN_VIEW_ID_ACCOUNTING_DEVICES))
                         {
                             RemoveFromViewConditionEvaluator rmcEval2 = new RemoveFromViewConditionEvaluator();
-                            if (rmcEval2.IsValid(null, new Condition("AccountingDevice_IsRemoveFromViewEnabled", new Properties())))
+                            if (rmcEval2.IsValid(null, new Condition("AccountingDevice_IsRemoveFromViewEnabled", new ICSharpCode.Core.Properties())))
                             {
                                 return true;
                             }
@@ -933,7 +934,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
         /// unmanaged-device filter are restored from the quick view. With null props, the view's
         /// default columns are shown, sorted ascending by the ID column.
         /// </summary>
-        internal void _Show(Properties props) {
+        internal void _Show(ICSharpCode.Core.Properties props) {
             this.sSearchCriteria = string.Empty;
             this.sDisplayAccountingCriteria = string.Empty;
             frmMain.ReloadAvailableColumns();
@@ -1022,9 +1023,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
         /// <param name="nQVType">QVType: 1, DynamicQuickview (FolderView); 2, ManagerQuickview (Policies).</param>
         /// <param name="bSelectedDeviceOnly">Whether only the selected devices is returned.</param>
         /// <returns>The properties of the current display.</returns>
-        internal Properties GetViewProperties(int nQVType, bool bSelectedDeviceOnly)
+        internal ICSharpCode.Core.Properties GetViewProperties(int nQVType, bool bSelectedDeviceOnly)
         {
-            Properties retProps = new Properties();
+            ICSharpCode.Core.Properties retProps = new ICSharpCode.Core.Properties();
 
             // Record all element ids.
             StringBuilder sDeviceIds = new StringBuilder();
@@ -1352,7 +1353,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     return;
                 }
 
-                Properties newProps = ActiveManagerView.AddQuickView(2);
+                ICSharpCode.Core.Properties newProps = ActiveManagerView.AddQuickView(2);
                 List<string> newDeviceIds = new List<string>();
                 string dBId = flowController.ConstId;
                 if (qvDrop.Properties.Contains(dBId)) // If have AccountInfo_MV.

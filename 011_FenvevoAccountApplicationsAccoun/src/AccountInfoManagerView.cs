@@ -134,7 +134,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			AccountInfo.Instance._Show(quickViewProperties);
 		}
 
-		public override Properties AddQuickView(int nQVType)
+		public override ICSharpCode.Core.Properties AddQuickView(int nQVType)
 		{
             return AccountInfo.Instance.GetViewProperties(nQVType, true);
 		}
@@ -143,7 +143,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		/// Only quick views with a non-empty Id announce their deletion; the event is fired
 		/// asynchronously and deletion is always reported as successful.
 		/// </summary>
-		public override bool DeleteQuickView(Properties quickViewProperties)
+		public override bool DeleteQuickView(ICSharpCode.Core.Properties quickViewProperties)
 		{
 			if(!string.IsNullOrEmpty(quickViewProperties["Id"]))
 			{
@@ -159,9 +159,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		/// Fills in Type from nQVType when the returned properties lack it, e.g. type 3 becomes
 		/// "3".
 		/// </summary>
-		public override Properties UpdateQuickView(int nQVType)
+		public override ICSharpCode.Core.Properties UpdateQuickView(int nQVType)
 		{
-            Properties properties = AccountInfo.Instance.GetViewProperties(nQVType, false);
+            ICSharpCode.Core.Properties properties = AccountInfo.Instance.GetViewProperties(nQVType, false);
 
 			if(!properties.Contains("Type"))
 			{

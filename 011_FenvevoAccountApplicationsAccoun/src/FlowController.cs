@@ -214,7 +214,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 						dbConstId = AccountInfoDBConstant.DEVICE_ID;
 						break;
 					case AccountType.AccountsView:
-						dbConstId = AccountInfoDBConstant.ACCOUNT_ID;
+						dbConstId = AccountInfoDBConstant.ACC_ACCOUNTID;
 						break;
 					case AccountType.All:
 						dbConstId = string.Empty;
@@ -275,10 +275,10 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					switch (AccountInfo.TypeListView)
 					{
 						case AccountType.AccountingDevicesView:
-							statusConst = AccountInfoDBConstant.DEVICE_STATUS;
+							statusConst = AccountInfoDBConstant.DEV_STATUS;
 							break;
 						case AccountType.AccountsView:
-							statusConst = AccountInfoDBConstant.ACCOUNT_STATUS;
+							statusConst = AccountInfoDBConstant.ACC_STATUS;
 							break;
 						case AccountType.All:
 							statusConst = string.Empty;
@@ -428,7 +428,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					eventMgr.AddHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanceled);
 
 					//Refresh devices that device was status was Unconnected or Not Authorized
-					AccountPolling.RefreshDevices(managDevisesCollection, AccountPolling.AccountPollingProperties.Silent);
+					AccountPolling.RefreshDevices(managDevisesCollection, AccountPolling.AccountPollingProperties.DevicePolling);
 
 					// The handlers are removed right after RefreshDevices returns, so the next
 					// stage's handlers do not also receive these events.
@@ -531,7 +531,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					};
 					eventMgr.AddHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanseled);
 
-					AccountPolling.RefreshDevices(listForPolling, AccountPolling.AccountPollingProperties.RefreshSilentAutomanageConfidences);
+					AccountPolling.RefreshDevices(listForPolling, AccountPolling.AccountPollingProperties.All);
 
 					eventMgr.RemoveHandler(ConstAccount.ACCOUNT_POLLING_RESULT, handlerDeviceID);
 					eventMgr.RemoveHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanseled);
@@ -568,8 +568,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					var iD = row[AccountInfoDBConstant.DEVICE_ID].ToString().Trim();
 					if (iDs.Contains(iD))
 					{
-						var displayName = row[AccountInfoDBConstant.DISPLAY_NAME].ToString().Trim();
-						var ipAddress = row[AccountInfoDBConstant.IP_ADDRESS].ToString().Trim();
+						var displayName = row[AccountInfoDBConstant.DEV_DISPLAYNAME].ToString().Trim();
+						var ipAddress = row[AccountInfoDBConstant.DEV_IPADDRESS].ToString().Trim();
 						devicesCollection.Add(new DeviceContent(true, iD, displayName, ipAddress, null));
 						iDs.Remove(iD);
 					}
@@ -579,8 +579,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				foreach (string unknowsEntry in iDs) note += unknowsEntry + ", ";
 				log.Debug("AccountInfo.FlowController.ResetCounters() 0 " + note);
 
-				var UIController = new UIController(new List<AccountContent>(), devicesCollection);
-				UIController.DoOperation(UIController.AccountOperations.ResetDeviceCountersForAllAccounts);
+				var uiController = new UIController(new List<AccountContent>(), devicesCollection);
+				uiController.DoOperation(UIController.AccountOperations.ResetDeviceCountersForAllAccounts);
 			}
 			catch (Exception e)
 			{
@@ -605,7 +605,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 						// The ID is pasted into the filter inside single quotes, so an ID that
 						// contains a quote breaks the expression. That failure is logged and the
 						// account is skipped.
-						string filter = AccountInfoDBConstant.ACCOUNT_ID + "='" + iD + "'";
+						string filter = AccountInfoDBConstant.ACC_ACCOUNTID + "='" + iD + "'";
 						DataRow[] counters = AccountInfoMemoryDB.GetCountersByAccountID(iD).Select(filter);
 						var account = new AccountContent(true, iD, null, null);
 
@@ -636,8 +636,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					}
 				}
 
-				var UIController = new UIController(null, devicesCollection.Values);
-				UIController.DoOperation(operation);
+				var uiController = new UIController(null, devicesCollection.Values);
+				uiController.DoOperation(operation);
 			}
 			catch (Exception ex)
 			{
@@ -666,14 +666,14 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					case AccountType.AccountsView:
 						{
 							currentTable = GenerateAccountsTable();
-							StatusConst = AccountInfoDBConstant.ACCOUNT_STATUS;
-							DBConstID = AccountInfoDBConstant.ACCOUNT_ID;
+							StatusConst = AccountInfoDBConstant.ACC_STATUS;
+							DBConstID = AccountInfoDBConstant.ACC_ACCOUNTID;
 							break;
 						}
 					case AccountType.AccountingDevicesView:
 						{
 							currentTable = AccountInfoMemoryDB.GetAccountingDevices();
-							StatusConst = AccountInfoDBConstant.DEVICE_STATUS;
+							StatusConst = AccountInfoDBConstant.DEV_STATUS;
 							DBConstID = AccountInfoDBConstant.DEVICE_ID;
 							break;
 						}
@@ -691,7 +691,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				DataView dataView = new DataView(CurrentTable);
 				// query will contains more than 1000 ORs what MS Sql 2005 and 2008 can't advance (but standart can).
 				// we will change a query if it can.
-				if (type.Equals(AccountType.AccountsView) && Regex.Matches(sSearchCriteria, AccountInfoDBConstant.ACCOUNT_ID).Count > 500 && sSearchCriteria.Contains("OR"))
+				if (type.Equals(AccountType.AccountsView) && Regex.Matches(sSearchCriteria, AccountInfoDBConstant.ACC_ACCOUNTID).Count > 500 && sSearchCriteria.Contains("OR"))
 				{
 
 					sSearchCriteria = shortenQuery(sSearchCriteria);
@@ -725,7 +725,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
 				// In the accounts view the ID column is always kept, because the sorting column
 				// and the row lookups both read ACCOUNT_ID.
-				if (DBConstID == AccountInfoDBConstant.ACCOUNT_ID && !filteredColumnsList.Contains(DBConstID))
+				if (DBConstID == AccountInfoDBConstant.ACC_ACCOUNTID && !filteredColumnsList.Contains(DBConstID))
 				{
 					filteredColumnsList.Add(dbConstId);
 				}
@@ -909,7 +909,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				table = AccountInfoMemoryDB.GetAccounts();
 
 				DataColumn counterColumn = new DataColumn();
-				counterColumn.ColumnName = AccountInfoDBConstant.ACCOUNT_STATUS;
+				counterColumn.ColumnName = AccountInfoDBConstant.ACC_STATUS;
 				counterColumn.DataType = typeof(string);
 				counterColumn.AutoIncrement = false;
 				counterColumn.AutoIncrementSeed = 0;
@@ -925,7 +925,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					{
 						// A DBNull status maps to -1 before the lookup. Any lookup failure leaves
 						// the status null.
-						statusString = AccountInfoDBConstant.GetAccountStatusByInt((int)(System.Convert.IsDBNull(row[AccountInfoDBConstant.ACCOUNT_STATUS_INT]) ? -1 : (decimal)row[AccountInfoDBConstant.ACCOUNT_STATUS_INT]));
+						statusString = AccountInfoDBConstant.GetAccountStatusByInt((int)(System.Convert.IsDBNull(row[AccountInfoDBConstant.ACC_STATUS_INT]) ? -1 : (decimal)row[AccountInfoDBConstant.ACC_STATUS_INT]));
 					}
 					catch (Exception ex)
 					{
@@ -934,7 +934,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 							AccountInfo.logger.Debug("AccountInfo.FlowController.GenerateAccountCountersTable() getting status", ex);
 						}
 					}
-					row[AccountInfoDBConstant.ACCOUNT_STATUS] = statusString;
+					row[AccountInfoDBConstant.ACC_STATUS] = statusString;
 				}
 			}
 			catch (Exception ex)
@@ -1042,7 +1042,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					string columnToOrderBy;
 					// Account IDs sort by the numeric key in ACCOUNT_ID_INT, with the text column
 					// as a tie-breaker, so "10" lands after "9" and not after "1".
-					if (SortColumn == AccountInfoDBConstant.ACCOUNT_ID)
+					if (SortColumn == AccountInfoDBConstant.ACC_ACCOUNTID)
 					{
 						columnToOrderBy = "ACCOUNT_ID_INT";
 					}
@@ -1136,9 +1136,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				{
 					userToReturn = deviceDataRow[sPropName];
 				}
-				else if (DBConstID == AccountInfoDBConstant.ACCOUNT_ID)
+				else if (DBConstID == AccountInfoDBConstant.ACC_ACCOUNTID)
 				{
-					string filter = AccountInfoDBConstant.ACCOUNT_ID + "='" + sID + "'";
+					string filter = AccountInfoDBConstant.ACC_ACCOUNTID + "='" + sID + "'";
 					DataRow[] rows = AccountInfoMemoryDB.GetCountersByAccountID(sID).Select(filter);
 					if (rows != null && rows.Length != 0)
 					{
@@ -1243,7 +1243,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				eventMgr.AddHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanseled);
 
 				//Refresh devices that device was status was Unconnected or Not Authorized
-				AccountPolling.RefreshDevices(refreshDevicesIDs, AccountPolling.AccountPollingProperties.Silent);
+				AccountPolling.RefreshDevices(refreshDevicesIDs, AccountPolling.AccountPollingProperties.DevicePolling);
 
 				eventMgr.RemoveHandler(ConstAccount.ACCOUNT_POLLING_RESULT, handlerDeviceEntry);
 				eventMgr.RemoveHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanseled);
@@ -1346,7 +1346,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			};
 			eventMgr.AddHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanceled);
 
-			AccountPolling.RefreshDevices(refreshDevicesIDs, AccountPolling.AccountPollingProperties.RefreshSilentAutomanageConfidences);
+			AccountPolling.RefreshDevices(refreshDevicesIDs, AccountPolling.AccountPollingProperties.All);
 
 			eventMgr.RemoveHandler(ConstAccount.ACCOUNT_POLLING_RESULT, handlerDeviceID);
 			eventMgr.RemoveHandler(ConstAccount.LOADING_WINDOW_CANCELED, handlerCanceled);

@@ -165,8 +165,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
             var devices = new List<string>();
             try
             {
-                Properties wsProp = Configuration.WorkspaceProperty.Properties;
-                Properties viewProp = null;
+                ICSharpCode.Core.Properties wsProp = Configuration.WorkspaceProperty.Properties;
+                ICSharpCode.Core.Properties viewProp = null;
                 // Views are keyed QV0, QV1, and so on; the scan stops at the first missing key,
                 // and the first view whose Name matches wins.
                 int i = 0;
@@ -175,7 +175,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 {
                     if (wsProp[viewKey] != null)
                     {
-                        viewProp = wsProp.Get(viewKey) as Properties;
+                        viewProp = wsProp.Get(viewKey) as ICSharpCode.Core.Properties;
                     }
                     if (viewProp != null && viewProp.Contains("Name")
                         && viewProp["Name"].Equals(viewName))

@@ -127,7 +127,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 			{
 				InitializeComponent();
 
-				WindowManager.WindowManager.SetFormIcon(this);
+				Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
 
 				Cursor.Current = Cursors.WaitCursor;
 				// The designer sets AutoGenerateColumns to false. Turning it on here makes the

@@ -20,7 +20,15 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
             WC2 = 3,
             WC3 = 4,
             GDI3 = 5,
-            WC4 = 7
+            WC4 = 7,
+            // Generations 011 tests for that no model of the model file has (bits above WC4's).
+            RF = 8,
+            NC = 16,
+            ST = 32,
+            GENERATION_IAFAXC = 64,
+            GENERATION_IMAGERUN = 128,
+            GENERATION_IWAVE = 256,
+            GENERATION_PANGOLIN = 512
         }
 
         private readonly List<string> supportlist_balance = new List<string>();

@@ -155,7 +155,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                 if (deviceModel != null)
                 {
                     this._maxAccounts = deviceModel.MaxAccount;
-                    this._isSf = deviceModel.DeviceGeneration == AccountModel.DeviceGenerations.Sf;
+                    this._isSf = deviceModel.DeviceGeneration == AccountModel.DeviceGenerations.SF;
                 }
             }
             catch (Exception ex)
@@ -179,7 +179,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
             if (model != null)
             {
                 this._maxAccounts = model.MaxAccount;
-                this._isSf = model.DeviceGeneration == AccountModel.DeviceGenerations.Sf;
+                this._isSf = model.DeviceGeneration == AccountModel.DeviceGenerations.SF;
             }
 
             lVAddRemAccounts.ItemChecked += this.ListViewAddRemAccountsItemChecked;
@@ -447,7 +447,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
         private void AddAccountsShown(object sender, EventArgs e)
         {
-            WindowManager.WindowManager.SetFormIcon(this);
+            Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
 
             // this process may take some time
             Cursor.Current = Cursors.WaitCursor;

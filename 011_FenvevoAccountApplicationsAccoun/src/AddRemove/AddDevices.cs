@@ -111,7 +111,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 						1. It is a new generation device.
 						2. It already has an account with the same name or subname.
 						*/
-						if (AccountController.GetDeviceModel(DeviceInfoMemoryDB.GetCorrectModelName(deviceId)).DeviceGeneration == AccountModel.DeviceGenerations.NewGeneration)
+						if (AccountController.GetDeviceModel(DeviceInfoMemoryDB.GetCorrectModelName(deviceId)).DeviceGeneration == AccountModel.DeviceGenerations.SF)
 						{
 							DataTable deviceCounters = AccountInfoMemoryDB.GetDeviceCounters(deviceId);
 							if (deviceCounters.Select("ACCOUNT_NAME='" + EscapeFilterValue(this.accountName) + "'").Length > 0
@@ -299,7 +299,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 				List<DeviceContent> contentNotSupportTypeSecurity = new List<DeviceContent>();
 				for (int i = changedDeviceContentL.Count - 1; i >= 0; i--)
 				{
-					if (AccountController.GetDeviceModel(DeviceInfoMemoryDB.GetCorrectModelName(changedDeviceContentL[i].DeviceId)).DeviceGeneration == AccountModel.DeviceGenerations.NewGeneration)
+					if (AccountController.GetDeviceModel(DeviceInfoMemoryDB.GetCorrectModelName(changedDeviceContentL[i].DeviceId)).DeviceGeneration == AccountModel.DeviceGenerations.SF)
 					{
 						contentNotSupportTypeSecurity.Add(changedDeviceContentL[i]);
 						changedDeviceContentL.RemoveAt(i);

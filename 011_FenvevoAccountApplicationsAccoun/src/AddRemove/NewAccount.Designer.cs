@@ -51,7 +51,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 			for (int i = ids.Count - 1; i >= 0; i--)
 			{
 				if (devices.ContainsKey(ids[i]) &&
-				    devices[ids[i]].DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.GENERATION_SF)
+				    devices[ids[i]].DeviceGeneration == Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF)
 				{
 					createNameComp = true;
 					break;
@@ -184,7 +184,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 			for (int i = ids.Count - 1; i >= 0; i--)
 			{
 				if (devices.ContainsKey(ids[i]) &&
-				    devices[ids[i]].DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.GENERATION_SF)
+				    devices[ids[i]].DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF)
 				{
 					createNameComp = true;
 					break;
@@ -350,7 +350,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 				valChecker.RegisterTextBox(tbAccName);
 				valCheckers.Add(valChecker);
 
-				if (model.DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.GENERATION_SF)
+				if (model.DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF)
 				{
 					Fenvevo.Device.Applications.CommonDeviceProperties.B1Cheker b1Checker =
 						new Fenvevo.Device.Applications.CommonDeviceProperties.B1Cheker(32, true);
@@ -363,7 +363,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 					valCheckers.Add(nameValCheckerSG);
 				}
 
-				CheckSubnameEnable(model.DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.GENERATION_SF, accountsTable);
+				CheckSubnameEnable(model.DeviceGeneration == Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF, accountsTable);
 			}
 
 			// for single device set hide ListView
@@ -429,7 +429,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 		/// Gets and sets device account.
 		/// </summary>
 		public
-			Fenvevo.Account.Applications.AccountInfo.AccountContent
+			Fenvevo.Account.Applications.AccountInfo.AddRemove.AccountContent
 			AccountContent
 		{
 			get

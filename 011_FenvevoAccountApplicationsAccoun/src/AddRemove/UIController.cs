@@ -453,11 +453,11 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                                 // The handler is registered only for the duration of
                                 // RefreshAccounts, so only results raised before that call returns
                                 // are logged.
-                                eventMan.AddHandler(AccountPolling.REFRESH_ACCOUNT_RESULT, handler);
+                                eventMan.AddHandler(AccountPollingResult.REFRESH_ACCOUNT_RESULT, handler);
                                 
                                 AccountPolling.RefreshAccounts(devID, accList);
 
-                                eventMan.RemoveHandler(AccountPolling.REFRESH_ACCOUNT_RESULT, handler);
+                                eventMan.RemoveHandler(AccountPollingResult.REFRESH_ACCOUNT_RESULT, handler);
                             }                            
                         }
                         else
@@ -647,8 +647,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                         // division does not truncate to zero, and this branch runs only when at
                         // least one device is listed.
                         int refreshMaxProgress = GetOperationCount(operation) * devicesToRefresh.Count / devConL.Count;
-                        RefreshDevices(sender, devicesToRefresh, (AccountPolling.AccountPollingProperties)(AccountPolling.INCLUDE_COUNTERS 
-                            + AccountPolling.INCLUDE_ACCOUNTS + AccountPolling.INCLUDE_RECIPIENTS), ref wasErrors, refreshMaxProgress);
+                        RefreshDevices(sender, devicesToRefresh, AccountPolling.AccountPollingProperties.AccountList, ref wasErrors, refreshMaxProgress);
                     }
                     else
                     {
@@ -705,7 +704,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                             if (model != null && model.Caption == false)
                             {
                                 ObjectE devEntry = new ObjectE(new Object[] { devId });
-                                devEntry.TableName = AccountInfoDBConstant.DB_ACC_TABLE;
+                                devEntry.TableName = AccountInfoDBConstant.TBL_ACC_DEVICE;
 
                                 ICollection<AccountContent> accConLTmp = state.DeviceContent.Accounts ?? accConL;
                                 foreach (AccountContent accCon in accConLTmp)
@@ -727,9 +726,9 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                                                     if (account != null && account.AccountID != null)
                                                     {
                                                         ObjectE accEntry = new ObjectE(new object[] { devId, account.AccountID });
-                                                        accEntry.Properties.Add(AccountInfoDBConstant.NAME_NAME, accCon.AccountName);
-                                                        accEntry.Properties.Add(AccountInfoDBConstant.NAME_SUBNAME, accCon.AccountSubName);
-                                                        accEntry.TableName = AccountInfoDBConstant.DB_ACC_COUNTERS_TABLE;
+                                                        accEntry.Properties.Add(AccountInfoDBConstant.ACC_ACCOUNTNAME, accCon.AccountName);
+                                                        accEntry.Properties.Add(AccountInfoDBConstant.ACC_ACCOUNTSUBNAME, accCon.AccountSubName);
+                                                        accEntry.TableName = AccountInfoDBConstant.TBL_ACC_COUNTERS;
                                                         devEntry.InnerObjects.Add(accEntry);
                                                     }
                                                 }
@@ -938,7 +937,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                                                 }
                                             }
                                         };
-            eventMan.AddHandler(AccountPolling.ACCOUNT_POLLING_RESULT, handler);
+            eventMan.AddHandler(AccountPollingResult.ACCOUNT_POLLING_RESULT, handler);
 
             // Forwards a cancel of the loading window to the polling service as its own cancel
             // event.
@@ -958,7 +957,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
         
             wasErrors = isError;
 
-            eventMan.RemoveHandler(AccountPolling.ACCOUNT_POLLING_RESULT, handler);
+            eventMan.RemoveHandler(AccountPollingResult.ACCOUNT_POLLING_RESULT, handler);
             eventMan.RemoveHandler("LOADING_WINDOW_CANCELED", cancellHandler);
         }
 
@@ -1022,7 +1021,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     sender.IncrementProgress(progress);
                 }
             };
-            eventMan.AddHandler(AccountPolling.ACCOUNT_POLLING_RESULT, handler);
+            eventMan.AddHandler(AccountPollingResult.ACCOUNT_POLLING_RESULT, handler);
 
             GlobalEventHandler cancellHandler = delegate(object senderE, GlobalEventArgs e)
             {
@@ -1063,7 +1062,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
             wasErrors = isError;
 
-            eventMan.RemoveHandler(AccountPolling.ACCOUNT_POLLING_RESULT, handler);
+            eventMan.RemoveHandler(AccountPollingResult.ACCOUNT_POLLING_RESULT, handler);
             eventMan.RemoveHandler("LOADING_WINDOW_CANCELED", cancellHandler);
         }
 
@@ -1369,7 +1368,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
             };
             // Removed in the finally block below, so the handler never remains registered after
             // this device is finished.
-            eventMan.AddHandler(AccountController.ACCOUNT_CONTROLLER_RESULT, handler);
+            eventMan.AddHandler(AccountsControllerResult.ACCOUNT_CONTROLLER_RESULT, handler);
 
             try
             {
@@ -1429,7 +1428,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
             {
                 // Runs on every path out of the try block, including exceptions that are not
                 // caught above.
-                eventMan.RemoveHandler(AccountController.ACCOUNT_CONTROLLER_RESULT, handler);
+                eventMan.RemoveHandler(AccountsControllerResult.ACCOUNT_CONTROLLER_RESULT, handler);
             }
             
             return wasDevErrs;
@@ -1575,7 +1574,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     AccountManager Manager = new AccountManager(devId);
 
                     ObjectE devEntry = new ObjectE(new Object[] { devId });
-                    devEntry.TableName = AccountInfoDBConstant.DB_ACC_TABLE;
+                    devEntry.TableName = AccountInfoDBConstant.TBL_ACC_DEVICE;
 
                     ICollection<AccountContent> accConLTmp = state.DeviceContent.Accounts ?? accContL;
                     int newAcc = 0;
@@ -1606,7 +1605,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                         int newCount = newAcc + Int32.Parse(ad.NumberAccounts);
                         logger.DebugFormat("UIController.UpdateDbWithNoRefreshFromDevice.AddAccountToDB() AccCount Old:{0}; New:{1}",
                                 ad.NumberAccounts, newCount);
-                        devEntry.Properties.Add(AccountInfoDBConstant.NAME_NUMBER_ACCOUNTS, newCount);
+                        devEntry.Properties.Add(AccountInfoDBConstant.DEV_NUMBERACCOUNTS, newCount);
                     }
                     catch(Exception ex)
                     {
@@ -1643,7 +1642,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                 string devId = state.DeviceContent.DeviceId;
 
                 ObjectE devEntry = new ObjectE(new Object[] { devId });
-                devEntry.TableName = AccountInfoDBConstant.DB_ACC_TABLE;                
+                devEntry.TableName = AccountInfoDBConstant.TBL_ACC_DEVICE;                
                 List<string> accIdForDel = new List<string>();
 
                 // Same per-device-or-shared fallback, so the accounts deleted here are the ones
@@ -1657,7 +1656,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 AccountInfoMemoryDB.DeleteAccounts(devId, accIdForDel);
                 AccountingDevice ad = AccountInfoMemoryDB.GetDeviceAccountObject(devId, false, true);
-                devEntry.Properties.Add(AccountInfoDBConstant.NAME_NUMBER_ACCOUNTS, 
+                devEntry.Properties.Add(AccountInfoDBConstant.DEV_NUMBERACCOUNTS, 
                                         Int32.Parse(ad.NumberAccounts) - accIdForDel.Count);
 
                 AccountInfoMemoryDB.InsertUpdateAccountingEntry(devId, devEntry, true);
@@ -2310,115 +2309,115 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 ObjectE enid = new ObjectE(new Object[] { deviceId, accCon.AccountId });
 
-                enid.TableName = AccountInfoDBConstant.DB_ACC_COUNTERS_TABLE;
-                enid.Properties.Add(AccountInfoDBConstant.NAME_NAME, accCon.AccountName);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_SUBNAME, accCon.AccountSubName);
+                enid.TableName = AccountInfoDBConstant.TBL_ACC_COUNTERS;
+                enid.Properties.Add(AccountInfoDBConstant.ACC_ACCOUNTNAME, accCon.AccountName);
+                enid.Properties.Add(AccountInfoDBConstant.ACC_ACCOUNTSUBNAME, accCon.AccountSubName);
 
                 // A new account starts with state 0, and the state text is taken from that same
                 // value, so the two stay consistent.
-                enid.Properties.Add(AccountInfoDBConstant.NAME_STATE_INT, timestamp);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_STATE, AccountInfoDBConstant.GetAccountStatusByInt(timestamp));
+                enid.Properties.Add(AccountInfoDBConstant.ACC_STATUS_INT, timestamp);
+                enid.Properties.Add(AccountInfoDBConstant.ACC_STATUS, AccountInfoDBConstant.GetAccountStatusByInt(timestamp));
 
                 // Only supported counters get a column, each starting at zero. Unsupported ones
                 // are left out of the row entirely, rather than being stored as zero.
                 if (IsSupportedCounter(AccountManager.PRINT_TOTAL))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_TOTAL, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_PRINTTOTAL, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.PRINT_FULLCOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_FULLCOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_PRINTFULLCOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.PRINT_SINGLECOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_SINGLECOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_PRINTSINGLECOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.PRINT_MONOCOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_MONOCOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_PRINTMONOCOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COPY_TOTAL))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_TOTAL, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COPYTOTAL, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COPY_FULLCOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_FULLCOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COPYFULLCOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COPY_SINGLECOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_SINGLECOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COPYSINGLECOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COPY_MONOCOLOR))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_MONOCOLOR, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COPYMONOCOLOR, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.FAX_RECEIVE))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_FAX_RECEIVE, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_FAXRECEIVE, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.SCAN_TOTAL))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_TOTAL, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_SCANTOTAL, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.SCAN_COPY))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_COPY, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_SCANCOPY, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.SCAN_FAX))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_FAX, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_SCANFAX, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.SCAN_OTHER))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_OTHER, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_SCANOTHER, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.FAX_TRANSMISSION_PAGES))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_FAX_TRANSMISSION_PAGES, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_FAXTRANSMISSIONPAGES, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.FAX_TRANSMISSION_TIME))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_FAX_TRANSMISSION_TIME, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_FAXTRANSMISSIONTIME, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.DUPLEX_1_SIDED))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_DUPLEX_1_SIDED, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_DUPLEX1SIDED, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.DUPLEX_2_SIDED))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_DUPLEX_2_SIDED, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_DUPLEX2SIDED, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COMBINE_NONE))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COMBINE_NONE, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COMBINENONE, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COMBINE_2_IN_1))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COMBINE_2_IN_1, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COMBINE2IN1, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.COMBINE_4_IN_1))
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COMBINE_4_IN_1, 0);
+                    enid.Properties.Add(AccountInfoDBConstant.ACC_COMBINE4IN1, 0);
                 }
 
                 if (IsSupportedCounter(AccountManager.PS_1))
@@ -2475,32 +2474,32 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 ObjectE enid = new ObjectE(new Object[] { deviceId, accCon.AccountId });
 
-                enid.TableName = AccountInfoDBConstant.DB_RESTRICTIONS_TABLE;
+                enid.TableName = AccountInfoDBConstant.TBL_ACC_RESTRICTIONS;
 
                 // Total mode and copy mode exchange which limits get MAX_LIMIT_RESTRICTION and
                 // which get "-1(-1)": the single-color print limit goes with total mode, and the
                 // three copy limits go with copy mode.
                 if (isTotal && isMfp)
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_SINGLECOLOR_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_TOTAL_R, "-1(-1)");
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_FULLCOLOR_R, "-1(-1)");
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_SINGLECOLOR_R, "-1(-1)");
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_PRINTSINGLECOLOR, AccountManager.MAX_LIMIT_RESTRICTION);
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYTOTAL, "-1(-1)");
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYFULLCOLOR, "-1(-1)");
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYSINGLECOLOR, "-1(-1)");
                 }
                 else
                 {
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_SINGLECOLOR_R, "-1(-1)");
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_TOTAL_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_FULLCOLOR_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                    enid.Properties.Add(AccountInfoDBConstant.NAME_COPY_SINGLECOLOR_R, AccountManager.MAX_LIMIT_RESTRICTION);
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_PRINTSINGLECOLOR, "-1(-1)");
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYTOTAL, AccountManager.MAX_LIMIT_RESTRICTION);
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYFULLCOLOR, AccountManager.MAX_LIMIT_RESTRICTION);
+                    enid.Properties.Add(AccountInfoDBConstant.ACCR_COPYSINGLECOLOR, AccountManager.MAX_LIMIT_RESTRICTION);
                 }
 
                 // These limits are the same in both modes.
-                enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_TOTAL_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_PRINT_FULLCOLOR_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_TOTAL_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_SCAN_OTHER_R, AccountManager.MAX_LIMIT_RESTRICTION);
-                enid.Properties.Add(AccountInfoDBConstant.NAME_FAX_TRANSMISSION_R, AccountManager.MAX_LIMIT_RESTRICTION);
+                enid.Properties.Add(AccountInfoDBConstant.ACCR_PRINTTOTAL, AccountManager.MAX_LIMIT_RESTRICTION);
+                enid.Properties.Add(AccountInfoDBConstant.ACCR_PRINTFULLCOLOR, AccountManager.MAX_LIMIT_RESTRICTION);
+                enid.Properties.Add(AccountInfoDBConstant.ACCR_SCANTOTAL, AccountManager.MAX_LIMIT_RESTRICTION);
+                enid.Properties.Add(AccountInfoDBConstant.ACCR_SCANOTHER, AccountManager.MAX_LIMIT_RESTRICTION);
+                enid.Properties.Add(AccountInfoDBConstant.ACCR_FAXTRANSMISSION, AccountManager.MAX_LIMIT_RESTRICTION);
                 enid.Properties.Add("FAX_TRANSMISSION_PORT_R", AccountManager.MAX_LIMIT_RESTRICTION);
 
                 return enid;
