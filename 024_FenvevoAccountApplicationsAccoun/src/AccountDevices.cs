@@ -1038,7 +1038,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
             {
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.AccountingInformation);
+                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.Information);
                 }
             }
 			catch (Exception ex)
@@ -1053,7 +1053,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 			{
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.CounterInformation);
+                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.Counter);
                 }
             }
 			catch (Exception ex)
@@ -1134,7 +1134,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 					this.UIController.DeviceContentL = AccountDevices.DeviceContentL;
 					// The chosen devices are set on the controller before the AddDevices operation
 					// runs.
-					this.UIController.DoOperation(UIController.AccountOperations.AddDevices);
+					this.UIController.DoOperation(UIController.AccountOperations.AddDevice);
 				}
 
 				AccountDevices.Close();
@@ -1211,7 +1211,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 
 					}
 					UIController.DeviceContentL = deviceContentL;
-					UIController.DoOperation(UIController.AccountOperations.RemoveDevices);
+					UIController.DoOperation(UIController.AccountOperations.RemoveDevice);
 				}
 				catch (Exception ee)
 				{
@@ -1265,7 +1265,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 				}
 
                 UIController localController = new UIController( accListL, deviceListL );
-                localController.DoOperation( UIController.AccountOperations.ResetCounter );
+                localController.DoOperation( UIController.AccountOperations.ResetAccountCounters );
 			}
 			catch (Exception ee)
 			{

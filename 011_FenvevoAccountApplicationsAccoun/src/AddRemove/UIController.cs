@@ -573,11 +573,11 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     ThreadPool.QueueUserWorkItem(new WaitCallback(PerformingSpecificOperations), st);
                 }
 
-                WaitHandle[] whs = mres.ToArray();
-                // WaitHandle.WaitAll accepts at most 64 handles and throws NotSupportedException
-                // on an STA thread, so this relies on a pooled worker thread and on no more than
-                // 64 reachable devices.
-                WaitHandle.WaitAll(whs);
+                // Each event is waited for in turn: WaitHandle.WaitAll takes at most 64 handles.
+                foreach (ManualResetEvent mre in mres)
+                {
+                    mre.WaitOne();
+                }
 
                 // Combined only after every task has finished, because each State is written by
                 // its own thread-pool thread.
@@ -1668,9 +1668,9 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
         }
 
         /// <summary>
-        /// Used when the user declined the refresh. Only NewAccount, AddAccount and RemoveAccount
-        /// change the store, and each adds 100 points for every device without errors. Devices with
-        /// errors are skipped.
+        /// Used when the user declined the refresh. NewAccount, AddAccount, AddDevice, RemoveAccount
+        /// and RemoveDevice change the store, and each adds 100 points for every device without
+        /// errors. Devices with errors are skipped.
         /// </summary>
         private void UpdateDbWithNoRefreshFromDevice(List<State> states, IProgressSender progressSender) 
         {
@@ -1686,10 +1686,14 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                         }
                         case AccountOperations.AddDevice:
                         {
+                            AddAccountToDB(state);
+                            progressSender.IncrementProgress(100);
                             break;
                         }
                         case AccountOperations.RemoveDevice:
                         {
+                            DeleteAccountFromDB(state);
+                            progressSender.IncrementProgress(100);
                             break;
                         }
                         case AccountOperations.AddRemDevice:
