@@ -39,8 +39,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		private readonly ToolStripTextBoxCtrlA searchBox = new ToolStripTextBoxCtrlA();
 		private readonly ToolStripButton clearSearchButton = new ToolStripButton();
 		private readonly DataGridView grid = new DataGridView();
+		/// <summary>The rows the list shows: FlowController's rows, taken over on this thread after each update.</summary>
+		private readonly BindingSource gridSource = new BindingSource();
 		private readonly ContextMenuStrip columnsMenu = new ContextMenuStrip();
 		private readonly Timer updateTimer = new Timer();
+		private readonly Timer toolbarTimer = new Timer();
 		private readonly Dictionary<string, ContextMenuStrip> contextMenus = new Dictionary<string, ContextMenuStrip>();
 		private readonly Dictionary<string, int> columnWidths = new Dictionary<string, int>();
 		private List<string> availableColumnIds = new List<string>();
@@ -66,6 +69,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			clearSearchButton.Click += delegate { ClearQuickSearchCriteria(); };
 			toolbar.Items.AddRange(new ToolStripItem[] { clearSearchButton, searchBox, searchSeparator });
 
+			// The Edit menu's delete commands look for the focused list by this name.
+			grid.Name = "dgvDetail";
 			grid.Dock = DockStyle.Fill;
 			grid.ReadOnly = true;
 			grid.AllowUserToAddRows = false;
@@ -88,10 +93,17 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			Controls.Add(grid);
 			Controls.Add(toolbar);
 			toolbar.Dock = DockStyle.Top;
+			// Made now, so updates from worker threads can be handed to this thread before it is first shown.
+			IntPtr handle = Handle;
 
 			updateTimer.Interval = 300;
 			updateTimer.Tick += new EventHandler(UpdateTimerTick);
-			flowController.AfterUpdateDisplayAccounts += delegate { ApplyRowFilter(); };
+			// The rows may be rebuilt on a worker thread (manage/unmanage): the list takes them over on its own.
+			flowController.AfterUpdateDisplayAccounts += delegate { Rebind(); };
+			// The toolbar's conditions also follow what happens outside the list (as the workbench's do).
+			toolbarTimer.Interval = 500;
+			toolbarTimer.Tick += delegate { if (Visible) ToolbarService.UpdateToolbar(toolbar); };
+			toolbarTimer.Start();
 
 			IEventManager manager = EventManagerFactory.GetEventManager();
 			foreach (string eventName in new[] { "EVENT_ACCOUNTING_DATA_ALL_OPERATIONS", "EVENT_ACCOUNTING_SETTINGS_DATA_NEW_ACCOUNT",
@@ -121,7 +133,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				List<string> ids = new List<string>();
 				foreach (DataGridViewRow row in grid.SelectedRows)
 				{
-					string id = RowId(row.Index);
+					string id = RowId(gridSource, row.Index);
 					if (id != null)
 						ids.Add(id);
 				}
@@ -137,7 +149,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				List<string> ids = new List<string>();
 				for (int i = 0; i < flowController.ViewingAccounts.Count; i++)
 				{
-					string id = RowId(i);
+					string id = RowId(flowController.ViewingAccounts, i);
 					if (id != null)
 						ids.Add(id);
 				}
@@ -172,7 +184,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			set
 			{
 				quickSearchCriteria = value ?? string.Empty;
-				ApplyRowFilter();
+				Rebind();
 			}
 		}
 
@@ -228,7 +240,32 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
 		public void ResetDetailViewDataSource()
 		{
-			grid.DataSource = flowController.ViewingAccounts;
+			Rebind();
+		}
+
+		/// <summary>
+		/// Shows FlowController's current rows through a view of their own (FlowController may
+		/// change its view on another thread), keeping the selection.
+		/// </summary>
+		private void Rebind()
+		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new MethodInvoker(Rebind));
+				return;
+			}
+			List<string> selected = SelectedIds;
+			ApplyRowFilter();
+			BindingSource rows = flowController.ViewingAccounts;
+			DataTable table = rows.DataSource as DataTable;
+			// Unbound first: Mono's grid does not follow a change of columns in a bound list.
+			grid.DataSource = null;
+			gridSource.DataSource = table == null ? null : new DataView(table, rows.Filter, rows.Sort, DataViewRowState.CurrentRows);
+			grid.DataSource = gridSource;
+			ConfigureColumns();
+			AddColumnHeaderContextMenuRef();
+			SelectDetailview(selected);
+			UpdateToolbar();
 		}
 
 		/// <summary>Shows the list with the active view's toolbar and context menu.</summary>
@@ -250,9 +287,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				contextMenus[menuPath] = menu;
 			}
 			grid.ContextMenuStrip = menu;
-			if (grid.DataSource != flowController.ViewingAccounts)
-				grid.DataSource = flowController.ViewingAccounts;
-			ConfigureColumns();
+			Rebind();
 			grid.Visible = true;
 			UpdateToolbar();
 		}
@@ -273,6 +308,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
 		public void SetSortingGlyphForColumn(string sColumn, bool bAscending)
 		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new MethodInvoker(delegate { SetSortingGlyphForColumn(sColumn, bAscending); }));
+				return;
+			}
 			foreach (DataGridViewColumn column in grid.Columns)
 			{
 				column.HeaderCell.SortGlyphDirection = column.Name == sColumn
@@ -351,11 +391,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		#region Rows
 
 		/// <summary>The ID of a row, or null for the Total row.</summary>
-		private string RowId(int index)
+		private string RowId(BindingSource rows, int index)
 		{
-			if (index < 0 || index >= flowController.ViewingAccounts.Count)
+			if (index < 0 || index >= rows.Count)
 				return null;
-			DataRowView row = flowController.ViewingAccounts[index] as DataRowView;
+			DataRowView row = rows[index] as DataRowView;
 			if (row == null || IsTotalRow(row.Row))
 				return null;
 			string idColumn = flowController.DBConstID;
@@ -376,7 +416,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				return;
 			for (int i = 0; i < grid.Rows.Count; i++)
 			{
-				string id = RowId(i);
+				string id = RowId(gridSource, i);
 				if (id != null && ids.Contains(id))
 					grid.Rows[i].Selected = true;
 			}
@@ -387,7 +427,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			grid.SelectAll();
 			for (int i = 0; i < grid.Rows.Count; i++)
 			{
-				if (RowId(i) == null)
+				if (RowId(gridSource, i) == null)
 					grid.Rows[i].Selected = false;
 			}
 		}
@@ -405,7 +445,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
 			for (int i = 0; i < grid.Rows.Count; i++)
 			{
-				if (!grid.Rows[i].Selected || RowId(i) == null)
+				if (!grid.Rows[i].Selected || RowId(gridSource, i) == null)
 					continue;
 				for (int c = 0; c < columns.Count; c++)
 				{
@@ -432,7 +472,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		public void HideUnmanagedDevices()
 		{
 			flowController.HideUnmanagedDevices = !flowController.HideUnmanagedDevices;
-			ApplyRowFilter();
+			Rebind();
 			WorkbenchForm.Instance.SetQuickViewChanged(true);
 		}
 
@@ -462,7 +502,6 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				logger.Debug("AccountInfo.MainForm.ApplyRowFilter()", ex);
 				source.RemoveFilter();
 			}
-			UpdateToolbar();
 		}
 
 		#endregion
@@ -534,7 +573,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 		{
 			try
 			{
-				DataRowView rowView = flowController.ViewingAccounts[e.RowIndex] as DataRowView;
+				DataRowView rowView = gridSource[e.RowIndex] as DataRowView;
 				if (rowView == null)
 					return;
 				string columnId = grid.Columns[e.ColumnIndex].Name;
@@ -550,7 +589,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					e.Value = string.Empty;
 					return;
 				}
-				string id = RowId(e.RowIndex);
+				string id = RowId(gridSource, e.RowIndex);
 				string deviceId = flowController.DBConstID == AccountInfoDBConstant.DEVICE_ID ? id : null;
 				e.Value = AccountInfo.Instance.GetFormatedDataStringAlternative(columnId, deviceId, e.Value.ToString());
 				e.FormattingApplied = true;
@@ -596,11 +635,10 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			if (e.Button != MouseButtons.Left)
 				return;
 			string column = grid.Columns[e.ColumnIndex].Name;
-			List<string> selected = SelectedIds;
 			flowController.SortAscending = column == flowController.SortColumn ? !flowController.SortAscending : true;
 			flowController.SortColumn = column;
 			flowController.Sort();
-			SelectDetailview(selected);
+			Rebind();
 			WorkbenchForm.Instance.SetQuickViewChanged(true);
 		}
 
@@ -645,12 +683,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				|| WorkbenchForm.Instance.ActiveManagerView is AccountInfoManagerView == false)
 				return;
 			uiFlags.IsUpdateUIRequired = false;
-			List<string> selected = SelectedIds;
 			int first = grid.FirstDisplayedScrollingRowIndex;
 			flowController.UpdateDisplayAccounts(AccountInfo.TypeListView);
-			ConfigureColumns();
-			AddColumnHeaderContextMenuRef();
-			SelectDetailview(selected);
 			if (first >= 0 && first < grid.Rows.Count)
 				grid.FirstDisplayedScrollingRowIndex = first;
 			UpdateToolbar();

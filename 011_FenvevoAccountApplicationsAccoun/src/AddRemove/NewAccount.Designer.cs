@@ -81,7 +81,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 				deviceNames += deviceName + " (" + ipAdr + ")";
 				Device.Controllers.DeviceController.RequestResult regState =
 					(Device.Controllers.DeviceController.RequestResult)
-					Device.Controllers.DeviceController.DeviceController.GetController(baseModelName)
+					Device.Controllers.DeviceController.DeviceController.GetController(devId)
 					      .GetProperty(2105152);
 
 				if ((null != regState) && (!regState.isError()) && (null != regState.VectorValue) &&
@@ -214,7 +214,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 				deviceNames += deviceName + " (" + ipAdr + ")";
 				Device.Controllers.DeviceController.RequestResult regState =
 					(Device.Controllers.DeviceController.RequestResult)
-					Device.Controllers.DeviceController.DeviceController.GetController(baseModelName)
+					Device.Controllers.DeviceController.DeviceController.GetController(devId)
 					      .GetProperty(2105152);
 
 				if ((null != regState) && (!regState.isError()) && (null != regState.VectorValue) &&

@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DeviceStandIn;
+using Fenvevo.Account.Applications.AccountInfo;
+using Fenvevo.Account.Applications.AccountInfo.AddRemove;
+using Fenvevo.Account.Applications.AccountInfoExport;
+using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Core;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+	/// <summary>
+	/// The program started on a new workspace with two stand-in devices added and managed through
+	/// the accounting devices view: TestMFP-45 (SOAP) and TestLP-31 (SNMP only), each holding the
+	/// accounts 1001 and 1002 of stubs/Device/devices.
+	/// </summary>
+	public class AccountInfoFixture : IDisposable
+	{
+		public readonly string Data = Path.Combine(Path.GetTempPath(), "accountinfo-" + Guid.NewGuid().ToString("N"));
+		public readonly WorkbenchForm Workbench;
+		public readonly StandInDevice Soap, Snmp;
+		public readonly string SoapId, SnmpId;
+
+		public AccountInfoFixture()
+		{
+			Directory.CreateDirectory(Data);
+			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			SoapId = Add("soap-device.xml", out Soap);
+			SnmpId = Add("snmp-device.xml", out Snmp);
+			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { SoapId, SnmpId }, true));
+		}
+
+		private static string Add(string dataFile, out StandInDevice device)
+		{
+			device = new StandInDevice(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", dataFile), 0, 0, 0, null);
+			device.Start();
+			ConnectionInfo connection = new ConnectionInfo();
+			connection.IpAddress = "127.0.0.1";
+			connection.SnmpPort = device.SnmpPort;
+			connection.IsUseSoap = device.State.SystemVersion.Length > 0;
+			connection.SoapPort = device.SoapPort;
+			connection.TcpPort = device.TcpPort;
+			connection.Timeout = 2000;
+			connection.Login.UserAccessLogin = "Admin";
+			connection.Login.UserAccessPassword = "Admin";
+			connection.Login.AccountingAdministratorCode = device.State.AdminCode;
+			return AddDeviceWizard.AddDevice(connection);
+		}
+
+		public void Dispose()
+		{
+			Program.Stop();
+			Soap.Stop();
+			Snmp.Stop();
+			FbConnection.ClearAllPools();
+			Directory.Delete(Data, true);
+		}
+	}
+
+	public class AccountInfoTests : IClassFixture<AccountInfoFixture>
+	{
+		readonly AccountInfoFixture fixture;
+
+		public AccountInfoTests(AccountInfoFixture fixture)
+		{
+			this.fixture = fixture;
+		}
+
+		/// <summary>Runs an action that shows modal windows; windows still open after a minute are closed and the action fails.</summary>
+		internal static void Modal(Action action)
+		{
+			bool timedOut = false;
+			DateTime end = DateTime.Now.AddMinutes(1);
+			System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 500 };
+			watchdog.Tick += delegate {
+				if (DateTime.Now < end)
+					return;
+				timedOut = true;
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					if (!(form is WorkbenchForm))
+						form.Close();
+			};
+			watchdog.Start();
+			try {
+				action();
+			} finally {
+				watchdog.Dispose();
+			}
+			Assert.False(timedOut, "a window stayed open");
+		}
+
+		/// <summary>Runs the action on the first open form that matches, once it is shown.</summary>
+		static void WhenShown(Func<Form, bool> match, Action<Form> action)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms) {
+					if (match(form)) {
+						timer.Dispose();
+						action(form);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		static void ClickMessageBox(string button)
+		{
+			WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
+				foreach (Control c in box.Controls)
+					if (c is Button && c.Text.Replace("&", "") == button)
+						((Button)c).PerformClick();
+			});
+		}
+
+		/// <summary>The IDs the view shows, read after selecting it (which reads the stored data again).</summary>
+		List<string> ViewIds(string viewId)
+		{
+			fixture.Workbench.SelectManagerView(viewId);
+			return AccountInfo.Instance.AllIds;
+		}
+
+		static string[] DeviceAccounts(StandInDevice device)
+		{
+			return device.State.AllAccounts().Select(a => a.Code).ToArray();
+		}
+
+		void Refresh(params string[] deviceIds)
+		{
+			foreach (string id in deviceIds)
+				AccountPolling.RefreshDeviceImmediate(id, AccountPolling.AccountPollingProperties.AccountList);
+		}
+
+		[Fact]
+		public void NewAccountIsCreatedOnBothDevicesAndShownInTheViews()
+		{
+			List<DeviceContent> devices = new List<DeviceContent> {
+				new DeviceContent(true, fixture.SoapId, "TestMFP-45", null, null),
+				new DeviceContent(true, fixture.SnmpId, "TestLP-31", null, null)
+			};
+			UIController controller = new UIController(new List<AccountContent> { new AccountContent(true, "7007", "Lab", "lab") }, devices);
+
+			Modal(() => controller.DoOperation(UIController.AccountOperations.NewAccount));
+
+			Assert.Contains("7007", DeviceAccounts(fixture.Soap));
+			Assert.Contains("7007", DeviceAccounts(fixture.Snmp));
+			Assert.Equal("Lab", fixture.Soap.State.Find("7007").Name);
+			Assert.Contains("7007", ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTS));
+			Assert.Equal("Lab", AccountInfoMemoryDB.GetAccountObject(fixture.SoapId, "7007").AccountName);
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "7007"));
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SnmpId, "7007"));
+		}
+
+		[Fact]
+		public void AccountCountersAreResetOnEveryDeviceHoldingIt()
+		{
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTS);
+			ClickMessageBox("Yes");
+
+			Modal(() => AccountInfo.Instance.ResetAccountsCounters(new List<string> { "1001" }));
+
+			Assert.Equal(0, fixture.Soap.State.Find("1001").Counters.Values.Sum());
+			Assert.Equal(0, fixture.Snmp.State.Find("1001").Counters.Values.Sum());
+			Assert.Equal(80, fixture.Snmp.State.Find("1002").Counters["printer_total"]);
+			Assert.Equal(0, AccountInfoMemoryDB.GetAccountObject(fixture.SnmpId, "1001").PrintTotal);
+			Assert.Contains("1001", ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTS));
+			Assert.Equal("0", AccountInfo.Instance.GetPropertyById("1001", "PRINT_TOTAL"));
+		}
+
+		[Fact]
+		public void RemovedAccountLeavesTheDevicesAndTheView()
+		{
+			fixture.Soap.State.AddAccount("8008", "Temp", "temp");
+			fixture.Snmp.State.AddAccount("8008", "Temp", "temp");
+			Refresh(fixture.SoapId, fixture.SnmpId);
+			Assert.Contains("8008", ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTS));
+			WhenShown(f => f is AccountRemoveMessageBox, box => ((Button)box.AcceptButton ?? box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK)).PerformClick());
+
+			Modal(() => AccountInfo.Instance.DeleteAccount(new List<string> { "8008" }));
+
+			Assert.DoesNotContain("8008", DeviceAccounts(fixture.Soap));
+			Assert.DoesNotContain("8008", DeviceAccounts(fixture.Snmp));
+			Assert.False(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SnmpId, "8008"));
+			Assert.DoesNotContain("8008", ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTS));
+		}
+
+		[Fact]
+		public void EmptyAccountIdIsRefusedByItsChecker()
+		{
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+			fixture.Workbench.ActiveManagerView.SelectAll();
+			string warning = null;
+			DialogResult result = DialogResult.None;
+			WhenShown(f => f is NewAccount, dialog => {
+				WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
+					FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					warning = text == null ? box.Text : (string)text.GetValue(box);
+					box.Close();
+				});
+				dialog.Controls.Find("tbAccID", true)[0].Text = "  ";
+				dialog.Controls.Find("tbAccName", true)[0].Text = "Nobody";
+				((Button)dialog.Controls.Find("btOK", true)[0]).PerformClick();
+				result = dialog.DialogResult;
+				dialog.Close();
+			});
+
+			Modal(() => new NewAccountCommand().Run());
+
+			Assert.Equal(LocalizeManager.GetLocalized("StringCannotBeEmpty"), warning);
+			Assert.NotEqual(DialogResult.OK, result);
+		}
+
+		[Fact]
+		public void AccountingDevicesViewListsTheManagedDevices()
+		{
+			List<string> ids = ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+
+			Assert.Equal(new[] { fixture.SnmpId, fixture.SoapId }.OrderBy(i => i), ids.OrderBy(i => i));
+			Assert.Equal("1", AccountInfo.Instance.GetPropertyById(fixture.SoapId, "MANAGE"));
+			Assert.Equal("TestLP-31", AccountInfo.Instance.GetPropertyById(fixture.SnmpId, "MODEL_NAME"));
+			Assert.True(AccountInfoMemoryDB.IsDeviceManaged(fixture.SnmpId));
+		}
+
+		[Fact]
+		public void ExportWritesTheAccountOfEachDeviceAsCsvRows()
+		{
+			string file = Path.Combine(fixture.Data, "accounts.csv");
+
+			Modal(() => Export.ExportAccountingInformationWithProgressBar(new List<string> { fixture.SoapId, fixture.SnmpId }, "1002", true,
+				file, Export.AccountingDataExportType.Information));
+
+			string[] lines = File.ReadAllLines(file);
+			Assert.Equal(3, lines.Length);
+			Assert.StartsWith("\"" + LocalizeManager.GetLocalized("ACCOUNT_ID") + "\"", lines[0]);
+			Assert.StartsWith("\"1002\",\"Engineering\",", lines[1]);
+			Assert.Contains("\"TestMFP-45\"", lines[1]);
+			Assert.Contains("\"TestLP-31\"", lines[2]);
+		}
+
+		[Fact]
+		public void RefreshLauncherRequiresTheWorkspaceParameter()
+		{
+			RefreshLauncher launcher = new RefreshLauncher();
+
+			string refused = launcher.ValidateParam(new Dictionary<string, string[]> { { "a", new[] { "127.0.0.1" } } });
+			Assert.Contains("\"w\"", refused);
+			Assert.Null(launcher.ValidateParam(new Dictionary<string, string[]> { { "w", new[] { "Workspace" } } }));
+			Assert.NotNull(launcher.ValidateParam(new Dictionary<string, string[]> { { "w", new[] { "" } } }));
+		}
+	}
+}
