@@ -245,7 +245,7 @@ namespace Fenvevo.Tests
 
 			string[] lines = File.ReadAllLines(file);
 			Assert.Equal(3, lines.Length);
-			Assert.StartsWith("\"" + LocalizeManager.GetLocalized("ACCOUNT_ID") + "\"", lines[0]);
+			Assert.StartsWith("\"Account ID\",\"Account Name\",", lines[0]);
 			Assert.StartsWith("\"1002\",\"Engineering\",", lines[1]);
 			Assert.Contains("\"TestMFP-45\"", lines[1]);
 			Assert.Contains("\"TestLP-31\"", lines[2]);

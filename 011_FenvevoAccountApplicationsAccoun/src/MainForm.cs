@@ -9,6 +9,7 @@ using ICSharpCode.Core;
 using log4net;
 
 using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Core.Common.Localization;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -330,7 +331,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				bool statusColumn = column.Name == flowController.StatusConst;
 				column.Visible = (index >= 0 || statusColumn) && Array.IndexOf(HiddenColumns, column.Name) < 0;
 				column.SortMode = DataGridViewColumnSortMode.Programmatic;
-				column.HeaderText = LocalizeManager.GetLocalized(column.Name);
+				column.HeaderText = ColumnText(column.Name);
 				int width;
 				if (columnWidths.TryGetValue(column.Name, out width))
 					column.Width = width;
@@ -344,6 +345,12 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			SetSortingGlyphForColumn(flowController.SortColumn, flowController.SortAscending);
 		}
 
+		/// <summary>A column's caption: the common strings hold the data columns by their lower-case names.</summary>
+		internal static string ColumnText(string columnId)
+		{
+			return CommonStringResourceManager.StringResourceManager.GetString(columnId.ToLower()) ?? LocalizeManager.GetLocalized(columnId);
+		}
+
 		/// <summary>Column choice menu on the column headers.</summary>
 		public void AddColumnHeaderContextMenuRef()
 		{
@@ -351,7 +358,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			List<string> display = new List<string>(flowController.DisplayColumns ?? new string[0]);
 			foreach (string id in availableColumnIds)
 			{
-				ToolStripMenuItem item = new ToolStripMenuItem(LocalizeManager.GetLocalized(id));
+				ToolStripMenuItem item = new ToolStripMenuItem(ColumnText(id));
 				item.Checked = display.Contains(id);
 				string columnId = id;
 				item.Click += delegate { ToggleColumn(columnId); };

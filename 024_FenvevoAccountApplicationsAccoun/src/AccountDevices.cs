@@ -126,6 +126,9 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 		public AccountDevices( UIController controller, string accountId )
 			{
 				InitializeComponent();
+				// Mono's grid builds its columns again when its window is made; made before it binds,
+				// the inserted status icon column keeps its place.
+				IntPtr gridHandle = dataGridViewDevices.Handle;
 
 				Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
 
@@ -586,6 +589,8 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 						if (e.Value is DBNull)
 						{
 							e.CellStyle.NullValue=null;
+							// Mono converts a DBNull cell value to the column's type instead of showing NullValue.
+							e.Value = null;
 							logger.Error("AccountDevices dataGridViewDevices_CellFormatting() " +
 										"DeviceInfoDBConstant.DEV_STATUS is null in dataset");
 						}

@@ -11,6 +11,7 @@ using log4net;
 
 using Fenvevo.Account.Applications.AccountInfoExport.Exceptions;
 using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Core.Common.Localization;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Data.DeviceInfoData;
 
@@ -177,7 +178,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
 					List<string> names = new List<string>();
 					foreach (DataColumn column in table.Columns)
 					{
-						names.Add(LocalizeManager.GetLocalized(column.ColumnName));
+						names.Add(CommonStringResourceManager.StringResourceManager.GetString(column.ColumnName.ToLower()) ?? LocalizeManager.GetLocalized(column.ColumnName));
 					}
 					writer.WriteLine(CsvLine(names));
 				}
