@@ -43,9 +43,12 @@ namespace Fenvevo.Tests
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { SoapId, SnmpId }, true));
 		}
 
-		private static string Add(string dataFile, out StandInDevice device)
+		/// <summary>Adds a stand-in as the add device wizard does; its serial (and so its device id) is its own, not the other tests' devices'.</summary>
+		private string Add(string dataFile, out StandInDevice device)
 		{
-			device = new StandInDevice(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", dataFile), 0, 0, 0, null);
+			string data = Path.Combine(Data, dataFile);
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", dataFile)).Replace("serial=\"STI", "serial=\"ACI"));
+			device = new StandInDevice(data, 0, 0, 0, null);
 			device.Start();
 			ConnectionInfo connection = new ConnectionInfo();
 			connection.IpAddress = "127.0.0.1";

@@ -181,7 +181,7 @@ namespace Fenvevo.Tests
 				Assert.False(checker.CheckValue(""));
 				Assert.False(checker.CheckValue("  "));
 				Assert.True(checker.CheckValue("Sales"));
-				Assert.Equal("StringCannotBeEmpty", checker.ValueDescription);
+				Assert.Equal(LocalizeManager.GetLocalized("StringCannotBeEmpty"), checker.ValueDescription);
 
 				string alarmCaption = null;
 				After(200, delegate

@@ -64,6 +64,12 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
         /// <param name="args">The list of extension arguments.</param>
         public void Initialize(Dictionary<string, string[]> args)
         {
+            // A second start in the same process (as the tests do) keeps one handler of each kind.
+            IEventManager eventManager = EventManagerFactory.GetEventManager();
+            eventManager.RemoveHandler("EVENT_DEVICE_MANAGE", new GlobalEventHandler(AccountPolling.HandleManagedChangedEvent));
+            eventManager.RemoveHandler("EVENT_TYPE_ADD_EXISTING_DEVICE", new GlobalEventHandler(AccountPolling.DiscoveryNewDeviceEvent));
+            eventManager.RemoveHandler("EVENT_DEVICE_INFO_DATA_NEW_DEVICE", new GlobalEventHandler(AccountPolling.DiscoveryNewDeviceEvent));
+            eventManager.RemoveHandler(EVENT_DELETE_DEVICE, new GlobalEventHandler(AccountPolling.HandleDeleteDevicesEvent));
             // Turning management on or off for a device starts or stops only that device's polling
             // job.
             EventManagerFactory.GetEventManager().AddHandler("EVENT_DEVICE_MANAGE",
