@@ -126,8 +126,11 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 		public AccountDevices( UIController controller, string accountId )
 			{
 				InitializeComponent();
+				// Mono's grid builds its columns again when its window is made; made before it binds,
+				// the inserted status icon column keeps its place.
+				IntPtr gridHandle = dataGridViewDevices.Handle;
 
-				WindowManager.WindowManager.SetFormIcon(this);
+				Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager.WindowManager.SetFormIcon(this);
 
 				Cursor.Current = Cursors.WaitCursor;
 				// The designer sets AutoGenerateColumns to false. Turning it on here makes the
@@ -586,6 +589,8 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 						if (e.Value is DBNull)
 						{
 							e.CellStyle.NullValue=null;
+							// Mono converts a DBNull cell value to the column's type instead of showing NullValue.
+							e.Value = null;
 							logger.Error("AccountDevices dataGridViewDevices_CellFormatting() " +
 										"DeviceInfoDBConstant.DEV_STATUS is null in dataset");
 						}
@@ -1038,7 +1043,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
             {
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.AccountingInformation);
+                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.Information);
                 }
             }
 			catch (Exception ex)
@@ -1053,7 +1058,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 			{
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.CounterInformation);
+                    Export.ExportAccountingInformationWithProgressBar(SelectedDevices, accountId, true, saveFileDialog1.FileName, Export.AccountingDataExportType.Counter);
                 }
             }
 			catch (Exception ex)
@@ -1134,7 +1139,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 					this.UIController.DeviceContentL = AccountDevices.DeviceContentL;
 					// The chosen devices are set on the controller before the AddDevices operation
 					// runs.
-					this.UIController.DoOperation(UIController.AccountOperations.AddDevices);
+					this.UIController.DoOperation(UIController.AccountOperations.AddDevice);
 				}
 
 				AccountDevices.Close();
@@ -1211,7 +1216,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 
 					}
 					UIController.DeviceContentL = deviceContentL;
-					UIController.DoOperation(UIController.AccountOperations.RemoveDevices);
+					UIController.DoOperation(UIController.AccountOperations.RemoveDevice);
 				}
 				catch (Exception ee)
 				{
@@ -1265,7 +1270,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 				}
 
                 UIController localController = new UIController( accListL, deviceListL );
-                localController.DoOperation( UIController.AccountOperations.ResetCounter );
+                localController.DoOperation( UIController.AccountOperations.ResetAccountCounters );
 			}
 			catch (Exception ee)
 			{
