@@ -87,6 +87,11 @@ namespace Fenvevo.Tests
 			Assert.Equal("QA", controller.GetAccount("3003").AccountName);
 			controller.RemoveAccount(added);
 			Assert.Equal(new[] { "1001", "1002", other }, Codes(controller));
+			AccountsValue batch = new AccountsValue("3004");
+			batch.AccountName = "Batch";
+			controller.AddAccounts(new[] { batch });
+			Assert.Equal("Batch", controller.GetAccount("3004").AccountName);
+			controller.RemoveAccount(batch);
 
 			Assert.Equal(1200, controller.GetAccount("1001").Count_PrinterTotal);
 			controller.ResetAccountCounter(controller.GetAccount("1001"));

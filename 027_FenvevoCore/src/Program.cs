@@ -78,6 +78,10 @@ namespace Fenvevo.Core
 		{
 			PropertyService.Load(Path.Combine(dataDirectory, Configuration.ProductLabel + "Properties.xml"));
 			ResourceService.RegisterNeutralStrings(new ResourceManager("Fenvevo.Core.Resources.StringResources", typeof(Program).Assembly));
+			// The core's own add-in first, so its menus come before the parts' menus.
+			string coreAddIn = Path.Combine(addInDirectory, "Fenvevo.Core.addin");
+			if (File.Exists(coreAddIn))
+				AddInTree.Load(coreAddIn, File.ReadAllText(coreAddIn));
 			AddInTree.Load(addInDirectory);
 		}
 

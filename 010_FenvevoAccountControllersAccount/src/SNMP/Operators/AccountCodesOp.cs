@@ -400,8 +400,9 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 {
                     GetAccountCount();
 
-                    // i continues from the create loop, so the scan stops once as many accounts as
-                    // were passed have been matched, and not as many as were created.
+                    // i counts the matched accounts, so the scan stops once every account passed
+                    // has been matched.
+                    i = 0;
                     for (int accountIndex = 1; accountIndex <= accountModel.MaxAccount; accountIndex++)
                     {
                         if (i >= accounts.Length)
