@@ -25,7 +25,7 @@ using Fenvevo.Account.Services.AccountInfoPolling.Api;
 
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.Exceptions;
@@ -104,17 +104,17 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					switch (acModel.DeviceGeneration)
 					{
-						case AccountModel.DeviceGenerations.UNKNOWN:
+						case AccountModel.DeviceGenerations.Unknown:
 							return false;
-						// X2-generation models depend on their per-model flag. The listed
+						// SF-generation models depend on their per-model flag. The listed
 						// third-generation families are always accepted.
-						case AccountModel.DeviceGenerations.X2:
+						case AccountModel.DeviceGenerations.SF:
 							return acModel.CanBeSource;
-						case AccountModel.DeviceGenerations.A3:
-						case AccountModel.DeviceGenerations.MP3:
-						case AccountModel.DeviceGenerations.SGU3:
-						case AccountModel.DeviceGenerations.AU3:
-						case AccountModel.DeviceGenerations.MF3:
+						case AccountModel.DeviceGenerations.WC1:
+						case AccountModel.DeviceGenerations.WC2:
+						case AccountModel.DeviceGenerations.WC3:
+						case AccountModel.DeviceGenerations.GDI3:
+						case AccountModel.DeviceGenerations.WC4:
 							return true;
 						default:
 							return false;
@@ -439,15 +439,15 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					switch (acModel.DeviceGeneration)
 					{
-						case AccountModel.DeviceGenerations.UNKNOWN:
+						case AccountModel.DeviceGenerations.Unknown:
 							return false;
-						case AccountModel.DeviceGenerations.X2:
+						case AccountModel.DeviceGenerations.SF:
 							return acModel.CanBeDestination;
-						case AccountModel.DeviceGenerations.A3:
-						case AccountModel.DeviceGenerations.MP3:
-						case AccountModel.DeviceGenerations.SGU3:
-						case AccountModel.DeviceGenerations.AU3:
-						case AccountModel.DeviceGenerations.MF3:
+						case AccountModel.DeviceGenerations.WC1:
+						case AccountModel.DeviceGenerations.WC2:
+						case AccountModel.DeviceGenerations.WC3:
+						case AccountModel.DeviceGenerations.GDI3:
+						case AccountModel.DeviceGenerations.WC4:
 							return true;
 						default:
 							return false;
@@ -815,7 +815,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					// Total-balancing mode on the device changes how each account's balance values
 					// are built in GetListToSet.
-					isPrintTotalBalancingEnabled = (settings.BalancePattern == balancePatterns.TOTAL);
+					isPrintTotalBalancingEnabled = (settings.BalancePattern == balancePatterns.Total);
 				}
 				else
 				{
@@ -1033,10 +1033,10 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 							{
 								foreach (AccountsValue account in accountsToAdd_)
 								{
-									// This defaults to AU3 when the controller returned no model.
+									// This defaults to GDI3 when the controller returned no model.
 									// The following line still reads model2.IsColor, so a null
 									// model ends the validation inside the empty catch.
-									AccountModel.DeviceGenerations curDevGen = AccountModel.DeviceGenerations.AU3;
+									AccountModel.DeviceGenerations curDevGen = AccountModel.DeviceGenerations.GDI3;
 									if (model2 != null)
 										curDevGen = model2.DeviceGeneration;
 									ValidateAccountsValueForAdd(account, curDevGen, model2.IsColor);
@@ -1197,7 +1197,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					};
 					manager.AddHandler("LOADING_WINDOW_CANCELED", cancelPollingHandler);
 					
-					AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.AllProperties);
+					AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.All);
 					
 					manager.RemoveHandler("ACCOUNT_POLLING_RESULT", pollingProgressHandler);
 					manager.RemoveHandler("LOADING_WINDOW_CANCELED", cancelPollingHandler);
@@ -2131,121 +2131,121 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 		private void ValidateAccountsValueForAdd(AccountsValue account, AccountModel.DeviceGenerations generation, bool isColor)
 		{
 			// Each balance item set to -1 whose limit is unlimited or none is filled with the
-			// generation's ceiling. AU3 and MF3 use 9999999; the others use 999999.
+			// generation's ceiling. GDI3 and WC4 use 9999999; the others use 999999.
 			if (account.BalItemValue.BalItem_CopyFullColor == -1)
-				if (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 || generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 || generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_CopyFullColor = 9999999;
 					else
 						account.BalItemValue.BalItem_CopyFullColor = 999999;
 				};
 			if (account.BalItemValue.BalItem_CopyMonoColor == -1)
-				if (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_CopyMonoColor = 9999999;
 					else
 						account.BalItemValue.BalItem_CopyMonoColor = 999999;
 				};
 			if (account.BalItemValue.BalItem_CopyTotal == -1)
-				if (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_CopyTotal == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_CopyTotal == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_CopyTotal = 9999999;
 					else
 						account.BalItemValue.BalItem_CopyTotal = 999999;
 				};
 			if (account.BalItemValue.BalItem_FaxSend == -1)
-				if (account.BalLimitValue.BalLim_FaxSend == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_FaxSend == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_FaxSend == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_FaxSend = 9999999;
 					else
 						account.BalItemValue.BalItem_FaxSend = 999999;
 				};
 			if (account.BalItemValue.BalItem_PrinterColor == -1)
-				if (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_PrinterColor = 9999999;
 					else
 						account.BalItemValue.BalItem_PrinterColor = 999999;
 				};
 			if (account.BalItemValue.BalItem_PrinterTotal == -1)
-				if (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_PrinterTotal = 9999999;
 					else
 						account.BalItemValue.BalItem_PrinterTotal = 999999;
 				};
 			if (account.BalItemValue.BalItem_ScanOther == -1)
-				if (account.BalLimitValue.BalLim_ScanOther == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_ScanOther == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_ScanOther == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_ScanOther = 9999999;
 					else
 						account.BalItemValue.BalItem_ScanOther = 999999;
 				};
 			if (account.BalItemValue.BalItem_ScanTotal == -1)
-				if (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_ScanTotal == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_ScanTotal == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_ScanTotal = 9999999;
 					else
 						account.BalItemValue.BalItem_ScanTotal = 999999;
 				};
 			if (account.BalItemValue.BalItem_TotalFullColorPrint == -1)
-				if (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_TotalFullColorPrint = 9999999;
 					else
 						account.BalItemValue.BalItem_TotalFullColorPrint = 999999;
 				};
 			if (account.BalItemValue.BalItem_TotalMonoColorPrint == -1)
-				if (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_TotalMonoColorPrint = 9999999;
 					else
 						account.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
 				};
 			if (account.BalItemValue.BalItem_TotalPrint == -1)
-				if (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.LIM_UNLIMITED ||
-				    account.BalLimitValue.BalLim_TotalPrint == balanceLimits.LIM_NONE)
+				if (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF ||
+				    account.BalLimitValue.BalLim_TotalPrint == balanceLimits.Unknown)
 				{
-					if (generation == AccountModel.DeviceGenerations.AU3 ||
-					    generation == AccountModel.DeviceGenerations.MF3)
+					if (generation == AccountModel.DeviceGenerations.GDI3 ||
+					    generation == AccountModel.DeviceGenerations.WC4)
 						account.BalItemValue.BalItem_TotalPrint = 9999999;
 					else
 						account.BalItemValue.BalItem_TotalPrint = 999999;
 				};
 			
-			// For generations other than AU3 and MF3, every balance item is clamped to at most
+			// For generations other than GDI3 and WC4, every balance item is clamped to at most
 			// 999999.
-			if ((generation != AccountModel.DeviceGenerations.AU3 &&
-			     generation != AccountModel.DeviceGenerations.MF3))
+			if ((generation != AccountModel.DeviceGenerations.GDI3 &&
+			     generation != AccountModel.DeviceGenerations.WC4))
 			{
 				if (account.BalItemValue.BalItem_CopyFullColor > 999999)
 					account.BalItemValue.BalItem_CopyFullColor = 999999;

@@ -19,7 +19,7 @@ using Fenvevo.Account.Services.AccountInfoPolling.Api;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Services.SchedulingService.ValueObjects;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
@@ -178,14 +178,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     {
                         case AccountModel.DeviceGenerations.Unknown:
                             return false;
-                        case AccountModel.DeviceGenerations.SmartForceFamily:
+                        case AccountModel.DeviceGenerations.SF:
 
                             return am.CanBeSource;
-                        case AccountModel.DeviceGenerations.WhiteCloud1:
-                        case AccountModel.DeviceGenerations.WhiteCloud2:
-                        case AccountModel.DeviceGenerations.WhiteCloud3:
-                        case AccountModel.DeviceGenerations.WhiteCloudGdi3:
-                        case AccountModel.DeviceGenerations.WhiteCloud4:
+                        case AccountModel.DeviceGenerations.WC1:
+                        case AccountModel.DeviceGenerations.WC2:
+                        case AccountModel.DeviceGenerations.WC3:
+                        case AccountModel.DeviceGenerations.GDI3:
+                        case AccountModel.DeviceGenerations.WC4:
                             return true;
 
                         default:
@@ -584,14 +584,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     {
                         case AccountModel.DeviceGenerations.Unknown:
                             return false;
-                        case AccountModel.DeviceGenerations.SmartForceFamily:
+                        case AccountModel.DeviceGenerations.SF:
 
                             return am.CanBeDestination;
-                        case AccountModel.DeviceGenerations.WhiteCloud1:
-                        case AccountModel.DeviceGenerations.WhiteCloud2:
-                        case AccountModel.DeviceGenerations.WhiteCloud3:
-                        case AccountModel.DeviceGenerations.WhiteCloudGdi3:
-                        case AccountModel.DeviceGenerations.WhiteCloud4:
+                        case AccountModel.DeviceGenerations.WC1:
+                        case AccountModel.DeviceGenerations.WC2:
+                        case AccountModel.DeviceGenerations.WC3:
+                        case AccountModel.DeviceGenerations.GDI3:
+                        case AccountModel.DeviceGenerations.WC4:
                             return true;
 
                         default:
@@ -687,15 +687,15 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 // BASE_MODEL_NAME.
                 AccountModel am = AccountController.GetDeviceModel(AccountInfo.AccountInfo.Instance.GetPropertyById(sourceDeviceID, "MODEL_NAME"));
                 // When the device reports Unknown, WC1, WC2 and MFP WC3/WC4 sources default to
-                // CopyPrintFaxOrScan. Other generations keep Unknown, which ValidateSettings then
+                // Print. Other generations keep Unknown, which ValidateSettings then
                 // leaves alone.
                 if (accountingDevice.AccountMode == accountModes.Unknown)
                 {
-                    if (am.DeviceGeneration == AccountModel.DeviceGenerations.WhiteCloud1 || am.DeviceGeneration == AccountModel.DeviceGenerations.WhiteCloud2 ||
-                        (am.DeviceGeneration == AccountModel.DeviceGenerations.WhiteCloud4 && am.IsMFP) ||
-                        (am.DeviceGeneration == AccountModel.DeviceGenerations.WhiteCloud3 && am.IsMFP))
+                    if (am.DeviceGeneration == AccountModel.DeviceGenerations.WC1 || am.DeviceGeneration == AccountModel.DeviceGenerations.WC2 ||
+                        (am.DeviceGeneration == AccountModel.DeviceGenerations.WC4 && am.IsMFP) ||
+                        (am.DeviceGeneration == AccountModel.DeviceGenerations.WC3 && am.IsMFP))
                     {
-                        accountingDevice.AccountMode = accountModes.CopyPrintFaxOrScan;
+                        accountingDevice.AccountMode = accountModes.Print;
                     }
                 }
             }
@@ -980,7 +980,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
             // Both handlers are registered before the refresh and removed right after it returns.
             // Events that arrive after that point are not seen by this thread.
-            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.DefaultParameters);
+            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.All);
 
             gem.RemoveHandler("ACCOUNT_POLLING_RESULT", aph);
             gem.RemoveHandler("LOADING_WINDOW_CANCELED", lch);
@@ -1575,11 +1575,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
         {
             AccountModel am = AccountController.GetDeviceModel(targetModelName);
 
-            // Targets that lack the main account mode are always sent None for it, whatever the
+            // Targets that lack the main account mode are always sent OFF for it, whatever the
             // source held.
             if (!am.Support_AccountModeMain)
             {
-                accountingDevice.AccountModeMain = accountModesMain.None;
+                accountingDevice.AccountModeMain = accountModesMain.OFF;
             }
 
             // An Unknown mode is left untouched, and the generation mapping below is skipped.
@@ -1589,7 +1589,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
                 switch (am.DeviceGeneration)
                 {
-                    case AccountModel.DeviceGenerations.SmartForceFamily:
+                    case AccountModel.DeviceGenerations.SF:
                         if (am.IsMFP)
                         {
                             devGeneration = LocalDeviceGeneration.SF_MFP;
@@ -1599,13 +1599,13 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                             devGeneration = LocalDeviceGeneration.SF_Printer;
                         }
                         break;
-                    case AccountModel.DeviceGenerations.WhiteCloud1:
+                    case AccountModel.DeviceGenerations.WC1:
                         devGeneration = LocalDeviceGeneration.WC1;
                         break;
-                    case AccountModel.DeviceGenerations.WhiteCloud2:
+                    case AccountModel.DeviceGenerations.WC2:
                         devGeneration = LocalDeviceGeneration.WC2;
                         break;
-                    case AccountModel.DeviceGenerations.WhiteCloud3:
+                    case AccountModel.DeviceGenerations.WC3:
                         if (am.IsMFP)
                         {
                             devGeneration = LocalDeviceGeneration.WC3_MFP;
@@ -1615,7 +1615,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                             devGeneration = LocalDeviceGeneration.WC3_Printer;
                         }
                         break;
-                    case AccountModel.DeviceGenerations.WhiteCloud4:
+                    case AccountModel.DeviceGenerations.WC4:
                         if (am.IsMFP)
                         {
                             devGeneration = LocalDeviceGeneration.WC4_MFP;
@@ -1632,9 +1632,9 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
 
                 // Printer-only targets keep at most print accounting. Any mode whose enum name
-                // contains "Print" becomes PrintOnly, and every other mode becomes None. For
-                // example, CopyPrintFaxOrScan becomes PrintOnly, while a copy-only mode becomes
-                // None. MFP and WC1/WC2 targets keep the mode unchanged.
+                // contains "Print" becomes Print, and every other mode becomes OFF. For
+                // example, Print stays Print, while a copy-only mode becomes
+                // OFF. MFP and WC1/WC2 targets keep the mode unchanged.
                 switch (devGeneration)
                 {
                     case LocalDeviceGeneration.SF_Printer:
@@ -1642,11 +1642,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     case LocalDeviceGeneration.WC4_Printer:
                         if (accountingDevice.AccountMode.ToString().Contains(IS_PRINT))
                         {
-                            accountingDevice.AccountMode = accountModes.PrintOnly;
+                            accountingDevice.AccountMode = accountModes.Print;
                         }
                         else
                         {
-                            accountingDevice.AccountMode = accountModes.None;
+                            accountingDevice.AccountMode = accountModes.OFF;
                         }
                         break;
                 }
