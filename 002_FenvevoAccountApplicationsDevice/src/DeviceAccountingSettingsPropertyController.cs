@@ -51,6 +51,16 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 
 		public const int LOCAL_DEVICE_GENERATION		= 0x00000901;
 
+		/// <summary>The error handling section's names for the ids above.</summary>
+		public enum PropId
+		{
+			ERROR_REP_ON_OFF = ERROR_REPORT,
+			ERROR_REP_LIMIT_ON_OFF = LIMIT_REPORT,
+			ERROR_JOB_CANCEL = JOB_ERROR,
+			ERROR_REP_JOB_LIMIT_CANCEL = JOB_LIMMIT,
+			LOCAL_DEVICE_GENERATION = DeviceAccountingSettingsPropertyController.LOCAL_DEVICE_GENERATION
+		}
+
 
 		const string IS_PRINT = "Print";
 		const string IS_COPY = "Copy";
@@ -336,13 +346,13 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					{
 						// On SF_MFP the on-screen Print option is stored as Email_Print and Email
 						// is stored as None. Any other value is stored unchanged.
-						if ((errorReports)property.Value == errorReports.Print)
+						if ((errorReports)property.Value == errorReports.Illegal_ON_Exceed_OFF)
 						{
-							Value.ErrorReport = errorReports.Email_Print;
+							Value.ErrorReport = errorReports.Illegal_ON_Exceed_ON;
 						}
-						else if ((errorReports)property.Value == errorReports.Email)
+						else if ((errorReports)property.Value == errorReports.Illegal_OFF_Exceed_ON)
 						{
-							Value.ErrorReport = errorReports.None;
+							Value.ErrorReport = errorReports.Illegal_OFF_Exceed_OFF;
 						}
 						else
 						{
@@ -362,13 +372,13 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						// LIMIT_REPORT writes the same ErrorReport field as ERROR_REPORT, with the
 						// same SF_MFP remapping, so saving one overwrites the stored value the
 						// other is read from.
-						if ((errorReports)property.Value == errorReports.Print)
+						if ((errorReports)property.Value == errorReports.Illegal_ON_Exceed_OFF)
 						{
-							Value.ErrorReport = errorReports.Email_Print;
+							Value.ErrorReport = errorReports.Illegal_ON_Exceed_ON;
 						}
-						else if ((errorReports)property.Value == errorReports.Email)
+						else if ((errorReports)property.Value == errorReports.Illegal_OFF_Exceed_ON)
 						{
-							Value.ErrorReport = errorReports.None;
+							Value.ErrorReport = errorReports.Illegal_OFF_Exceed_OFF;
 						}
 						else
 						{
@@ -399,7 +409,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else if ((string)property.Value == "Prohibit_Accounts")
 					{
-						Value.PrintPermittion = printPermittions.Forbid;
+						Value.PrintPermittion = printPermittions.Prohibit;
 					}
 					else
 					{
@@ -416,7 +426,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else if ((string)property.Value == "Split_Accounts")
 					{
-						Value.BalancePattern = balancePatterns.Split;
+						Value.BalancePattern = balancePatterns.Spilit;
 					}
 					else
 					{
@@ -544,7 +554,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						// AccountMode None shows as unset. Otherwise the switch is "ON" when the
 						// enum name contains "Copy", so any combined mode whose name includes it
 						// counts.
-						if (value.AccountMode == accountModes.None)
+						if (value.AccountMode == accountModes.Unknown)
 						{
 							return null;
 						}
@@ -565,7 +575,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else
 					{
-						if (value.AccountMode == accountModes.None)
+						if (value.AccountMode == accountModes.Unknown)
 						{
 							return null;
 						}
@@ -586,7 +596,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else
 					{
-						if (value.AccountMode == accountModes.None)
+						if (value.AccountMode == accountModes.Unknown)
 						{
 							return null;
 						}
@@ -615,7 +625,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else
 					{
-						if (value.AccountMode == accountModes.None)
+						if (value.AccountMode == accountModes.Unknown)
 						{
 							return null;
 						}
@@ -639,12 +649,12 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						case -1:
 							return null;
 
-						case (int)errorReports.None:
-						case (int)errorReports.Email:
+						case (int)errorReports.Illegal_OFF_Exceed_OFF:
+						case (int)errorReports.Illegal_OFF_Exceed_ON:
 							return "OFF";
 
-						case (int)errorReports.Print:
-						case (int)errorReports.Email_Print:
+						case (int)errorReports.Illegal_ON_Exceed_OFF:
+						case (int)errorReports.Illegal_ON_Exceed_ON:
 							return "ON";
 
 						default:
@@ -660,12 +670,12 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						case -1:
 							return null;
 
-						case (int)errorReports.None:
-						case (int)errorReports.Print:
+						case (int)errorReports.Illegal_OFF_Exceed_OFF:
+						case (int)errorReports.Illegal_ON_Exceed_OFF:
 							return "OFF";
 
-						case (int)errorReports.Email:
-						case (int)errorReports.Email_Print:
+						case (int)errorReports.Illegal_OFF_Exceed_ON:
+						case (int)errorReports.Illegal_ON_Exceed_ON:
 							return "ON";
 
 						default:
@@ -680,14 +690,14 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						case -1:
 							return null;
 
-						case (int)errorCancels.Warning:
-						case (int)errorCancels.A_Warning:
-						case (int)errorCancels.L_Warning:
+						case (int)errorCancels.Illegal_OFF_Exceeded_OFF:
+						case (int)errorCancels.Illegal_OFF_Exceeded_Subsequently:
+						case (int)errorCancels.Illegal_OFF_Exceeded_Immediately:
 							return "Warning only";
 
-						case (int)errorCancels.Cancel:
-						case (int)errorCancels.A_Cancel:
-						case (int)errorCancels.L_Cancel:
+						case (int)errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
+						case (int)errorCancels.Illegal_ON_Exceeded_Subsequently:
+						case (int)errorCancels.Illegal_ON_Exceeded_Immediately:
 							return "Cancel account error";
 
 						default:
@@ -703,16 +713,16 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						case -1:
 							return null;
 
-						case (int)errorCancels.Warning:
-						case (int)errorCancels.Cancel:
+						case (int)errorCancels.Illegal_OFF_Exceeded_OFF:
+						case (int)errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
 							return "Warning only";
 
-						case (int)errorCancels.A_Warning:
-						case (int)errorCancels.A_Cancel:
+						case (int)errorCancels.Illegal_OFF_Exceeded_Subsequently:
+						case (int)errorCancels.Illegal_ON_Exceeded_Subsequently:
 							return "Subsequently";
 
-						case (int)errorCancels.L_Warning:
-						case (int)errorCancels.L_Cancel:
+						case (int)errorCancels.Illegal_OFF_Exceeded_Immediately:
+						case (int)errorCancels.Illegal_ON_Exceeded_Immediately:
 							return "Cancel immediately";
 
 						default:
@@ -723,7 +733,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 				case PRINT_PERMITTION:
 					switch (Value.PrintPermittion)
 					{
-						case printPermittions.Forbid:
+						case printPermittions.Prohibit:
 							return "Prohibit_Accounts";
 
 						case printPermittions.Permit:
@@ -739,7 +749,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 						case balancePatterns.Total:
 							return "Total_Accounts";
 
-						case balancePatterns.Split:
+						case balancePatterns.Spilit:
 							return "Split_Accounts";
 
 						default:

@@ -13,7 +13,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Commands
 			try
 			{
 
-				DeviceAccountingSettingsForm.ShowDialogForDevice(AccountInfo.Instance.SelectedIds[0]);
+				DeviceAccountingSettingsForm.ShowDialogForDevice(AccountInfo.AccountInfo.Instance.SelectedIds[0]);
 			}
 			catch (Exception ex)
 			{

@@ -582,7 +582,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 				List<AccountInfo.AddRemove.DeviceContent> dContents = new List<AccountInfo.AddRemove.DeviceContent>();
 				dContents.Add(dContent);
 				AccountInfo.AddRemove.UIController UIController = new AccountInfo.AddRemove.UIController(null, dContents);
-				UIController.DoOperation(AccountInfo.AddRemove.UIController.AccountOperations.ResetAssetCode);
+				UIController.DoOperation(AccountInfo.AddRemove.UIController.AccountOperations.ResetDeviceCountersForAllAccounts);
 			}
 			catch (Exception)
 			{

@@ -339,16 +339,16 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                         // The two handlers are added before this call and removed after it. This
                         // means the call is expected to block until polling ends, so progress and
                         // cancel events are caught only for this refresh.
-                        AccountPolling.RefreshDeviceImmediate(id, AccountPolling.AccountPollingProperties.AccountInfoDB | AccountPolling.AccountPollingProperties.IpAddress | AccountPolling.AccountPollingProperties.DeviceCapabilities);
+                        AccountPolling.RefreshDeviceImmediate(id, AccountPolling.AccountPollingProperties.DeviceAccountingSettings | AccountPolling.AccountPollingProperties.DevicePolling);
                         manager.RemoveHandler("ACCOUNT_POLLING_RESULT", pollingEvent);
                         manager.RemoveHandler("LOADING_WINDOW_CANCELED", loadingWindowCanceledHandler);
                     }
                     else
                     {
                         AccountModel actModel = controller.GetModelInfo();
-                        // The MFP layout is used only for Centro generation devices that report
+                        // The MFP layout is used only for SF generation devices that report
                         // IsMFP. It affects how the value is prepared for the memory DB.
-                        bool IsMFP = actModel.DeviceGeneration == AccountModel.DeviceGenerations.Centro && actModel.IsMFP;
+                        bool IsMFP = actModel.DeviceGeneration == AccountModel.DeviceGenerations.SF && actModel.IsMFP;
                         ObjectE oe = AccountUtilites.PrepareAccountsDeviceValueToUpdate(value, id, IsMFP);
                         // No refresh happens on this path, so the memory DB is updated from the
                         // edited value so that it matches what was sent.
@@ -407,7 +407,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 
             AccountsDeviceValue value = null;
             // The device account object comes from the in-memory DB, not from the device itself.
-            object deviceObject = AccountInfoMemoryDB.GetDeviceAccountObject(deviceId, true, true);
+            AccountingDevice deviceObject = AccountInfoMemoryDB.GetDeviceAccountObject(deviceId, true, true);
             value = AccountUtilites.GetAccountsDeviceValue(deviceObject);
             return value;
         }

@@ -114,12 +114,12 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 {
                     if (!this.rbtRepErrOn.Checked && !rbtRepErrOff.Checked)
                     {
-                        return errorReports.controllerActionResult_Error;
+                        return errorReports.Unknown;
                     }
                 }
                 else if (!this.rbtRepErrOn.Checked && !rbtRepErrOff.Checked || !this.rbnRepLimOn.Checked && !this.rbnRepLimOff.Checked)
                 {
-                    return errorReports.controllerActionResult_Error;
+                    return errorReports.Unknown;
                 }
                 String aRepErrString = this.rbtRepErrOn.Checked ? "ON" : "OFF";
                 String aLimRepErrString = this.rbnRepLimOn.Checked ? "ON" : "OFF";
@@ -146,7 +146,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                         return fieldInfo.GetRawConstantValue();
                     }
                 }
-                return errorReports.controllerActionResult_Error;
+                return errorReports.Unknown;
             }
             
             /* Error Job, Limit Cancel. */
@@ -173,7 +173,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 // the error result is returned.
                 if (errCan == null || errLimCan == null)
                 {
-                    return errorCancels.controllerActionResult_Error;
+                    return errorCancels.Unknown;
                 }
                 // Any error value other than "Warning only" is mapped to a Cancel_immediately_*
                 // result. A limit value that matches none of the three strings falls out of this
@@ -182,30 +182,30 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 {
                     if (errLimCan == "Warning only")
                     {
-                        return errorCancels.Warning_only_Warning_only;
+                        return errorCancels.Illegal_OFF_Exceeded_OFF;
                     }
                     if (errLimCan == "Cancel immediately")
                     {
-                        return errorCancels.Warning_only_Cancel_immediately;
+                        return errorCancels.Illegal_OFF_Exceeded_Immediately;
                     }
                     if (errLimCan == "Subsequently")
                     {
-                        return errorCancels.Warning_only_Subsequently;
+                        return errorCancels.Illegal_OFF_Exceeded_Subsequently;
                     }
                 }
                 else
                 {
                     if (errLimCan == "Warning only")
                     {
-                        return errorCancels.Cancel_immediately_Warning_only;
+                        return errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert;
                     }
                     if (errLimCan == "Cancel immediately")
                     {
-                        return errorCancels.Cancel_immediately_Cancel_immediately;
+                        return errorCancels.Illegal_ON_Exceeded_Immediately;
                     }
                     if (errLimCan == "Subsequently")
                     {
-                        return errorCancels.Cancel_immediately_Subsequently;
+                        return errorCancels.Illegal_ON_Exceeded_Subsequently;
                     }
                 }
             }

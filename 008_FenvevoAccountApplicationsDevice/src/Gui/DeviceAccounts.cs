@@ -257,7 +257,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 {
                     return false;
                 }
-                return this.accountModel.DeviceGeneration == AccountModel.DeviceGenerations.First;
+                return this.accountModel.DeviceGeneration == AccountModel.DeviceGenerations.SF;
             }
         }
 
@@ -527,7 +527,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 // A separate controller is built for just this device and the selected accounts to
                 // perform the reset.
                 UIController uiCntrl = new UIController(lstAccCont, new DeviceContent[] { dev });
-                uiCntrl.DoOperation(UIController.AccountOperations.ResetCountersOnDevice);
+                uiCntrl.DoOperation(UIController.AccountOperations.ResetAccountCounters);
             }
             catch (Exception e)
             {
@@ -1075,7 +1075,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                         List<AccountContent> newAccList = new List<AccountContent>();
                         newAccList.Add(newAccount.AccountContent);
                         UiController.AccountContentL = newAccList;
-                        UiController.DoOperation(UIController.AccountOperations.CreateAccount);
+                        UiController.DoOperation(UIController.AccountOperations.NewAccount);
                     }
                 }
                 newAccount.Close();
@@ -1116,7 +1116,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     if (addAccount.ShowDialog() == DialogResult.OK)
                     {
                         UiController.AccountContentL = addAccount.AccountContentL;
-                        UiController.DoOperation(UIController.AccountOperations.AddAccounts);
+                        UiController.DoOperation(UIController.AccountOperations.AddAccount);
                     }
                     addAccount.Close();
                 }
@@ -1258,7 +1258,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     }
 
                     UiController.AccountContentL = lstAccToDelete;
-                    UiController.DoOperation(UIController.AccountOperations.DeleteAccounts);
+                    UiController.DoOperation(UIController.AccountOperations.RemoveAccount);
                 }
             }
             catch (Exception ex)
@@ -1583,7 +1583,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
 
             eventManager.AddHandler("LOADING_WINDOW_CANCELED", cancel);
 
-            AccountPolling.RefreshDeviceImmediate(DeviceId, AccountPolling.AccountPollingProperties.RefreshAccounts);
+            AccountPolling.RefreshDeviceImmediate(DeviceId, AccountPolling.AccountPollingProperties.AccountList);
 
             // After this point no further polling results are reported to this progress window.
             eventManager.RemoveHandler("ACCOUNT_POLLING_RESULT", accountStatus);

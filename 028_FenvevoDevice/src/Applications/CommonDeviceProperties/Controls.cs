@@ -90,3 +90,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 		}
 	}
 }
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+	/// <summary>Control helpers the device views call.</summary>
+	public static class ControlExtensions
+	{
+		/// <summary>Turns double buffering of the control (a protected property) on or off.</summary>
+		public static void DoubleBuffered(this Control control, bool enable)
+		{
+			typeof(Control).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.SetValue(control, enable, null);
+		}
+	}
+}
