@@ -494,8 +494,7 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
                             // Blocking call. Both handlers are registered before it and removed
                             // after it, so they only see events from this refresh. If it throws,
                             // the removals are skipped and the handlers stay registered.
-                            AccountPolling.RefreshDeviceImmediate(deviceId, AccountPolling.AccountPollingProperties.FetchCommon |
-                                                                                            AccountPolling.AccountPollingProperties.FetchExtended);
+                            AccountPolling.RefreshDeviceImmediate(deviceId, AccountPolling.AccountPollingProperties.AccountList);
 
                             eventManager.RemoveHandler("ACCOUNT_POLLING_RESULT", onCounterPolled);
                             eventManager.RemoveHandler("LOADING_WINDOW_CANCELED", onLoadingWindowCanceled);
