@@ -1931,8 +1931,9 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					}
 
 					// The checksum check runs only after schema validation succeeds and the root
-					// element is confirmed.
-					CoperUtilites.CheckChecksum(sourceFilePath, sender);
+					// element is confirmed; a file changed since it was written is refused.
+					if (!CoperUtilites.CheckChecksum(sourceFilePath, sender))
+						throw new InvalidDataException("wrongChecksum");
 				}
 				catch (Exception)
 				{
@@ -1951,7 +1952,8 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				ReadFromXml(threadData);
 
 				CoperUtilites.WriteLog("MultiSet: AccountListCopier: Validate end Success");
-				sender.Result = true;
+				if (sender.Result == null)
+					sender.Result = true;
 				sender.CloseProgress();
 			}
 			catch (Exception exp)

@@ -1526,9 +1526,9 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                         ps.ThreadFinished();
                         return;
                     }
-                    else
+                    else if (!CoperUtilites.CheckChecksum(sourceFilePath, ps))
                     {
-                        CoperUtilites.CheckChecksum(sourceFilePath, ps);
+                        throw new InvalidDataException("wrongChecksum");
                     }
                 }
                 catch (Exception)
@@ -1546,10 +1546,12 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 ReadFromXml(threadData);
 
                 CoperUtilites.WriteLog("MultiSet: DeviceAccountingSettingsCopier: Validate end Success");
-                // Result is set true here even if ReadFromXml has set it false. A checksum or
-                // parse problem reported inside those calls shows only in the details list, not in
-                // the Result that SetSourceFile tests.
-                ps.Result = true;
+                // A parse problem ReadFromXml reported (Result false) stays in the Result that
+                // SetSourceFile tests.
+                if (ps.Result == null)
+                {
+                    ps.Result = true;
+                }
                 ps.CloseProgress();
             }
             catch (Exception ex1)
