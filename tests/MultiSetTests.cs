@@ -20,7 +20,7 @@ namespace Fenvevo.Tests
 	/// <summary>
 	/// The program started on a new workspace with three managed stand-in devices: the source
 	/// TestMFP-45 with the accounts 1001 and 1002, and two destinations (TestMFP-45 and the SNMP-only
-	/// TestLP-31) holding 3001 and 3002 instead, the first with other accounting settings.
+	/// TestLP-31) holding 3001 and 3002 instead, and total instead of split counters.
 	/// </summary>
 	public class MultiSetFixture : IDisposable
 	{
@@ -184,6 +184,22 @@ namespace Fenvevo.Tests
 				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
 			}
 
+			Assert.Equal("split", fixture.Soap.State.Configuration["print_counter_mode"]);
+
+			// Through a settings file, back onto the device changed again in between.
+			string file = Path.Combine(fixture.Data, "settings.xml");
+			using (MultiSetWizard wizard = new MultiSetWizard()) {
+				wizard.ChooseCopier("DeviceAccountingSettings");
+				Assert.Equal("XML files (*.xml)|*.xml", LocalizeManager.GetLocalized(wizard.Copier.DestinationFileFilter));
+				wizard.ChooseSourceDevice(fixture.SoapId);
+				wizard.ChooseDestinationFile(file);
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+				fixture.Soap.State.Configuration["print_counter_mode"] = "total";
+				wizard.ChooseSourceFile(file);
+				wizard.ChooseDestinationDevices(new[] { fixture.SoapId });
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+			}
+			Assert.Contains("<BalancePattern value=\"0\" />", File.ReadAllText(file));
 			Assert.Equal("split", fixture.Soap.State.Configuration["print_counter_mode"]);
 		}
 	}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Resources;
 using System.Windows.Forms;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -35,6 +36,12 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 
 		/// <summary>The source the copier was last given ("device:id", "file:path" or "none"); null when none was given.</summary>
 		string appliedSource;
+
+		static MultiSetWizard()
+		{
+			// The copiers' file filters (SourceFileFilter, DestinationFileFilter keys).
+			ResourceService.RegisterNeutralStrings(new ResourceManager("Fenvevo.Device.Applications.CommonMultiSet.MultiSetStrings", typeof(MultiSetWizard).Assembly));
+		}
 
 		public MultiSetWizard()
 		{
