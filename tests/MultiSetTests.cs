@@ -64,6 +64,10 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
+			// 011's view content is one object a process: kept from being disposed with this workbench.
+			Control view = Workbench.ActiveManagerView == null ? null : Workbench.ActiveManagerView.ContentView as Control;
+			if (view != null && view.Parent != null)
+				view.Parent.Controls.Remove(view);
 			Program.Stop();
 			Source.Stop();
 			Soap.Stop();

@@ -39,7 +39,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 
 		static MultiSetWizard()
 		{
-			// The copiers' file filters (SourceFileFilter, DestinationFileFilter keys).
+			// The copiers' names and file filters (Name, SourceFileFilter, DestinationFileFilter keys).
 			ResourceService.RegisterNeutralStrings(new ResourceManager("Fenvevo.Device.Applications.CommonMultiSet.MultiSetStrings", typeof(MultiSetWizard).Assembly));
 		}
 
@@ -326,7 +326,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 			UpdateControls(this, EventArgs.Empty);
 		}
 
-		/// <summary>A device in the lists, shown as "model (address)".</summary>
+		/// <summary>A device in the lists, shown as "model (address, host name, serial number)".</summary>
 		class DeviceItem
 		{
 			public DeviceItem(string id)
@@ -338,7 +338,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet
 
 			public override string ToString()
 			{
-				return CoperUtilites.GetShortDeviceInformation(Id);
+				return CoperUtilites.GetDeviceInformation(Id);
 			}
 		}
 	}
