@@ -20,11 +20,10 @@ namespace Fenvevo.Account.Applications.DeviceAccounts
 		//***************************************************************
 		public void Initialize(Dictionary<string, string[]> args)
 		{
-			// Image resources go through the same neutral-string registration as texts, so both
-			// resource sets resolve through ResourceService by key. Both registrations run once in
-			// Initialize, before Start.
+			// Texts and images resolve through ResourceService by key. Both registrations run once
+			// in Initialize, before Start.
 			ResourceService.RegisterNeutralStrings(new ResourceManager(typeof(Resources.StringResource)));
-			ResourceService.RegisterNeutralStrings(new ResourceManager(typeof(Resources.ImageResource)));
+			ResourceService.RegisterNeutralImages(new ResourceManager(typeof(Resources.ImageResource)));
 		}
 
 		//***************************************************************
