@@ -113,7 +113,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // Steps are created by reflection. Every step type needs a public parameterless
             // constructor and must derive from BaseHostUnInstallControl, or creation or the cast
             // throws.
-            hostStep = (BaseHostUnInstallControl)Activator.CreateInstance(hostStep.NextStepType);
+            hostStep = (BaseHostUnInstallControl)System.Activator.CreateInstance(hostStep.NextStepType);
             hostStep.Parameters = parameters;
             hostStep.NextQuery += new EventHandler<EventArgs>(baseHostUnInstallDlg_NextQuery);
             hostStep.EnableNext += new EventHandler<BoolEventArgs>(baseHostUnInstallDlg_EnableNext);
@@ -140,7 +140,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                 Controls.Remove(hostStep);
                 // PrevStepType is read from the step being left, because the right side is
                 // evaluated before hostStep is reassigned.
-                hostStep = (BaseHostUnInstallControl)Activator.CreateInstance(hostStep.PrevStepType);
+                hostStep = (BaseHostUnInstallControl)System.Activator.CreateInstance(hostStep.PrevStepType);
                 // Back does not read the leaving step's Parameters, so the previous step gets the
                 // values saved at the last Next.
                 hostStep.Parameters = parameters;

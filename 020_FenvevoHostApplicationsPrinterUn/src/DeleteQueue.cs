@@ -10,7 +10,6 @@ using Fenvevo.Host.Applications.PrinterUnInstallationWizard.Resources;
 using log4net;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.Applications.HostInfo;
-using Fenvevo.Host.Applications.HostController;
 using Fenvevo.Core.Services.Messaging;
 
 namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard

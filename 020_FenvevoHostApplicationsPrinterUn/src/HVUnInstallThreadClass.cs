@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Fenvevo.Host.Applications.HostController;
 using Fenvevo.Host.Applications.PrinterUnInstallationWizard.Resources;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Core.Workbench;

@@ -68,11 +68,11 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             if (Drivertype)
             {
-                Result = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x86, ref driverObj);
+                Result = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86, ref driverObj);
             }
             else
             {
-                Result = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x64, ref driverObj);
+                Result = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64, ref driverObj);
             }
             if (Result.Status == true)
             {
@@ -114,12 +114,12 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             HostResult Result = new HostResult();
             if (drivertype)
             {
-                 HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.Environment_x64, ref dl);
+                 HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref dl);
                 
             }
             else
             {
-                 HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.Environment_x86, ref dl);
+                 HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref dl);
             }
             logger.Debug("PrinterUnInstallationController(string HostName)ADDLList "  + HostName + "   " + dl.Count.ToString());
             return dl;
@@ -135,13 +135,13 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             if (drivertype)
             {
                 //x32
-                HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.Environment_x86, ref dl);
+                HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref dl);
 
             }
             else
             {
                 //x64
-                HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.Environment_x64, ref dl);
+                HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref dl);
             }
             logger.Debug("PrinterUnInstallationController(string HostName)DriverLList " +  HostName + "   " + dl.Count.ToString());
             return dl;
@@ -211,7 +211,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop32 inisde  driverapi of host 32 bit" + DriverName);
 
-                        hr = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x86);
+                        hr = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86);
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 32 bit inisde  driverapi errorcode" + hr.LastErrorCode.ToString());
 
@@ -227,7 +227,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 64 bit inisde  driverapi of host 32 bit" + DriverName);
 
-                         hr1 = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x64);
+                         hr1 = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64);
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 64 bit inisde  driverapi errorcode" + hr1.LastErrorCode.ToString());
                     }
@@ -256,7 +256,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop32 inisde  driverapi of host 64 bit" + DriverName);
 
-                         hr = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x86);
+                         hr = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86);
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 32 bit inisde  driverapi errorcode" + hr.LastErrorCode.ToString());
 
@@ -270,7 +270,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                         printerDriverAvailable = true;
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 64 bit inisde  driverapi of host 64 bit" + DriverName);
 
-                        hr1 = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x64);
+                        hr1 = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64);
 
                         logger.Debug("FENVEVO ----driver Uninstallation after forloop 64 bit inisde  driverapi errorcode" + hr1.LastErrorCode.ToString());
 
@@ -301,11 +301,11 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             HostResult Result = new HostResult();
             if (Ishost32bit(HostName))
             {
-                Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x86);
+                Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86);
             }
             else
             {
-                Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.Environment_x64);
+                Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64);
             }
 
             return Result.LastErrorCode;
@@ -319,11 +319,11 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             HostResult Result=new HostResult();
             if (Ishost32bit(HostName))
             {
-             Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, AddDriverName, HostController.HostController.EEnvironment.Environment_x64);
+             Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, AddDriverName, HostController.HostController.EEnvironment.x64);
             }
             else
             {
-             Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, AddDriverName, HostController.HostController.EEnvironment.Environment_x86);
+             Result = HostController.HostController.Instance.RemovePrinterDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, AddDriverName, HostController.HostController.EEnvironment.x86);
             }
 
             return Result.LastErrorCode;

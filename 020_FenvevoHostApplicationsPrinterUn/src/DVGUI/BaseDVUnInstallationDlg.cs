@@ -115,7 +115,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
 
             try
             {
-                hostStep = (BaseDVUnInstallControl)Activator.CreateInstance(hostStep.NextStepType);
+                hostStep = (BaseDVUnInstallControl)System.Activator.CreateInstance(hostStep.NextStepType);
             }
             catch (Exception ex)
             {
@@ -148,7 +148,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
             {
                 hostStep.buttonBack_click(sender, e);
                 this.Controls.Remove(hostStep);
-                hostStep = (BaseDVUnInstallControl)Activator.CreateInstance(hostStep.PrevStepType);
+                hostStep = (BaseDVUnInstallControl)System.Activator.CreateInstance(hostStep.PrevStepType);
                 hostStep.Parameters = parameters;
                 hostStep.NextQuery += new EventHandler<System.EventArgs>(this.baseDVUnInstallationDlg_NextQuery);
                 hostStep.EnableNext += new EventHandler<BoolEventArgs>(this.baseDVUnInstallationDlglg_EnableNext);
