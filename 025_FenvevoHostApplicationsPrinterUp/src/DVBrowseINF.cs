@@ -74,24 +74,24 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
         /// <returns></returns>
         public Fenvevo.Host.HostController.HostController.EEnvironment CheckPathVersion(string filepath)
         {
-            // Maps the GetInfDriverType result to an environment: 1 gives X86 and 2 gives X64. A
-            // result of 0, of 3 (both architectures), or any other value gives Unknown.
+            // Maps the GetInfDriverType result to an environment: 1 gives x86 and 2 gives x64. A
+            // result of 0, of 3 (both architectures), or any other value gives none.
             KxInf kxinf = new KxInf();
             int driverType = kxinf.GetInfDriverType(filepath);
-            EEnvironment destEnv = EEnvironment.Unknown;
+            EEnvironment destEnv = EEnvironment.none;
             switch (driverType)
             {
                 case 0: //error
-                    destEnv = EEnvironment.Unknown;
+                    destEnv = EEnvironment.none;
                     break;
                 case 3:   //x86 and x64 driver
-                    destEnv = EEnvironment.Unknown;
+                    destEnv = EEnvironment.none;
                     break;
                 case 1: //x86 driver
-                    destEnv = EEnvironment.X86;
+                    destEnv = EEnvironment.x86;
                     break;
                 case 2: //x64 driver
-                    destEnv = EEnvironment.X64;
+                    destEnv = EEnvironment.x64;
                     break;
             }
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Host.Applications.PrinterUpgradeWizard.StringResource;
 using Fenvevo.Host.HostController;
-using PRTINF = Fenvevo.Device.Applications.CommonDeviceProperties.Inf;
-using PRTENV = Fenvevo.Device.Applications.CommonDeviceProperties.Environment;
 
 
 namespace Fenvevo.Host.Applications.PrinterUpgradeWizard

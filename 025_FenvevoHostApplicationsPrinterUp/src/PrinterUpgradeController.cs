@@ -86,11 +86,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             HostResult hr = new HostResult();
             if (drivertype == "x86")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.PRINTER_ENV_WIN32_X86, ref ddlist);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref ddlist);
             }
             if (drivertype == "x64")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.PRINTER_ENV_WIN64_X64, ref ddlist);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref ddlist);
             }
             logger.Debug("PrinterUpgradeController:Additonladriver lsit" + hr.ToString());
             return ddlist;
@@ -113,11 +113,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             if (Drivertype)
             {
-                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.PRINTER_ENV_WIN64_X64, ref driverObjects);
+                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64, ref driverObjects);
             }
             else
             {
-                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.PRINTER_ENV_WIN32_X86, ref driverObjects);
+                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86, ref driverObjects);
             }
             logger.Debug("PrinterUpgradeController:IsDriverInstalled" + HostName + "  " + DriverName + "  " + Drivertype.ToString() + hr.LastErrorCode.ToString());
             if (hr.Status)
@@ -136,11 +136,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             if (drivertype =="x86")
             {
-                hr =  HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.PRINTER_ENV_WIN64_X64, ref EnumList);
+                hr =  HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref EnumList);
             }
             if (drivertype == "x64")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.PRINTER_ENV_WIN32_X86, ref EnumList);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref EnumList);
             }
             logger.Debug("PrinterUpgradeController:DriverList" + HostName + "  " + drivertype.ToString() + hr.LastErrorCode.ToString());
             return EnumList;
@@ -175,11 +175,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             HostResult iret = new HostResult();
             if (Drivertype == "x86")
             {
-                 iret = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, INFpath, HostController.HostController.EEnvironment.PRINTER_ENV_WIN32_X86, force);
+                 iret = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, INFpath, HostController.HostController.EEnvironment.x86, force);
             }
             else
             {
-                 iret = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, INFpath, HostController.HostController.EEnvironment.PRINTER_ENV_WIN64_X64, force);
+                 iret = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, INFpath, HostController.HostController.EEnvironment.x64, force);
             }
             logger.Debug("PrinterUpgradeController:DriverInstallation" + HostName + "  " + DriverName + "  " + Drivertype.ToString() + iret.LastErrorCode.ToString());
             return iret.LastErrorCode;            
@@ -379,11 +379,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             logger.Debug("PrinterUpgradeController:checkForDriver Hostname driverInstallation" + is32Bit.ToString() + "----" + HostName + "----" + ModelName + "----" + Filepath + "--" + bforce.ToString() + "---" + hostinf.UserName + "---" + hostinf.Domain);
             if (is32Bit)
             {
-                hr = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, ModelName, Filepath, HostController.HostController.EEnvironment.PRINTER_ENV_WIN64_X64, bforce);
+                hr = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, ModelName, Filepath, HostController.HostController.EEnvironment.x64, bforce);
             }
             else
             {
-                hr = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, ModelName, Filepath, HostController.HostController.EEnvironment.PRINTER_ENV_WIN32_X86);
+                hr = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, ModelName, Filepath, HostController.HostController.EEnvironment.x86);
             }
 
             return hr.LastErrorCode;          

@@ -606,13 +606,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             if (driverlist32[index2].DriverName == parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverName)
                             {
                                 // On a host whose Bit_Type is false, a 32-bit copy of a driver in
-                                // the EWS, OEM PCL6 or OEM PCL5 category is never marked present.
+                                // the eOTHER category is never marked present.
                                 // It therefore needs no INF file of its own.
                                 if (!parameters.hostPropertyList[index].Bit_Type)
                                 {
-                                    if (parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_EWS ||
-                                        parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL6 ||
-                                        parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL5)
+                                    if (parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.eOTHER)
                                     {
                                         parameters.HostPropertyList[index].Printer_DriverParam[index1].Is32BitDriverPresent = false;
                                         break;
@@ -632,9 +630,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 // marked present.
                                 if (parameters.hostPropertyList[index].Bit_Type)
                                 {
-                                    if (parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_EWS ||
-                                        parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL6 ||
-                                        parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL5)
+                                    if (parameters.HostPropertyList[index].Printer_DriverParam[index1].DriverCategory == HostController.EDriverCategory.eOTHER)
                                     {
                                         parameters.HostPropertyList[index].Printer_DriverParam[index1].Is64BitDriverPresent = false;
                                         break;
@@ -846,12 +842,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                         {
                             HostController.EEnvironment EnviromentType1 = puc.checkDriverType(filePath);
                             version32 = puc.checkVersion(filePath, hostname);
-                            // The EWS and OEM PCL categories get Driver_Bit_Type "none". When both
+                            // The eOTHER category gets Driver_Bit_Type "none". When both
                             // architectures are present, the 64-bit block below overwrites the
                             // value set here.
-                            if(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_EWS ||
-                                parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL6 ||
-                                parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL5)
+                            if(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.eOTHER)
                             {
                                 parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Bit_Type = "none";
                             }
@@ -870,9 +864,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                         {
                             HostController.EEnvironment EnviromentType2 = puc.checkDriverType(filePath);
                             version64 = puc.checkVersion(filePath, hostname);
-                            if (parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_EWS ||
-                                parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL6 ||
-                                parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.HP_OEM_PCL5)
+                            if (parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverCategory == HostController.EDriverCategory.eOTHER)
                             {
                                 parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Bit_Type = "none";
                             }

@@ -454,12 +454,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                   bit32_selected = true;
               }
               str32 = puc.checkVersion(Haved.FilePath, parameters.HostPropertyList[i].HostName);
-              // For the three listed categories, Driver_Bit_Type is "none"; for others it takes
+              // For the eOTHER category, Driver_Bit_Type is "none"; for others it takes
               // the architecture. When a driver needs both, the 64-bit block runs second and its
               // value is kept.
-              if(parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory==HostController.HostController.EDriverCategory.HP_ChaiSOE
-                    || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.HP_Traditional
-                    || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.Microsoft)
+              if(parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory==HostController.HostController.EDriverCategory.eOTHER)
               {
                   parameters.HostPropertyList[i].Printer_DriverParam[j].Driver_Bit_Type = "none";
               }
@@ -486,9 +484,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                   bit64_selected = true;
               }
               str64 = puc.checkVersion(Haved.FilePath, parameters.HostPropertyList[i].HostName);
-              if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.HP_ChaiSOE
-                    || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.HP_Traditional
-                    || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.Microsoft)
+              if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
               {
                   parameters.HostPropertyList[i].Printer_DriverParam[j].Driver_Bit_Type = "none" ;
               }
@@ -570,7 +566,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                       }
                       treeView_driverlist.ExpandAll();
 
-                      string temp = (parameters.HostPropertyList[i].Bit_Type);
 
                       selected32bit = true;
                       IsInfSelected = true;
@@ -599,7 +594,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                       }
                       treeView_driverlist.ExpandAll();
 
-                      string temp = (parameters.HostPropertyList[i].Bit_Type);
 
                       selected32bit = true;
                       IsInfSelected = true;
@@ -626,7 +620,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     }
                     treeView_driverlist.ExpandAll();
 
-                    string temp = (parameters.HostPropertyList[i].Bit_Type);
 
                     selected32bit = true;
                     IsInfSelected = true;
@@ -655,7 +648,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                   }
                   treeView_driverlist.ExpandAll();
 
-                  string temp = (parameters.HostPropertyList[i].Bit_Type);
 
                   selected32bit = true;
                   IsInfSelected = true;

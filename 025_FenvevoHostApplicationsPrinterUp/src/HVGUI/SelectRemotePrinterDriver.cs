@@ -400,14 +400,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         }
                     }
                     // In the device view, an entry that is still checked and already categorized
-                    // NotSupported blocks proceeding.
+                    // eOTHER (not supported) blocks proceeding.
                     if (parameters.SourceType == SourceType.DeviceView)
                     {
                         if (isNodePresent == true)
                         {
                             for (int p = 0; p < parameters.HostPropertyList[j].Printer_DriverParam.Count; p++)
                             {
-                                if (hostnodes.Nodes[i].Text == parameters.HostPropertyList[j].Printer_DriverParam[p].DriverName && parameters.HostPropertyList[j].Printer_DriverParam[p].DriverCategory == Fenvevo.Host.HostController.HostController.EDriverCategory.NotSupported)
+                                if (hostnodes.Nodes[i].Text == parameters.HostPropertyList[j].Printer_DriverParam[p].DriverName && parameters.HostPropertyList[j].Printer_DriverParam[p].DriverCategory == Fenvevo.Host.HostController.HostController.EDriverCategory.eOTHER)
                                 {
                                     parameters.NotSupported_Driver = true;
                                     return;
@@ -456,13 +456,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                     param.Driver_Version = list1_[k].DisplayVersion;
 
                                     param.INF_Driver_Version32bit = list1_[k].Version;
-                                    param.DriverCategory = list1_[k].DriverCategory;    
-                                    if (list1_[k].DriverCategory == DriverObject.EDriverCategory.NotSupported)
+                                    param.DriverCategory = (HostController.HostController.EDriverCategory)list1_[k].DriverCategory;    
+                                    if (list1_[k].DriverCategory == DriverObject.EDriverCategory.eOTHER)
                                     {
                                         parameters.NotSupported_Driver = true;
                                         return;
                                     }
-                                    if (list1_[k].DriverCategory == DriverObject.EDriverCategory.ExternalHM || list1_[k].DriverCategory == DriverObject.EDriverCategory.ExternalInstaller || list1_[k].DriverCategory == DriverObject.EDriverCategory.ExternalPackages)
+                                    if (list1_[k].DriverCategory == DriverObject.EDriverCategory.eOTHER)
                                     {
                                         if (modelbittype)
                                         {

@@ -109,7 +109,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
 		    {
 		        // Steps are created fresh from their type, so anything carried between steps has
 		        // to live in parameters.
-		        hostStep = (PrinterUpgradeControl) Activator.CreateInstance(hostStep.NextStepType);
+		        hostStep = (PrinterUpgradeControl) System.Activator.CreateInstance(hostStep.NextStepType);
 		    }
 		    catch (Exception)
 		    {
@@ -152,7 +152,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
 				// The current step gets to react to Back before it is removed.
 				hostStep.buttonBack_click(sender, e);
 				Controls.Remove(hostStep);
-				hostStep = (PrinterUpgradeControl)Activator.CreateInstance(hostStep.PrevStepType);
+				hostStep = (PrinterUpgradeControl)System.Activator.CreateInstance(hostStep.PrevStepType);
 				hostStep.Parameters = parameters;
                 hostStep.NextQuery += baseQueueViewAddlDlg_NextQuery;
                 hostStep.EnableNext += baseQueueViewAddlDlg_EnableNext;

@@ -478,10 +478,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                                 treeView_qv_addl.Nodes.Add(Queue_node);
                                 TreeNode Driver_node = new TreeNode(parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName);
                                 Queue_node.Nodes.Add(Driver_node);
-                                // Drivers in the KM, KXPM, KXL and KXUniversalL categories are not
+                                // Drivers in the eOTHER category are not
                                 // handled. The wizard closes, and NotSupported_Driver is set for
                                 // the check in the load handler.
-                                if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.KM || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.KXPM || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.KXL || parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.KXUniversalL)
+                                if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
                                 {
                                     lbMsg.Visible = false;
                                     ShowNotSupportedErrorMessage();
@@ -588,7 +588,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             if (drvlst1[drvcount].DriverName == parameters.HostPropertyList[index].Printer_DriverParam[j].DriverName)
                             {
                                 parameters.HostPropertyList[index].Printer_DriverParam[j].Is32BitDriverPresent = true;
-                                parameters.HostPropertyList[index].Printer_DriverParam[j].DriverCategory = drvlst1[drvcount].DriverCategory;
+                                parameters.HostPropertyList[index].Printer_DriverParam[j].DriverCategory = (HostController.HostController.EDriverCategory)drvlst1[drvcount].DriverCategory;
                             }
                         }
                         for (int drvcount = 0; drvcount < drvlst2.Count; drvcount++)
@@ -596,7 +596,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             if (drvlst2[drvcount].DriverName == parameters.HostPropertyList[index].Printer_DriverParam[j].DriverName)
                             {
                                 parameters.HostPropertyList[index].Printer_DriverParam[j].Is64BitDriverPresent = true;
-                                parameters.HostPropertyList[index].Printer_DriverParam[j].DriverCategory = drvlst2[drvcount].DriverCategory;
+                                parameters.HostPropertyList[index].Printer_DriverParam[j].DriverCategory = (HostController.HostController.EDriverCategory)drvlst2[drvcount].DriverCategory;
                             }
                         }
                         // A driver present in both kinds already has its extra driver. Any such

@@ -103,7 +103,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
             this.Controls.Remove(hostStep);
             try
             {
-                hostStep = (PrinterUpgradeControl)Activator.CreateInstance(hostStep.NextStepType);
+                hostStep = (PrinterUpgradeControl)System.Activator.CreateInstance(hostStep.NextStepType);
             }
             catch (Exception  err)
             {
@@ -154,7 +154,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
 
                 this.Controls.Remove(hostStep);
                     
-                hostStep = (PrinterUpgradeControl)Activator.CreateInstance(hostStep.PrevStepType);
+                hostStep = (PrinterUpgradeControl)System.Activator.CreateInstance(hostStep.PrevStepType);
                 hostStep.Parameters = parameters;
                
                 hostStep.NextQuery += new EventHandler<EventArgs>(baseQueueViewUpgradeDlg_NextQuery);

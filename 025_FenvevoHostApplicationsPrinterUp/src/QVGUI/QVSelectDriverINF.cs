@@ -527,7 +527,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                     }
 
                     // This reads the flag right after the worker has been started. DisplayTree
-                    // sets it when it meets a driver of Unknown category.
+                    // sets it when it meets a driver of eOTHER category.
                     if (parameters.NotSupported_Driver == true)
                     {
                         this.lbMsg.Visible = false;
@@ -586,16 +586,16 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                     if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version == "" || this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version == null)
                                     {
                                         this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version = drvlst32[index].DisplayVersion;
-                                        this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory = drvlst32[index].DriverCategory;
+                                        this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory = (HostController.EDriverCategory)drvlst32[index].DriverCategory;
                                     }
 
                                     if (!this.parameters.hostPropertyList[host_count].Bit_Type)
                                     {
-                                        // On a 64-bit host a 32-bit entry of category Type3, Type4
-                                        // or RPCS is marked absent. Is32BitDriverPresent stays
+                                        // On a 64-bit host a 32-bit entry of category eOTHER
+                                        // is marked absent. Is32BitDriverPresent stays
                                         // false, so buttonNextExecute will not ask for a 32-bit
                                         // INF for this driver.
-                                        if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.Type3 || this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.Type4 || this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.RPCS)
+                                        if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.eOTHER)
                                         {
                                             this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Is32BitDriverPresent = false;
                                             // The break ends the scan of the 32-bit list with the
@@ -617,19 +617,19 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                     if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version == "" || this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version == null)
                                     {
                                         this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Driver_Version = drvlst64[index].DisplayVersion;
-                                        this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory = drvlst64[index].DriverCategory;
+                                        this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory = (HostController.EDriverCategory)drvlst64[index].DriverCategory;
                                     }
 
                                     if (this.parameters.hostPropertyList[host_count].Bit_Type)
                                     {
                                         // This block is entered only when Bit_Type is true, so the
                                         // outer test always holds. On a 32-bit host a 64-bit entry
-                                        // of category Type3 or RPCS is marked absent, and every
-                                        // other category, Type4 included, falls through and is
+                                        // of category eOTHER is marked absent, and every
+                                        // other category falls through and is
                                         // marked present.
-                                        if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.Type4 || this.parameters.hostPropertyList[host_count].Bit_Type == true)
+                                        if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.eOTHER || this.parameters.hostPropertyList[host_count].Bit_Type == true)
                                         {
-                                            if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.Type3 || this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.RPCS)
+                                            if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].DriverCategory == HostController.EDriverCategory.eOTHER)
                                             {
                                                 this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Is64BitDriverPresent = false;
                                                 break;
@@ -732,7 +732,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 // The check runs after the queue and driver nodes have been added.
                                 // Returning here leaves the tree partly built and closes the
                                 // wizard.
-                                if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.Unknown)
+                                if (this.parameters.HostPropertyList[host_count].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.eOTHER)
                                 {
                                     this.lbMsg.Visible = false;
                                     ShowNotSupportedErrorMessage();
@@ -908,7 +908,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                             // Driver_Bit_Type is set before checkForDriver, which receives the
                             // whole parameters object. When both bitnesses are present, the 64-bit
                             // block runs second and its value is the one kept.
-                            if (this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.Type3 || this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.Type4 || this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.RPCS)
+                            if (this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.eOTHER)
                             {
                                 this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].Driver_Bit_Type = "none";
                             }
@@ -930,7 +930,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                             HostController.EEnvironment infdriver = puc.checkDriverType(dlg.FilePath);
                             ver64 = puc.checkVersion(dlg.FilePath, parameters.HostPropertyList[index].HostName);
 
-                            if (this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.Type4 || this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.Type3 || this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.RPCS)
+                            if (this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].DriverCategory == HostController.EDriverCategory.eOTHER)
                             {
                                 this.parameters.HostPropertyList[index].Printer_DriverParam[driver_count].Driver_Bit_Type = "none";
                             }

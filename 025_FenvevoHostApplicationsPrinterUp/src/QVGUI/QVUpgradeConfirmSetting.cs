@@ -6,7 +6,6 @@ using System.Text;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Applications.PrinterUpgradeWizard.StringResource;
 using Fenvevo.Host.CommonCtrl;
-using Fenvevo.Host.DeviceInfo;
 using System.IO;
 
 namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {

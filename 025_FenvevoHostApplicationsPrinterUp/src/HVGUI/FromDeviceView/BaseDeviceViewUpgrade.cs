@@ -113,7 +113,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 
 			// Each step is a fresh instance built by its parameterless constructor. Any state that
 			// must survive navigation has to live in parameters.
-			hostStep = (PrinterUpgradeControl)Activator.CreateInstance(hostStep.NextStepType);
+			hostStep = (PrinterUpgradeControl)System.Activator.CreateInstance(hostStep.NextStepType);
 
 			hostStep.Parameters = this.parameters;
 
@@ -151,7 +151,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 				hostStep.buttonBack_click(sender, e);
 				this.Controls.Remove(this.hostStep);
 
-				hostStep = (PrinterUpgradeControl)Activator.CreateInstance(hostStep.PrevStepType);
+				hostStep = (PrinterUpgradeControl)System.Activator.CreateInstance(hostStep.PrevStepType);
 
 				hostStep.Parameters = this.parameters;
 

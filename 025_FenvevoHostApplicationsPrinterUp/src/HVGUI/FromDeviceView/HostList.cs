@@ -230,13 +230,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                                             driverlist.DriverName = parameters.AvailableHosts[mn].Printer_DriverParam[j].DriverName;
                                             driverlist.Driver_Version = parameters.AvailableHosts[mn].Printer_DriverParam[j].Driver_Version;
                                             driverlist.DriverCategory = parameters.AvailableHosts[mn].Printer_DriverParam[j].DriverCategory;
-                                            // On a 64-bit host, drivers in the nec_nd, SYVOZA and
-                                            // oki categories are always marked as having no 32-bit
+                                            // On a 64-bit host, drivers in the eOTHER category are always marked as having no 32-bit
                                             // driver. On a 32-bit host, the same categories get no
                                             // 64-bit driver.
                                             if (parameters.HostPropertyList[i].Bit_Type != true)
                                             {
-                                                if (driverlist.DriverCategory == HostController.HostController.EDriverCategory.nec_nd || driverlist.DriverCategory == HostController.HostController.EDriverCategory.SYVOZA || driverlist.DriverCategory == HostController.HostController.EDriverCategory.oki)
+                                                if (driverlist.DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
                                                 {
                                                     driverlist.Is32BitDriverPresent = false;
                                                 }
@@ -250,7 +249,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 
                                             if (parameters.HostPropertyList[i].Bit_Type == true)
                                             {
-                                                if (driverlist.DriverCategory == HostController.HostController.EDriverCategory.SYVOZA || driverlist.DriverCategory == HostController.HostController.EDriverCategory.oki || driverlist.DriverCategory == HostController.HostController.EDriverCategory.nec_nd)
+                                                if (driverlist.DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
                                                 {
                                                     driverlist.Is64BitDriverPresent = false;
                                                 }
