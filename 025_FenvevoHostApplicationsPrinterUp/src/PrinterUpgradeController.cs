@@ -86,11 +86,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             HostResult hr = new HostResult();
             if (drivertype == "x86")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref ddlist);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref ddlist);
             }
             if (drivertype == "x64")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref ddlist);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref ddlist);
             }
             logger.Debug("PrinterUpgradeController:Additonladriver lsit" + hr.ToString());
             return ddlist;
@@ -103,7 +103,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
         }
 
         /// <summary>
-        /// Drivertype true queries the x64 environment, false the x86 one. Returns null when the
+        /// Drivertype true queries the x86 environment, false the x64 one. Returns null when the
         /// query fails, so callers must null-check the result.
         /// </summary>
         public DriverObject IsDriverInstalled(string HostName, string DriverName, bool Drivertype)
@@ -113,11 +113,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             if (Drivertype)
             {
-                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64, ref driverObjects);
+                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86, ref driverObjects);
             }
             else
             {
-                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x86, ref driverObjects);
+                hr = HostController.HostController.Instance.GetInstalledDriverInfo(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, HostController.HostController.EEnvironment.x64, ref driverObjects);
             }
             logger.Debug("PrinterUpgradeController:IsDriverInstalled" + HostName + "  " + DriverName + "  " + Drivertype.ToString() + hr.LastErrorCode.ToString());
             if (hr.Status)
@@ -136,11 +136,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             if (drivertype =="x86")
             {
-                hr =  HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref EnumList);
+                hr =  HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref EnumList);
             }
             if (drivertype == "x64")
             {
-                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x86, ref EnumList);
+                hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref EnumList);
             }
             logger.Debug("PrinterUpgradeController:DriverList" + HostName + "  " + drivertype.ToString() + hr.LastErrorCode.ToString());
             return EnumList;
@@ -270,10 +270,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                         else if (local_vno[k] < v_no[k])
                         {
                             isVersionupdated = false;
-                            if (local_vno[k] < v_no[k] && (k == 0 || k == 1))
-                            {
-                                break;
-                            }
+                            break;
                         }
                     }
 
