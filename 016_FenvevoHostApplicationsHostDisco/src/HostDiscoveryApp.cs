@@ -540,7 +540,7 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp
                 PollingParam pollingParam = new PollingParam();
 
                 pollingParam.HostNameOrIP = neighbor.ToString();
-                pollingParam.PollingType = PollingType.REGULAR;
+                pollingParam.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
 
                 pollingParam.UserName = loginInfo.UserName;
                 pollingParam.Password = loginInfo.Password;
@@ -605,14 +605,15 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp
         }
         #region IJob Members
 
-        public void Execute(JobExecutionContext context)
+        public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         { 
             ShowNotification(ResourceService.GetString("automatic_host_discovery_msg"), "");
 
             // This key must match the one ScheduleJob and ReScheduleJob put in the job data.
-            DiscoveryParam param = (DiscoveryParam)((Quartz.Util.DirtyFlagMap)context.JobDetail.JobDataMap)["discovery-param"];
+            DiscoveryParam param = (DiscoveryParam)context.JobDetail.JobDataMap["discovery-param"];
                
             DiscoveryController.Instance.DiscoverHosts(param, true);
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
 
