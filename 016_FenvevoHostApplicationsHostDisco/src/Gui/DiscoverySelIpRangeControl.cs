@@ -184,7 +184,7 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
 					if ( Math.Round(((bytesEnd[i] - bytesStart[i]) * Math.Pow(256, remainingFields)) / 5d / 3600d ) >= 1 )
 					{
 						MessageBox.Show(this, ResourceService.GetString("range_too_big"), ParentWizard.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						break;
+						return false;
 					}
 				}
 			
