@@ -33,6 +33,9 @@ namespace Fenvevo.Account.Applications.Notification
 
             // Both handlers are bound to the single shared controller, so the settings they read
             // and delete are the same data the dialog and workspace import use.
+            // A second start in the same process (as the tests do) keeps one handler of each kind.
+            EventManagerFactory.GetEventManager().RemoveHandler("EVENT_ACCOUNTING_SETTINGS_DATA_UPDATE_ACCOUNT_NOTIFICATION", new GlobalEventHandler(NotifController.Instance().HandleAccountUpdated));
+            EventManagerFactory.GetEventManager().RemoveHandler("delete_devices_event", new GlobalEventHandler(NotifController.Instance().HandleDeviceDeleted));
             EventManagerFactory.GetEventManager().AddHandler("EVENT_ACCOUNTING_SETTINGS_DATA_UPDATE_ACCOUNT_NOTIFICATION", new GlobalEventHandler(NotifController.Instance().HandleAccountUpdated));
             EventManagerFactory.GetEventManager().AddHandler("delete_devices_event", new GlobalEventHandler(NotifController.Instance().HandleDeviceDeleted));
         }

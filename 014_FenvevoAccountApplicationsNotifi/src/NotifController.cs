@@ -510,7 +510,7 @@ namespace Fenvevo.Account.Applications.Notification
         private long GetWarningLevel(string deviceId, long counterLimit)
         {
             AccountPollingRecord defRecord = PollingManager.Instance.GetDefaulAccountPollingRecord();
-            if (defRecord.WarningLevel == AccountPollingRecord.WarningLevels.PERCENTAGE_60)
+            if (defRecord.WarningLevel == AccountPollingRecord.WarningLevels.Warm60)
             {
                 // Rounds up: a limit of 7 at 60% gives 420 / 100 = 4 with remainder 20, so the
                 // level is 5.
@@ -524,7 +524,7 @@ namespace Fenvevo.Account.Applications.Notification
                 }
 
             }
-            else if (defRecord.WarningLevel == AccountPollingRecord.WarningLevels.PERCENTAGE_80)
+            else if (defRecord.WarningLevel == AccountPollingRecord.WarningLevels.Warm80)
             {
                 if ((counterLimit * 80) % 100 > 0)
                 {

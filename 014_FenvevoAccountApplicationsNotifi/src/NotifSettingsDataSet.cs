@@ -105,21 +105,22 @@ public class NotifSettingsDataSet
         c3.CommandText
             = "UPDATE ACC_NOTIF_SETTINGS SET TYPE = ?, EMAIL_1 = ?, EMAIL_2 = ?, EMAIL_3 = ?, MONITORED_STATUS = ? WHERE DEVICE_ID = ?";
 
-        // The UPDATE and DELETE commands reuse the parameter objects already added to the INSERT
-        // command, so name, type and source column stay identical across all three.
-        c3.Parameters.Add(p2);
-        c3.Parameters.Add(p3);
-        c3.Parameters.Add(p4);
-        c3.Parameters.Add(p5);
-        c3.Parameters.Add(p6);
-        // The UPDATE text puts DEVICE_ID last, so the shared parameter p1 is added after the five
+        // The UPDATE and DELETE commands take copies of the INSERT command's parameters (a
+        // parameter belongs to one command only), so name, type and source column stay identical
+        // across all three.
+        c3.Parameters.Add(((ICloneable)p2).Clone());
+        c3.Parameters.Add(((ICloneable)p3).Clone());
+        c3.Parameters.Add(((ICloneable)p4).Clone());
+        c3.Parameters.Add(((ICloneable)p5).Clone());
+        c3.Parameters.Add(((ICloneable)p6).Clone());
+        // The UPDATE text puts DEVICE_ID last, so the copy of p1 is added after the five
         // value parameters; the "?" markers are filled by position, not by name.
-        c3.Parameters.Add(p1);
+        c3.Parameters.Add(((ICloneable)p1).Clone());
         dAdapter.UpdateCommand = c3;
 
         DbCommand c4 = DbControllerFactory.GetDbController().CreateCommand();
         c4.CommandText = "DELETE FROM ACC_NOTIF_SETTINGS WHERE DEVICE_ID = ?";
-        c4.Parameters.Add(p1);
+        c4.Parameters.Add(((ICloneable)p1).Clone());
         dAdapter.DeleteCommand = c4;
     }
 
@@ -191,10 +192,12 @@ public class NotifSettingsDataSet
                 dAdapter.UpdateCommand.Transaction = t;
                 dAdapter.DeleteCommand.Transaction = t;
 
-                // Clearing the rows removes them from the collection instead of marking them
-                // deleted, so Update sends no DELETE for them; rows read from the file that match
-                // a stored DEVICE_ID still go out as INSERTs.
-                settingsTable.Rows.Clear();
+                // The rows are marked deleted (not removed), so Update sends a DELETE for each
+                // before the INSERTs of the rows read from the file.
+                foreach (DataRow row in settingsTable.Select())
+                {
+                    row.Delete();
+                }
                 settingsDataSet.ReadXml(xmlName);
 
                 dAdapter.Update(settingsTable);
