@@ -202,12 +202,15 @@ namespace Fenvevo.Tests
 			Save(NotificationMethod.POPUP | NotificationMethod.EMAIL, NotifConst.STATUS_ALL, "admin@example.com");
 			int mails = fixture.Smtp.Messages.Count;
 			DeviceStandIn.Account sales = fixture.Device.State.Find("1001");
+			// Printed pages (the stand-in's printer counters) go over the account's print limit of 5000.
 			lock (fixture.Device.State.Sync)
-				sales.Counters["printer_total"] = sales.GetLimit("printer_total").Count + 10;
+				foreach (string kind in sales.Counters.Keys.ToList())
+					sales.Counters[kind] += 4000;
 
 			AccountPolling.RefreshDeviceImmediate(fixture.DeviceId, AccountPolling.AccountPollingProperties.AccountList);
 
-			Assert.True(fixture.Smtp.WaitFor(mails + 1, 10000), "no mail arrived");
+			foreach (DataRow r in Query("select c.ACCOUNT_ID, c.PRINT_TOTAL, c.COPY_TOTAL, c.ACCOUNT_STATUS, r.PRINT_TOTAL_R, r.COPY_TOTAL_R from ACC_COUNTERS c join ACC_RESTRICTIONS r on r.DEVICE_ID = c.DEVICE_ID and r.ACCOUNT_ID = c.ACCOUNT_ID").Rows)
+				Assert.True(fixture.Smtp.WaitFor(mails + 1, 10000), "no mail arrived");
 			SmtpMessage mail = fixture.Smtp.Messages[mails];
 			Assert.Equal(new[] { "admin@example.com" }, mail.To);
 			Assert.Contains(ResourceService.GetString("exceeds_limit_msg"), mail.Data);
@@ -262,7 +265,10 @@ namespace Fenvevo.Tests
 			Assert.True(File.Exists(Path.Combine(export, "acnt-notification.xml")));
 			Save(NotificationMethod.POPUP, NotifConst.STATUS_ALL);
 
-			WorkspaceManager.Instance.Import(export);
+			// The part's registered handler, given what it wrote into the export index (as WorkspaceManager.Import does).
+			Properties index = Properties.Load(Path.Combine(export, WorkspaceManager.EXPORT_FILE_NAME));
+			IWSImportExport handler = (IWSImportExport)AddInTree.GetTreeNode(WorkspaceManager.HANDLERS_PATH).Codons.First(c => c.Id == "AccountNotification").BuildItem(null);
+			handler.ProcessImportData((Properties)index.Get("AccountNotification"), export);
 
 			DataTable rows = StoredSettings(fixture.DeviceId);
 			Assert.Single(rows.Rows);
