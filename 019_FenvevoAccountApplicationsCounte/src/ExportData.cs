@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Fenvevo.Account.Applications.CounterReport.Data;
@@ -151,7 +152,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 			{
 				IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
 
-				string[] jobNames = scheduler.GetJobNames("default");
+				string[] jobNames = scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals("default")).GetAwaiter().GetResult().Select(key => key.Name).ToArray();
 				foreach (string jobName in jobNames)
 				{
 					// Only jobs whose name holds the counter report prefix are deleted; other jobs
@@ -159,7 +160,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 					if (jobName.Contains("CounterReportSchedule"))
 					{
 						logger.DebugFormat("ExportData.Stop: Start to stop schedule-{0}", jobName);
-						scheduler.DeleteJob(jobName, "default");
+						scheduler.DeleteJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
 						logger.DebugFormat("ExportData.Stop: End to stop schedule-{0}", jobName);
 					}
 				}
@@ -183,7 +184,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 			{
 				IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
 				
-				string[] jobNames = scheduler.GetJobNames("default");
+				string[] jobNames = scheduler.GetJobKeys(Quartz.Impl.Matchers.GroupMatcher<JobKey>.GroupEquals("default")).GetAwaiter().GetResult().Select(key => key.Name).ToArray();
 				foreach (string jobName in jobNames)
 				{
 					// Matching uses Contains on the report id, so the first job whose name holds
@@ -191,7 +192,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 					if ((jobName.Contains("CounterReportSchedule")) && (jobName.Contains(reportID)))
 					{
 						logger.DebugFormat("ExportData.Stop: Start to stop schedule for reportID-{0}", reportID);
-						scheduler.DeleteJob(jobName, "default");
+						scheduler.DeleteJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
 						logger.DebugFormat("ExportData.Stop: End to stop schedule for reportID-{0}", reportID);
 						break;
 					}

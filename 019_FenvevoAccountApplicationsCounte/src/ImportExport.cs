@@ -28,7 +28,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 		/// </summary>
 		/// <param name="exportDir"></param>
 		/// <returns></returns>
-		public Properties GetExportData(string exportDir)
+		public ICSharpCode.Core.Properties GetExportData(string exportDir)
 		{		
 			// VERSION 1.0.0.0
 			string dataFilePath = Path.Combine(exportDir, COUNTER_REPORTFILE_NAME);
@@ -40,7 +40,7 @@ namespace Fenvevo.Account.Applications.CounterReport
                 ReportMemoryDB.ReportDataSet.WriteXml(dataFilePath, XmlWriteMode.WriteSchema);
             }
 			// Store the info for later import.
-			Properties addInData = new Properties();
+			ICSharpCode.Core.Properties addInData = new ICSharpCode.Core.Properties();
 
 			addInData.Set("Description", "Counter Report");
 			addInData.Set("AddInDataVersion", CURRENT_COUNTER_REPORT_VERSION);
@@ -55,7 +55,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 		/// </summary>
 		/// <param name="wsData"></param>
 		/// <param name="importDir"></param>
-		public void ProcessImportData(Properties wsData, string importDir)
+		public void ProcessImportData(ICSharpCode.Core.Properties wsData, string importDir)
 		{
 			// The data file name comes from the workspace properties and falls back to the default
 			// file name.

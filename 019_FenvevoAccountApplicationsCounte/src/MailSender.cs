@@ -84,7 +84,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 		/// <param name="password"></param>
 		public bool SendMail(string userId, string password)
 		{
-			Properties mailSettings = PropertyService.Get<Properties>("MAIL_SETTINGS_PROPERTY", new Properties());
+			ICSharpCode.Core.Properties mailSettings = PropertyService.Get<ICSharpCode.Core.Properties>("MAIL_SETTINGS_PROPERTY", new ICSharpCode.Core.Properties());
 
             bool result = true;
 

@@ -108,7 +108,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 							arrAccount.Add(new AccountContent(false, accountId, null, null));
 						}
 						UIController controller = new UIController(arrAccount, arrDevs);
-						controller.ResetCounters(UIController.AccountOperations.COUNTERS_ALL);
+						controller.ResetCounters(UIController.AccountOperations.ResetAccountCounters);
 					}
 				}
 			}
@@ -121,7 +121,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 						arrDevs = new List<DeviceContent>();
 						arrDevs.Add(new DeviceContent(false, devId, null, null, null));
 						UIController controller = new UIController(new List<AccountContent>(), arrDevs);
-						controller.ResetCounters(UIController.AccountOperations.COUNTERS_DEV);
+						controller.ResetCounters(UIController.AccountOperations.ResetDeviceCountersForAllAccounts);
 					}
 				}
 			}
@@ -489,13 +489,13 @@ namespace Fenvevo.Account.Applications.CounterReport
                 eventManager.AddHandler("ACCOUNT_POLLING_RESULT", accountPollingResultEventHandler);
                 if (dbConstId == "DEVICE_ID")
                 {
-                    AccountPolling.RefreshDevices(new List<string>(devices), AccountPolling.AccountPollingProperties.REFRESH_DEVICE);
+                    AccountPolling.RefreshDevices(new List<string>(devices), AccountPolling.AccountPollingProperties.All);
                 }
                 else
                 {
                     if (dbConstId == "ACCOUNT_ID")
                     {
-                        AccountPolling.RefreshDevices(new List<string>(accountsOnDevices.Keys), AccountPolling.AccountPollingProperties.REFRESH_DEVICE);
+                        AccountPolling.RefreshDevices(new List<string>(accountsOnDevices.Keys), AccountPolling.AccountPollingProperties.All);
                     }
                 }
                 // The handler is removed only if no exception is thrown first; on an exception it

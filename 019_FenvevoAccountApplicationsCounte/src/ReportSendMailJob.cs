@@ -19,27 +19,27 @@ namespace Fenvevo.Account.Applications.CounterReport
 		/// Fill report values into mail and attachment and send them.
 		/// </summary>
 		/// <param name="context">Instance of JobExecutionContext</param>
-		public void Execute(JobExecutionContext context)
+		public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
 		{
 			string tempPath = null;
 			try
 			{
 				if (context == null)
 				{
-					return;
+					return System.Threading.Tasks.Task.CompletedTask;
 				}
 
 				string reportID = (string)context.MergedJobDataMap["report-id"];
 				ExportType exportType = (ExportType)context.MergedJobDataMap["properties"];
 
 				// IF ONLY ONE REPORT IS RUNNING, STOP PROCESS !!!
-				foreach (JobExecutionContext job in SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetCurrentlyExecutingJobs())
+				foreach (IJobExecutionContext job in SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler().GetCurrentlyExecutingJobs().GetAwaiter().GetResult())
 				{
 					// Another job running for the same report makes this run end at once, so two
 					// runs cannot send the same report together.
-					if ((job.JobDetail.Name.Contains(reportID)) && (job.JobDetail.Name != context.JobDetail.Name))
+					if ((job.JobDetail.Key.Name.Contains(reportID)) && (job.JobDetail.Key.Name != context.JobDetail.Key.Name))
 					{
-						return;
+						return System.Threading.Tasks.Task.CompletedTask;
 					}
 				}
 
@@ -48,7 +48,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 				
 				// The file name holds the scheduled time in the current culture, whose separators
 				// may be invalid in file names, hence ValidateFileName.
-				string fileName = record.ReportName + " " + (DateTime.Now.Date.AddHours(record.Time.Hour).AddMinutes(record.Time.Minute)).ToString(DateTimeFormatInfo.CurrentInfo) + ((record.FileFormat == ReportFileFormat.Csv) ? ".csv" : ".xml");
+				string fileName = record.ReportName + " " + (DateTime.Now.Date.AddHours(record.Time.Hour).AddMinutes(record.Time.Minute)).ToString(DateTimeFormatInfo.CurrentInfo) + ((record.FileFormat == FileFormat.CSV) ? ".csv" : ".xml");
 				ExportData.logger.DebugFormat("ReportSendMailJob.Execute: File name {0}", fileName);
 				ValidateFileName(ref fileName);
 
@@ -71,14 +71,14 @@ namespace Fenvevo.Account.Applications.CounterReport
 					rh.ResultMessage.AppendLine(LocalizeManager.GetLocalized("exportingError"));
 				}
 
-				Properties mailSettings = PropertyService.Get<Properties>("MAIL_SETTINGS_PROPERTY", new Properties());
+				ICSharpCode.Core.Properties mailSettings = PropertyService.Get<ICSharpCode.Core.Properties>("MAIL_SETTINGS_PROPERTY", new ICSharpCode.Core.Properties());
 				if (mailSettings != null)
 				{
 					// With no mail server configured the job ends without advancing the next
 					// report date.
 					if (string.IsNullOrEmpty(mailSettings.Get<string>("Server", string.Empty)))
 					{
-						return;
+						return System.Threading.Tasks.Task.CompletedTask;
 					}
 
 					// Prepare to send a new mail
@@ -146,7 +146,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 
 								default:
 									record.MonthDay = record.RealMonthDay;
-									record.LastReport = new DateTime(record.LastReport.Year, record.LastReport.Month, record.MonthDay, record.Time.Hour, record.Time.Minute, 0);
+									record.LastReport = new DateTime(record.LastReport.Year, record.LastReport.Month, Math.Min(record.MonthDay, count), record.Time.Hour, record.Time.Minute, 0);
 								break;
 							}														
 							break;
@@ -186,12 +186,12 @@ namespace Fenvevo.Account.Applications.CounterReport
 			catch (JobExecutionException ex)
 			{
 				ExportData.logger.Error("ReportSendMailJob.Execute: Caught exception.", ex);
-				return;
+				return System.Threading.Tasks.Task.CompletedTask;
 			}
 			catch (Exception ex)
 			{
 				ExportData.logger.Error("ReportSendMailJob.Execute: Caught exception.", ex);
-				return;
+				return System.Threading.Tasks.Task.CompletedTask;
 			}
 			finally
 			{
@@ -201,6 +201,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 					File.Delete(tempPath);
 				}
 			}
+			return System.Threading.Tasks.Task.CompletedTask;
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
 	/// in .xml, CSV otherwise (a header row of the localized column names, then one row a device
 	/// and account).
 	/// </summary>
-	public static class Export
+	public partial class Export
 	{
 		public enum AccountingDataExportType
 		{
