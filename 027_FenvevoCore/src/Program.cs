@@ -23,6 +23,8 @@ namespace Fenvevo.Core
 	public static class Program
 	{
 		public const string ActivatorsPath = "/Fenvevo/Activators";
+		/// <summary>Activators started once the workspace is open and the workbench shown (e.g. 019's WorkbenchAutoStart).</summary>
+		public const string AutoStartPath = "/Fenvevo/Workbench/AutoStart";
 		public const string LaunchersPath = "/Fenvevo/Launchers";
 
 		static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
@@ -88,18 +90,19 @@ namespace Fenvevo.Core
 		static WorkbenchForm StartWorkbench(string dataDirectory)
 		{
 			WorkbenchForm workbench = new WorkbenchForm();
-			StartActivators(workbench);
+			StartActivators(workbench, ActivatorsPath);
 			OpenWorkspace(dataDirectory);
 			workbench.BuildFromAddInTree();
 			workbench.Show();
+			StartActivators(workbench, AutoStartPath);
 			return workbench;
 		}
 
-		/// <summary>Creates every activator registered at /Fenvevo/Activators, then initializes all, then starts all.</summary>
-		static void StartActivators(object owner)
+		/// <summary>Creates every activator registered at the path, then initializes all, then starts all.</summary>
+		static void StartActivators(object owner, string path)
 		{
 			Dictionary<string, string[]> args = new Dictionary<string, string[]>();
-			AddInTreeNode node = AddInTree.GetTreeNode(ActivatorsPath, false);
+			AddInTreeNode node = AddInTree.GetTreeNode(path, false);
 			if (node == null)
 				return;
 			List<IActivator> created = new List<IActivator>();
