@@ -196,7 +196,7 @@ namespace Fenvevo.Core
 			Application.DoEvents();
 			LauncherAppContext context = new LauncherAppContext(splash);
 
-			StartActivators(null);
+			StartActivators(null, ActivatorsPath);
 			OpenWorkspace(dataDirectory);
 			string error = launcher.ValidateParam(parameters);
 			if (error == null)
