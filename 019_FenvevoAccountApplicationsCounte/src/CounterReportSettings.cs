@@ -230,7 +230,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 			this.tbReportName.Text = this.ReportSettings.ReportName;
 
 			this.cbInterval.SelectedIndex = (int)this.ReportSettings.ReportMode;
-			this.tPTime.Text = this.ReportSettings.Time.ToString();
+			this.tPTime.Value = this.ReportSettings.Time;
 			this.cbDay.SelectedIndex = (int)this.ReportSettings.WeekDay;
 			this.cbDate.SelectedIndex = this.ReportSettings.RealMonthDay - 1;
 

@@ -91,18 +91,18 @@ namespace Fenvevo.Account.Applications.CounterReport
 			if (mailSettings != null)
 			{
                 // Any EnableSSL value other than empty or "false" uses the MailKit path; a value
-                // other than "starttls" or "true" connects with SecureSocketOptions.None.
+                // other than "starttls" or "true" (any case) connects with SecureSocketOptions.None.
                 if ((mailSettings["EnableSSL"] != null) && (mailSettings["EnableSSL"].Length > 0) && (!mailSettings["EnableSSL"].ToLower().Equals("false")))
                 {
                     string sslProtocol = string.Empty;
                     SecureSocketOptions secureOption = SecureSocketOptions.None;
 
-                    if (mailSettings["EnableSSL"] == "starttls")
+                    if (mailSettings["EnableSSL"].ToLower() == "starttls")
                     {
                         secureOption = SecureSocketOptions.StartTls;
                         sslProtocol = "STARTTLS";
                     }
-                    else if (mailSettings["EnableSSL"] == "true")
+                    else if (mailSettings["EnableSSL"].ToLower() == "true")
                     {
                         secureOption = SecureSocketOptions.SslOnConnect;
                         sslProtocol = "TLS";
@@ -160,7 +160,9 @@ namespace Fenvevo.Account.Applications.CounterReport
 						smtpClient.Port = port;
 						smtpClient.EnableSsl = false;
 						smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
-						smtpClient.UseDefaultCredentials = true;
+						// Mono has no default (logon) credentials: its setter throws, so they are
+						// asked for on Windows only.
+						smtpClient.UseDefaultCredentials = Environment.OSVersion.Platform == PlatformID.Win32NT;
 						if (!String.IsNullOrEmpty(userId) && !String.IsNullOrEmpty(password))
 						{
                             byte[] cipherTextBytes = Convert.FromBase64String(password);
@@ -184,7 +186,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 					item.Dispose();
 				}
 
-				for (int ix = 0; ix < msgBuilder.Attachments.Count; ix++)
+				for (int ix = msgBuilder.Attachments.Count - 1; ix >= 0; ix--)
 				{
 					msgBuilder.Attachments.RemoveAt(ix);
 				}

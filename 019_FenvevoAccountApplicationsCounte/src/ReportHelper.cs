@@ -319,6 +319,14 @@ namespace Fenvevo.Account.Applications.CounterReport
 					columnsList.Insert(index, "IP_ADDRESS");
 				}
 
+				// The accounts' status text column is added to the shared table only by the
+				// accounts view's display, and a refresh reads a table without it: the integer
+				// status column then stands in for it.
+				if (dbConstId == "ACCOUNT_ID" && !retval.Table.Columns.Contains(colStatus))
+				{
+					columnsList.Remove(colStatus);
+				}
+
 				if (!columnsList.Contains(colStatus))
 				{
 					if (dbConstId == "ACCOUNT_ID")
