@@ -32,6 +32,13 @@ namespace SmtpStandIn
 		{
 			listener = new TcpListener(IPAddress.Loopback, port);
 			this.folder = folder;
+			if (folder != null)
+				Directory.CreateDirectory(folder);
+		}
+
+		/// <summary>The folder the messages are written to, or null.</summary>
+		public string Folder {
+			get { return folder; }
 		}
 
 		public int Port {
@@ -157,8 +164,6 @@ namespace SmtpStandIn
 		static void Main(string[] args)
 		{
 			string folder = args.Length > 1 ? args[1] : null;
-			if (folder != null)
-				Directory.CreateDirectory(folder);
 			SmtpServer server = new SmtpServer(args.Length > 0 ? int.Parse(args[0]) : 2525, folder);
 			server.Start();
 			Console.WriteLine("SMTP stand-in on 127.0.0.1:" + server.Port);
