@@ -9,6 +9,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using FenvevoCommonProperties = Fenvevo.Device.Applications.CommonDeviceProperties;
 using WindowManager = Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager.WindowManager;
+using DeviceInfo = Fenvevo.Device.Applications.DeviceInfo.DeviceInfo;
 
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Services.DeviceConnection;
@@ -200,10 +201,10 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
 
                 AccountingDevice defVal = Data.AccountInfoData.AccountInfoMemoryDB.GetDeviceAccountObject(deviceId, true ,true);
                 
-                string baseModelName = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "BASE_MODEL_NAME");
-                string modelName = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "MODEL_NAME");
-                string friendlyName = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME");
-                string ipAddress = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "IP_ADDRESS");
+                string baseModelName = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "BASE_MODEL_NAME");
+                string modelName = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "MODEL_NAME");
+                string friendlyName = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DISPLAY_NAME");
+                string ipAddress = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "IP_ADDRESS");
                 
                 model = ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(baseModelName);
 
@@ -519,13 +520,13 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
             catch (ConnectException exc)
             {
                 logger.Debug("AccountProperties.SaveAccountProperties ConnectException", exc);
-                CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId,  String.Format(LocalizeManager.GetLocalized("accPropError"), AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME")), "Failed", LocalizeManager.GetLocalized("deviceStatusErrorConnectionFailed"), ProgressSenderIconList.IconWarning);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId,  String.Format(LocalizeManager.GetLocalized("accPropError"), DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DISPLAY_NAME")), "Failed", LocalizeManager.GetLocalized("deviceStatusErrorConnectionFailed"), ProgressSenderIconList.IconWarning);
                 wasErrors = true;
             }
             catch (Exception exc)
             {
                 logger.Debug("AccountProperties.SaveAccountProperties", exc);
-                CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId, String.Format(LocalizeManager.GetLocalized("accPropError"), AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME")), "Failed", exc.Message, ProgressSenderIconList.IconWarning);
+                CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId, String.Format(LocalizeManager.GetLocalized("accPropError"), DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "DISPLAY_NAME")), "Failed", exc.Message, ProgressSenderIconList.IconWarning);
                 wasErrors = true;
             }
             finally
@@ -577,9 +578,9 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
 
             try
             {
-                // Marshals to the UI thread through whichever form is active. With no active form,
-                // ActiveForm is null, the call throws, and the click is only logged.
-                Form.ActiveForm.Invoke(new GlobalEventHandler(HandleClickedDeviceAccountPropertiesInMainThread), new object[] { sender, args });
+                // Marshals to the UI thread through the workbench, which is there whether or not
+                // one of the program's forms is active when the link is clicked.
+                WorkbenchForm.Instance.Invoke(new GlobalEventHandler(HandleClickedDeviceAccountPropertiesInMainThread), new object[] { sender, args });
             }
             catch (Exception e)
             {

@@ -94,6 +94,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 		{
 			base.OnLoad(e);
 			UpdateWindowText();
+			// A part's form sets its own size after this constructor (Mono keeps the anchored
+			// panel at the first size): the panel fills the form above the buttons.
+			pnlProperties.Size = new Size(ClientSize.Width - 16, ClientSize.Height - 50);
 			pnlProperties.FitSections();
 			foreach (PropSectionControl section in sections)
 			{
