@@ -86,8 +86,8 @@ namespace Fenvevo.Tests
 			this.fixture = fixture;
 		}
 
-		/// <summary>Runs the action on the first open properties dialog once its scan section shows the loaded values.</summary>
-		static void WhenLoaded(Action<AccountProperties> action)
+		/// <summary>Runs the action on the first open properties dialog once its scan section shows the loaded values; dispose to stop waiting.</summary>
+		static Timer WhenLoaded(Action<AccountProperties> action)
 		{
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate {
@@ -98,6 +98,7 @@ namespace Fenvevo.Tests
 				action(dialog);
 			};
 			timer.Start();
+			return timer;
 		}
 
 		static bool Loaded(AccountProperties dialog)
@@ -131,13 +132,12 @@ namespace Fenvevo.Tests
 		public void ScanRestrictionSetInTheAccountsViewIsSavedToTheDevice()
 		{
 			SelectAccount("1001");
-			WhenLoaded(dialog => {
+			using (WhenLoaded(dialog => {
 				Find<RadioButton>(dialog, "rbCounterLimitSO").Checked = true;
 				Find<NumericUpDown>(dialog, "numScanOtherLimit").Value = 250;
 				((Button)dialog.AcceptButton).PerformClick();
-			});
-
-			AccountInfoTests.Modal(() => PropertiesCommand().Run());
+			}))
+				AccountInfoTests.Modal(() => PropertiesCommand().Run());
 
 			Limit limit = fixture.Device.State.Find("1001").GetLimit("scan_other");
 			Assert.Equal("counter_limit", limit.Mode);
@@ -178,14 +178,37 @@ namespace Fenvevo.Tests
 		{
 			SelectAccount("Other");
 			bool restrictionShown = true;
-			WhenLoaded(dialog => {
+			using (WhenLoaded(dialog => {
 				restrictionShown = Find<Panel>(dialog, "pnlScanOther").Visible;
 				dialog.Close();
-			});
-
-			AccountInfoTests.Modal(() => PropertiesCommand().Run());
+			}))
+				AccountInfoTests.Modal(() => PropertiesCommand().Run());
 
 			Assert.False(restrictionShown);
+		}
+
+		[Fact]
+		public void ScanLimitOutsideTheDeviceRangeIsRefused()
+		{
+			SelectAccount("1002");
+			decimal tooLow = -1, tooHigh = -1;
+			using (WhenLoaded(dialog => {
+				NumericUpDown limit = Find<NumericUpDown>(dialog, "numScanOtherLimit");
+				MethodInfo validate = typeof(NumericUpDown).GetMethod("ValidateEditText", BindingFlags.NonPublic | BindingFlags.Instance);
+				Find<RadioButton>(dialog, "rbCounterLimitSO").Checked = true;
+				limit.Text = "0";
+				validate.Invoke(limit, null);
+				tooLow = limit.Value;
+				limit.Text = "10000000";
+				validate.Invoke(limit, null);
+				tooHigh = limit.Value;
+				dialog.Close();
+			}))
+				AccountInfoTests.Modal(() => PropertiesCommand().Run());
+
+			Assert.Equal(1, tooLow);
+			Assert.Equal(9999999, tooHigh);
+			Assert.Equal("off", fixture.Device.State.Find("1002").GetLimit("scan_other").Mode);
 		}
 	}
 }
