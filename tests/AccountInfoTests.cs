@@ -36,7 +36,7 @@ namespace Fenvevo.Tests
 		public AccountInfoFixture()
 		{
 			Directory.CreateDirectory(Data);
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			SoapId = Add("soap-device.xml", out Soap);
 			SnmpId = Add("snmp-device.xml", out Snmp);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
@@ -65,7 +65,7 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
-			Program.Stop();
+			TestProgram.Stop();
 			Soap.Stop();
 			Snmp.Stop();
 			FbConnection.ClearAllPools();

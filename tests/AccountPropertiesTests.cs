@@ -35,8 +35,7 @@ namespace Fenvevo.Tests
 		public AccountPropertiesFixture()
 		{
 			Directory.CreateDirectory(Data);
-			ForgetAccountViews();
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			string data = Path.Combine(Data, "soap-device.xml");
 			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"APR")
 				.Replace("<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />", "<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />"
@@ -58,19 +57,9 @@ namespace Fenvevo.Tests
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { DeviceId }, true));
 		}
 
-		/// <summary>
-		/// 011's account views are one per process and keep the view content of the workbench
-		/// they were first shown in; another test class that starts the program again gets new ones.
-		/// </summary>
-		static void ForgetAccountViews()
-		{
-			typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		}
-
 		public void Dispose()
 		{
-			Program.Stop();
-			ForgetAccountViews();
+			TestProgram.Stop();
 			Device.Stop();
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);

@@ -43,7 +43,7 @@ namespace Fenvevo.Tests
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Data, "eventlog"));
 			Smtp = new SmtpServer(0, Path.Combine(Data, "mail"));
 			Smtp.Start();
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			Properties mail = new Properties();
 			mail["Server"] = "127.0.0.1";
 			mail["Port"] = Smtp.Port.ToString();
@@ -78,7 +78,7 @@ namespace Fenvevo.Tests
 		public void Dispose()
 		{
 			ReportMemoryDB.DeleteReportSettings(View.ViewID);
-			Program.Stop();
+			TestProgram.Stop();
 			Device.Stop();
 			Smtp.Stop();
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);

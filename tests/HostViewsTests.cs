@@ -45,12 +45,12 @@ namespace Fenvevo.Tests
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), hosts);
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
 			HostController.Instance.ShutDown(true);
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 		}
 
 		public void Dispose()
 		{
-			Program.Stop();
+			TestProgram.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);

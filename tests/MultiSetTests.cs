@@ -32,7 +32,7 @@ namespace Fenvevo.Tests
 		public MultiSetFixture()
 		{
 			Directory.CreateDirectory(Data);
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			SourceId = Add("soap-device.xml", "MSA", false, out Source);
 			SoapId = Add("soap-device.xml", "MSB", true, out Soap);
 			SnmpId = Add("snmp-device.xml", "MSC", true, out Snmp);
@@ -68,7 +68,7 @@ namespace Fenvevo.Tests
 			Control view = Workbench.ActiveManagerView == null ? null : Workbench.ActiveManagerView.ContentView as Control;
 			if (view != null && view.Parent != null)
 				view.Parent.Controls.Remove(view);
-			Program.Stop();
+			TestProgram.Stop();
 			Source.Stop();
 			Soap.Stop();
 			Snmp.Stop();

@@ -43,7 +43,7 @@ namespace Fenvevo.Tests
 		{
 			Directory.CreateDirectory(Data);
 			Smtp.Start();
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			Properties mail = new Properties();
 			mail.Set("Server", "127.0.0.1");
 			mail.Set("Port", Smtp.Port);
@@ -72,7 +72,7 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
-			Program.Stop();
+			TestProgram.Stop();
 			Device.Stop();
 			Smtp.Stop();
 			FbConnection.ClearAllPools();

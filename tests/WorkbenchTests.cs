@@ -58,7 +58,7 @@ namespace Fenvevo.Tests
 			LoadAddIn("WorkbenchStart", "<Path name=\"/Fenvevo/Activators\"><Class id=\"Recording\" class=\"Fenvevo.Tests.WorkbenchTests+RecordingActivator\"/></Path>"
 				+ "<Path name=\"/Fenvevo/Workbench/ManagerViews\"><Class id=\"Test|TestView\" label=\"Tests\" class=\"Fenvevo.Tests.WorkbenchTests+TestManagerView\"/></Path>");
 			string data = Path.Combine(Path.GetTempPath(), "workbench-test-" + Guid.NewGuid().ToString("N"));
-			WorkbenchForm workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, data);
+			WorkbenchForm workbench = TestProgram.Start(data);
 			try {
 				Assert.Same(workbench, WorkbenchForm.Instance);
 				Assert.Equal("Initialize,Start,", RecordingActivator.Calls);
@@ -76,7 +76,7 @@ namespace Fenvevo.Tests
 				Properties saved = Properties.Load(Path.Combine(data, "Workspace", "workspace.xml")).Get("QV0") as Properties;
 				Assert.Equal(new[] { "2", "Test|TestView", qv.ViewName }, new[] { saved["Type"], saved["ManagerView"], saved["Name"] });
 			} finally {
-				Program.Stop();
+				TestProgram.Stop();
 				Directory.Delete(data, true);
 			}
 			Assert.Equal("Initialize,Start,Stop", RecordingActivator.Calls);

@@ -41,6 +41,8 @@ namespace Fenvevo.Account.Data.WorkspaceMigration
                     "ALTER TABLE ACC_REPORT_SETTINGS " +
                     "ADD CONSTRAINT PK_ACC_REPORT_SETTINGS PRIMARY KEY (REPORT_ID); "
                 });
+                // 019 keeps the day of month that was asked for (a 31st report runs on the 30th in April).
+                migrateDatabase.PrepareSQL(new string[]{ "ALTER TABLE ACC_REPORT_SETTINGS ADD REAL_MONTH_DAY INTEGER" });
             }
         }
 
