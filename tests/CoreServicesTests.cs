@@ -50,8 +50,9 @@ namespace Fenvevo.Tests
 				Assert.Equal("1.0.0.0", wsData["AddInDataVersion"]);
 				DataTable table = new DataTable();
 				table.ReadXml(Path.Combine(importDir, wsData.Get("AddInData", "")));
+				// 009's own handler, loaded when another test class started the program, may bring the row back too.
 				foreach (DataRow row in table.Rows)
-					Execute("insert into HOST_EXCLUDED_HOST (HOST_NAME, OS_INFO) values (?, ?)", row["HOST_NAME"], row["OS_INFO"]);
+					Execute("update or insert into HOST_EXCLUDED_HOST (HOST_NAME, OS_INFO) values (?, ?) matching (HOST_NAME)", row["HOST_NAME"], row["OS_INFO"]);
 			}
 
 			public void MigrateWSData(string oldVersion, BackgroundWorker bgw, int startProgress, int endProgress)
