@@ -3,25 +3,29 @@ using System.Reflection;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Core;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Host.HostController;
 
 namespace Fenvevo.Tests
 {
 	/// <summary>
 	/// Starts and stops the program for a test class. 011's account views are one per process and
 	/// keep the view content of the workbench they were first shown in; a test class that starts the
-	/// program again gets new ones.
+	/// program again gets new ones. The host controller's helper, which serves the hosts file of
+	/// FENVEVO_HOSTS_FILE, is stopped on both sides, so each class's hosts file is the one read.
 	/// </summary>
 	static class TestProgram
 	{
 		public static WorkbenchForm Start(string data)
 		{
 			ForgetAccountViews();
+			HostController.Instance.ShutDown(true);
 			return Program.Start(AppDomain.CurrentDomain.BaseDirectory, data);
 		}
 
 		public static void Stop()
 		{
 			Program.Stop();
+			HostController.Instance.ShutDown(true);
 			ForgetAccountViews();
 		}
 
