@@ -43,6 +43,7 @@ namespace Fenvevo.Tests
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Data, "eventlog"));
 			Smtp = new SmtpServer(Path.Combine(Data, "mail"), 0);
 			Smtp.Start();
+			ForgetClosedAccountInfo();
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 			Properties mail = new Properties();
 			mail["Server"] = "127.0.0.1";
@@ -75,10 +76,22 @@ namespace Fenvevo.Tests
 			View = Workbench.SelectedQuickView;
 		}
 
+		/// <summary>
+		/// The account views' content is a process singleton that a closed workbench disposes: it
+		/// is made again for the next workbench (another test class's or this one's).
+		/// </summary>
+		static void ForgetClosedAccountInfo()
+		{
+			Control content = (Control)typeof(AccountInfo).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			if (content != null && (content.IsDisposed || WorkbenchForm.Instance == null || WorkbenchForm.Instance.IsDisposed))
+				typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
 		public void Dispose()
 		{
 			ReportMemoryDB.DeleteReportSettings(View.ViewID);
 			Program.Stop();
+			ForgetClosedAccountInfo();
 			Device.Stop();
 			Smtp.Stop();
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);

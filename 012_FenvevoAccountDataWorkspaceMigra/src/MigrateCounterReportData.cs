@@ -41,6 +41,11 @@ namespace Fenvevo.Account.Data.WorkspaceMigration
                     "ALTER TABLE ACC_REPORT_SETTINGS " +
                     "ADD CONSTRAINT PK_ACC_REPORT_SETTINGS PRIMARY KEY (REPORT_ID); "
                 });
+
+                // The day of the month a report was set to (ReportSettingsValue.RealMonthDay, 32 the last).
+                migrateDatabase.PrepareSQL(new string[]{
+                    "ALTER TABLE ACC_REPORT_SETTINGS ADD REAL_MONTH_DAY INTEGER"
+                });
             }
         }
 
