@@ -163,6 +163,20 @@ namespace Fenvevo.Tests
 			Assert.Empty(messages);
 		}
 
+		/// <summary>Clicks the button of the next message box shown.</summary>
+		static void ClickMessageBox(string button)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate {
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+				if (box == null)
+					return;
+				timer.Dispose();
+				box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+			};
+			timer.Start();
+		}
+
 		static string[] ReportJobs(string reportId)
 		{
 			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
@@ -275,6 +289,9 @@ namespace Fenvevo.Tests
 				Assert.Contains("\"" + fixture.Device.State.Find(account).Counters["printer_total"] + "\"", line);
 			}
 			Assert.Equal(next.AddDays(1), ReportMemoryDB.GetReportSettings(fixture.View.ViewID).LastReport);
+			// The outcome goes to the event log: the report's name, "Success" and the view's name.
+			Assert.Contains(new System.Diagnostics.EventLog("Application").Entries.Cast<System.Diagnostics.EventLogEntry>(),
+				entry => entry.Source == ReportHelper.EVENT_LOG_SOURCE && entry.Message.Contains("Success") && entry.Message.Contains(fixture.View.ViewName));
 		}
 
 		[Fact]
@@ -290,6 +307,63 @@ namespace Fenvevo.Tests
 			SendNow();
 
 			Assert.Equal(new DateTime(2027, 3, 31, report.Time.Hour, report.Time.Minute, 0), ReportMemoryDB.GetReportSettings(fixture.View.ViewID).LastReport);
+		}
+
+		[Fact]
+		public void TheReportListResetsTheReportsCountersAndRemovesIt()
+		{
+			SaveReport("boss@example.com", (int)CounterReportMode.Daily, 0);
+			bool shown = false;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate {
+				CounterReports list = Application.OpenForms.OfType<CounterReports>().FirstOrDefault();
+				if (list == null || !list.Visible)
+					return;
+				timer.Dispose();
+				shown = true;
+				DataGridView grid = Find<DataGridView>(list, "dGVCounterReports");
+				foreach (DataGridViewRow row in grid.Rows)
+					row.Selected = row.Tag is ReportSettingsValue && ((ReportSettingsValue)row.Tag).ReportId == fixture.View.ViewID;
+				ClickMessageBox("OK");
+				((ToolStripMenuItem)typeof(CounterReports).GetField("tSMIResetCounters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+				ClickMessageBox("Yes");
+				Find<Button>(list, "btRemove").PerformClick();
+				Find<Button>(list, "btClose").PerformClick();
+			};
+			timer.Start();
+
+			AccountInfoTests.Modal(() => new CounterReportsMenuCommand().Run());
+
+			Assert.True(shown);
+			DateTime end = DateTime.Now.AddSeconds(15);
+			// The reset runs on a pool thread, one account after another.
+			while (fixture.Device.State.Find("1001").Counters.Values.Sum() + fixture.Device.State.Find("1002").Counters.Values.Sum() != 0 && DateTime.Now < end)
+				Thread.Sleep(100);
+			foreach (string account in new[] { "1001", "1002" })
+				Assert.Equal(0, fixture.Device.State.Find(account).Counters.Values.Sum());
+			Assert.Null(ReportMemoryDB.GetReportSettings(fixture.View.ViewID));
+			Assert.Empty(ReportJobs(fixture.View.ViewID));
+		}
+
+		[Fact]
+		public void WorkspaceExportThenImportBringsTheReportBack()
+		{
+			SaveReport("boss@example.com, clerk@example.com", (int)CounterReportMode.Weekly, 0);
+			string folder = Path.Combine(fixture.Data, "export-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			Codon codon = AddInTree.GetTreeNode(Fenvevo.Core.Workspace.WorkspaceManager.HANDLERS_PATH).Codons.Single(c => c.Id == "CounterReportImportExport");
+			Fenvevo.Core.Workspace.IWSImportExport handler = (Fenvevo.Core.Workspace.IWSImportExport)codon.BuildItem(null);
+			Properties exported = handler.GetExportData(folder);
+			Assert.Contains(fixture.View.ViewID, File.ReadAllText(Path.Combine(folder, exported["AddInData"])));
+			ReportMemoryDB.DeleteReportSettings(fixture.View.ViewID);
+
+			handler.ProcessImportData(exported, folder);
+
+			ReloadReportsFromDatabase();
+			ReportSettingsValue imported = ReportMemoryDB.GetReportSettings(fixture.View.ViewID);
+			Assert.NotNull(imported);
+			Assert.Equal("boss@example.com, clerk@example.com", imported.EmailAddresses);
+			Assert.Equal(CounterReportMode.Weekly, imported.ReportMode);
 		}
 
 		[Fact]
