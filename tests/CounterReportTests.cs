@@ -282,7 +282,9 @@ namespace Fenvevo.Tests
 				csv = System.Text.Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF');
 			}
 			string[] lines = csv.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
-			// A header line, then one line an account of the view (all the device's accounts).
+			// A header line of the columns' names, then one line an account of the view (all the device's accounts).
+			Assert.StartsWith("\"Account ID\",", lines[0]);
+			Assert.Contains("\"Print Total\"", lines[0]);
 			Assert.Equal(fixture.Device.State.AllAccounts().Count() + 1, lines.Length);
 			foreach (string account in new[] { "1001", "1002" }) {
 				string line = Assert.Single(lines, l => l.StartsWith("\"" + account + "\""));

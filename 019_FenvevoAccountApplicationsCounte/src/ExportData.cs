@@ -341,10 +341,11 @@ namespace Fenvevo.Account.Applications.CounterReport
 				System.Collections.Generic.Dictionary<string, string> columnLocalizedNames = new System.Collections.Generic.Dictionary<string,string>();
 				foreach (DataColumn column in dataToWrite.Columns)
 				{
-					// DEVICE_ID and MANAGE get no localized header.
+					// DEVICE_ID and MANAGE get no localized header. The column names are the
+					// common strings' (lower-case keys).
 					if (!(column.ColumnName == "DEVICE_ID" || column.ColumnName == "MANAGE"))
 					{
-						columnLocalizedNames.Add(column.ColumnName, LocalizeManager.GetLocalized(column.ColumnName));	
+						columnLocalizedNames.Add(column.ColumnName, Fenvevo.Core.Common.Localization.CommonStringResourceManager.StringResourceManager.GetString(column.ColumnName.ToLower()) ?? LocalizeManager.GetLocalized(column.ColumnName));	
 					}
 				}
 				Fenvevo.Account.Applications.AccountInfoExport.Export.Instance.ExportToFile(exportType, filePath, new ArrayList(dataToWrite.Rows), columnLocalizedNames, record.ReportName);
