@@ -131,7 +131,8 @@ namespace Fenvevo.Account.Applications.CounterReport
 							record.LastReport = record.LastReport.AddMonths(1);
 							// For months shorter than 31 days a report day past the month's end is
 							// clamped, e.g. a 31st report runs on 30 April; RealMonthDay keeps the
-							// requested day so longer months return to it.
+							// requested day so longer months return to it; 32 (the last day) is the
+							// month's last day.
 							count = DateTime.DaysInMonth(record.LastReport.Year, record.LastReport.Month);
 							switch(record.LastReport.Month)
 							{
