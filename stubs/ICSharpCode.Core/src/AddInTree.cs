@@ -43,6 +43,8 @@
 //                                      data="col1;col2" module=".." modulelabel=".."/>: IManagerView
 //                                      objects; module defaults to the id's part before '|'
 //   /Fenvevo/Launchers                 <Class> ILauncher objects, run by name from the command line
+//   /Fenvevo/Workbench/AutoStart       <Class> IActivator objects started once the workspace is open
+//                                      and the workbench shown
 // Core condition evaluators: Workspace, ActiveMV, Select, SingleSelect, NotEmptyDisplay,
 // RemoveFromView, ManagerViewCommand (command="Paste|Refresh|RefreshAll|RemoveFromView|DeleteQuickView").
 using System;
