@@ -13,6 +13,7 @@ using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workspace;
+using ICSharpCode.Core;
 using Fenvevo.Host.Applications.HostDiscoveryApp;
 using Fenvevo.Host.Applications.HostDiscoveryApp.Gui;
 using Fenvevo.Host.Applications.HostInfo;
@@ -53,6 +54,9 @@ namespace Fenvevo.Tests
 		{
 			foreach (DiscoveryParam param in DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList)
 				SchedulerManagerFactory.GetSchedulerManager().DeleteJob(param.JobId);
+			// Mono leaves the forms a modal dialog disabled when the dialog disposes itself (016's
+			// dialogs close so); a disabled workbench would not close.
+			Workbench.Enabled = true;
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
@@ -215,6 +219,57 @@ namespace Fenvevo.Tests
 			} finally {
 				Click(wizard, "btnCancel");
 			}
+		}
+
+		/// <summary>
+		/// Scheduled discovery: added through the dialog's wizard (daily at 23:45), saved to
+		/// host-auto-discovery.xml, scheduled again when the workspace is loaded in a fresh
+		/// scheduler, and when it fires it shows its notice and adds the hosts.
+		/// </summary>
+		[Fact]
+		public void ScheduledDiscoveryIsSavedReloadedWithTheWorkspaceAndRuns()
+		{
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				WhenShown(f => f is DiscoveryWizard, form => {
+					DiscoveryWizard wizard = (DiscoveryWizard)form;
+					Mode(wizard, "rdbIpAddr");
+					Find<RadioButton>(wizard, "rdbHost").Checked = true;
+					Find<TextBox>(wizard, "txbHost").Text = "PRINTSRV1";
+					Click(wizard, "btnAdd");
+					Click(wizard, "btnNext");
+					Assert.False(Find<RadioButton>(wizard, "rdbStart").Enabled);
+					Find<DateTimePicker>(wizard, "timePicker").Value = new DateTime(2020, 1, 1, 23, 45, 0);
+					Click(wizard, "btnNext");
+					Click(wizard, "btnFinish");
+				});
+				// Mono leaves the dialog disabled after the wizard it showed modally disposes itself: its Close button's own step (Dispose) is taken.
+				WhenShown(f => f is ScheduledDiscoveryDialog && ((DataGridView)f.Controls.Find("dgvData", true)[0]).Rows.Count == 1, f => f.Dispose());
+				Click(dialog, "btnAdd");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			string file = Path.Combine(Configuration.WorkspaceDirectory, "host-auto-discovery.xml");
+			Assert.Contains("<string>PRINTSRV1</string>", File.ReadAllText(file));
+			Assert.Contains("<Schedule>0 45 23 * * ?</Schedule>", File.ReadAllText(file));
+			DiscoveryParam saved = DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Single();
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			JobKey key = new JobKey(saved.JobId, "default");
+
+			// A restart: a scheduler without the job, then the workspace handler 016 registers told the workspace is loaded.
+			SchedulerManagerFactory.GetSchedulerManager().DeleteJob(saved.JobId);
+			DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Clear();
+			Codon handler = AddInTree.GetTreeNode(WorkspaceManager.HANDLERS_PATH).Codons.Single(c => c["class"].EndsWith(".HostScheduledJobsLoadUnload"));
+			((IWSLoadUnload)handler.BuildItem(null)).OnLoaded();
+
+			Assert.Equal(saved.JobId, DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Single().JobId);
+			ITrigger trigger = scheduler.GetTriggersOfJob(key).Result.Single();
+			Assert.Equal(new TimeSpan(23, 45, 0), trigger.GetNextFireTimeUtc().Value.ToLocalTime().TimeOfDay);
+
+			scheduler.TriggerJob(key).Wait();
+			Form notice = null;
+			WaitFor(() => (notice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Cast<Control>().Any(c => c.Text == "Host discovery in progress"))) != null);
+			notice.Close();
+			WaitFor(() => Status("PRINTSRV1") == "Connected");
 		}
 	}
 }
