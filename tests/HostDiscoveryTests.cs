@@ -19,6 +19,7 @@ using Fenvevo.Host.Applications.HostDiscoveryApp.Gui;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostDiscovery;
+using DirectoryStandIn;
 using Quartz;
 using Xunit;
 
@@ -26,15 +27,20 @@ namespace Fenvevo.Tests
 {
 	/// <summary>
 	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/hostviews.xml
-	/// (PRINTSRV1 at 127.0.0.2, PRINTSRV2 at 127.0.0.3, both taking LAB\admin).
+	/// (PRINTSRV1 at 127.0.0.2, PRINTSRV2 at 127.0.0.3, both taking LAB\admin), and the directory
+	/// stand-in (stubs/Directory/directory.xml) as the domain's directory: Mono's DirectoryEntry takes
+	/// its server from the AppDomain settings set here.
 	/// </summary>
 	public class HostDiscoveryFixture : IDisposable
 	{
 		public readonly string Data = Path.Combine(Path.GetTempPath(), "hostdiscovery-" + Guid.NewGuid().ToString("N"));
 		public readonly WorkbenchForm Workbench;
+		public readonly StandInDirectory Directory = new StandInDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "directorydata", "directory.xml"), 0);
 
 		public HostDiscoveryFixture()
 		{
+			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapHost", "127.0.0.1");
+			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", Directory.Port.ToString());
 			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
 				try {
 					Dns.GetHostEntry(line.Split(' ')[1]);
@@ -42,7 +48,7 @@ namespace Fenvevo.Tests
 					File.AppendAllText("/etc/hosts", line + "\n");
 				}
 			}
-			Directory.CreateDirectory(Data);
+			System.IO.Directory.CreateDirectory(Data);
 			string hosts = Path.Combine(Data, "hosts.xml");
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), hosts);
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
@@ -60,7 +66,8 @@ namespace Fenvevo.Tests
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
-			Directory.Delete(Data, true);
+			Directory.Dispose();
+			System.IO.Directory.Delete(Data, true);
 		}
 	}
 
@@ -70,12 +77,16 @@ namespace Fenvevo.Tests
 		readonly HostDiscoveryFixture fixture;
 		readonly HostInfoManager manager = HostInfoManager.Instance;
 
+		/// <summary>Both hosts known and disconnected (discovered without a login), so a test sees its own discovery connect them.</summary>
 		public HostDiscoveryTests(HostDiscoveryFixture fixture)
 		{
 			this.fixture = fixture;
-			manager.DomainLogin = Admin;
-			WorkspaceManager.Instance.ClearOut();
 			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
+			manager.DomainLogin = null;
+			DiscoveryParam param = new DiscoveryParam { DiscoveryMode = DiscoveryManager.DISCOVERY_MODE_IP_ADDRESS, IpAddressList = new List<string> { "127.0.0.2", "127.0.0.3" } };
+			DiscoveryController.Instance.DiscoverHosts(param, true);
+			WaitFor(() => Status("PRINTSRV1") == "Disconnected" && Status("PRINTSRV2") == "Disconnected");
+			manager.DomainLogin = Admin;
 		}
 
 		static void WaitFor(Func<bool> condition)
@@ -270,6 +281,35 @@ namespace Fenvevo.Tests
 			WaitFor(() => (notice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Cast<Control>().Any(c => c.Text == "Host discovery in progress"))) != null);
 			notice.Close();
 			WaitFor(() => Status("PRINTSRV1") == "Connected");
+			Assert.Equal("Disconnected", Status("PRINTSRV2"));
+		}
+
+		[Fact]
+		public void DomainDiscoveryFindsTheDirectorysComputers()
+		{
+			DiscoveryWizard wizard = OpenWizard();
+			Mode(wizard, "rdbDomain");
+
+			RunNow(wizard);
+
+			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected");
+		}
+
+		/// <summary>A directory folder without computers: the run ends with the wizard's "no host" message.</summary>
+		[Fact]
+		public void FolderWithoutComputersEndsWithTheNoHostMessage()
+		{
+			DiscoveryWizard wizard = OpenWizard();
+			Mode(wizard, "rdbAd");
+			TreeView tree = Find<TreeView>(wizard, "tView");
+			WaitFor(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "Workstations"));
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Workstations");
+			Click(wizard, "btnNext");
+			Click(wizard, "btnNext");
+			Assert.Contains("OU=Workstations,DC=lab,DC=local", Find<TextBox>(wizard, "txbConfirm").Text);
+
+			Assert.Equal("No host is found.", MessageOf(() => RunNow(wizard)));
+			Assert.Equal("Disconnected", Status("PRINTSRV1"));
 		}
 	}
 }
