@@ -189,9 +189,8 @@ namespace Fenvevo.Tests
 
 			RunNow(wizard);
 
-			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected");
+			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected" && manager.GetQueueViewData().Rows.Count == 3);
 			Assert.Equal("127.0.0.2", manager.GetHostViewData().Select("HOST_NAME = 'PRINTSRV1'")[0]["IP_ADDRESS"]);
-			Assert.Equal(3, manager.GetQueueViewData().Rows.Count);
 			Assert.Equal(2, fixture.Workbench.ActiveManagerView.DisplayItemTotalCount);
 		}
 
@@ -310,6 +309,45 @@ namespace Fenvevo.Tests
 
 			Assert.Equal("No host is found.", MessageOf(() => RunNow(wizard)));
 			Assert.Equal("Disconnected", Status("PRINTSRV1"));
+		}
+
+		/// <summary>Through the dialog: Properties changes a saved discovery to weekly (Monday 08:30) in the scheduler and the file; Delete removes it from both.</summary>
+		[Fact]
+		public void ScheduledDiscoveryIsEditedThenDeleted()
+		{
+			DiscoveryParam param = new DiscoveryParam { DiscoveryMode = DiscoveryManager.DISCOVERY_MODE_IP_RANGE, IpRangeList = new List<string> { "127.0.0.2", "127.0.0.3" }, Schedule = "0 0 2 * * ?" };
+			DiscoveryController.Instance.StartDiscovery(param);
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			JobKey key = new JobKey(param.JobId, "default");
+			string file = Path.Combine(Configuration.WorkspaceDirectory, "host-auto-discovery.xml");
+
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				WhenShown(f => f is DiscoveryWizard, wizard => {
+					Find<RadioButton>(wizard, "rdbWeekly").Checked = true;
+					Find<ComboBox>(wizard, "cbxDay").SelectedIndex = 1;
+					Find<DateTimePicker>(wizard, "timePicker").Value = new DateTime(2020, 1, 1, 8, 30, 0);
+					Click(wizard, "btnApplyChanges");
+				});
+				WhenShown(f => f is ScheduledDiscoveryDialog && !Application.OpenForms.OfType<DiscoveryWizard>().Any(), f => f.Dispose());
+				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
+				grid.Rows.Cast<DataGridViewRow>().Last().Selected = true;
+				Click(dialog, "btnProperties");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			Assert.Equal("0 30 8 ? * 2", ((ICronTrigger)scheduler.GetTriggersOfJob(key).Result.Single()).CronExpressionString);
+			Assert.Contains("<Schedule>0 30 8 ? * 2</Schedule>", File.ReadAllText(file));
+
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
+				grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["scheduleCol"].Value.ToString().Contains("Monday")).Selected = true;
+				Click(dialog, "btnDelete");
+				Click(dialog, "btnClose");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			Assert.False(scheduler.CheckExists(key).Result);
+			Assert.DoesNotContain(param.JobId, File.ReadAllText(file));
 		}
 	}
 }

@@ -400,12 +400,13 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp
 
                 int numDiscovered = DiscoverHosts(param);
                 // The dialog is created just after RunWorkerAsync returns, so it may not exist
-                // yet; this gives the UI thread a second to create it.
+                // yet; this gives the UI thread a second to create it, then hands it the session
+                // (also when nothing was discovered, so an empty search ends with "no host").
                 if (dlgProgress == null) 
                 {
                     System.Threading.Thread.Sleep(1000);
                 }					
-                if (numDiscovered > 0)
+                if (dlgProgress != null)
                 {
                     dlgProgress.PollingSession = param.PollingSession;
                     dlgProgress.StopEnabled = true; // allow user to stop polling
