@@ -13,11 +13,13 @@ using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workspace;
+using ICSharpCode.Core;
 using Fenvevo.Host.Applications.HostDiscoveryApp;
 using Fenvevo.Host.Applications.HostDiscoveryApp.Gui;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostDiscovery;
+using DirectoryStandIn;
 using Quartz;
 using Xunit;
 
@@ -25,15 +27,20 @@ namespace Fenvevo.Tests
 {
 	/// <summary>
 	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/hostviews.xml
-	/// (PRINTSRV1 at 127.0.0.2, PRINTSRV2 at 127.0.0.3, both taking LAB\admin).
+	/// (PRINTSRV1 at 127.0.0.2, PRINTSRV2 at 127.0.0.3, both taking LAB\admin), and the directory
+	/// stand-in (stubs/Directory/directory.xml) as the domain's directory: Mono's DirectoryEntry takes
+	/// its server from the AppDomain settings set here.
 	/// </summary>
 	public class HostDiscoveryFixture : IDisposable
 	{
 		public readonly string Data = Path.Combine(Path.GetTempPath(), "hostdiscovery-" + Guid.NewGuid().ToString("N"));
 		public readonly WorkbenchForm Workbench;
+		public readonly StandInDirectory Directory = new StandInDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "directorydata", "directory.xml"), 0);
 
 		public HostDiscoveryFixture()
 		{
+			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapHost", "127.0.0.1");
+			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", Directory.Port.ToString());
 			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
 				try {
 					Dns.GetHostEntry(line.Split(' ')[1]);
@@ -41,7 +48,7 @@ namespace Fenvevo.Tests
 					File.AppendAllText("/etc/hosts", line + "\n");
 				}
 			}
-			Directory.CreateDirectory(Data);
+			System.IO.Directory.CreateDirectory(Data);
 			string hosts = Path.Combine(Data, "hosts.xml");
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), hosts);
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
@@ -53,10 +60,14 @@ namespace Fenvevo.Tests
 		{
 			foreach (DiscoveryParam param in DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList)
 				SchedulerManagerFactory.GetSchedulerManager().DeleteJob(param.JobId);
+			// Mono leaves the forms a modal dialog disabled when the dialog disposes itself (016's
+			// dialogs close so); a disabled workbench would not close.
+			Workbench.Enabled = true;
 			TestProgram.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
-			Directory.Delete(Data, true);
+			Directory.Dispose();
+			System.IO.Directory.Delete(Data, true);
 		}
 	}
 
@@ -66,12 +77,16 @@ namespace Fenvevo.Tests
 		readonly HostDiscoveryFixture fixture;
 		readonly HostInfoManager manager = HostInfoManager.Instance;
 
+		/// <summary>Both hosts known and disconnected (discovered without a login), so a test sees its own discovery connect them.</summary>
 		public HostDiscoveryTests(HostDiscoveryFixture fixture)
 		{
 			this.fixture = fixture;
-			manager.DomainLogin = Admin;
-			WorkspaceManager.Instance.ClearOut();
 			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
+			manager.DomainLogin = null;
+			DiscoveryParam param = new DiscoveryParam { DiscoveryMode = DiscoveryManager.DISCOVERY_MODE_IP_ADDRESS, IpAddressList = new List<string> { "127.0.0.2", "127.0.0.3" } };
+			DiscoveryController.Instance.DiscoverHosts(param, true);
+			WaitFor(() => Status("PRINTSRV1") == "Disconnected" && Status("PRINTSRV2") == "Disconnected");
+			manager.DomainLogin = Admin;
 		}
 
 		static void WaitFor(Func<bool> condition)
@@ -174,9 +189,8 @@ namespace Fenvevo.Tests
 
 			RunNow(wizard);
 
-			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected");
+			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected" && manager.GetQueueViewData().Rows.Count == 3);
 			Assert.Equal("127.0.0.2", manager.GetHostViewData().Select("HOST_NAME = 'PRINTSRV1'")[0]["IP_ADDRESS"]);
-			Assert.Equal(3, manager.GetQueueViewData().Rows.Count);
 			Assert.Equal(2, fixture.Workbench.ActiveManagerView.DisplayItemTotalCount);
 		}
 
@@ -215,6 +229,125 @@ namespace Fenvevo.Tests
 			} finally {
 				Click(wizard, "btnCancel");
 			}
+		}
+
+		/// <summary>
+		/// Scheduled discovery: added through the dialog's wizard (daily at 23:45), saved to
+		/// host-auto-discovery.xml, scheduled again when the workspace is loaded in a fresh
+		/// scheduler, and when it fires it shows its notice and adds the hosts.
+		/// </summary>
+		[Fact]
+		public void ScheduledDiscoveryIsSavedReloadedWithTheWorkspaceAndRuns()
+		{
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				WhenShown(f => f is DiscoveryWizard, form => {
+					DiscoveryWizard wizard = (DiscoveryWizard)form;
+					Mode(wizard, "rdbIpAddr");
+					Find<RadioButton>(wizard, "rdbHost").Checked = true;
+					Find<TextBox>(wizard, "txbHost").Text = "PRINTSRV1";
+					Click(wizard, "btnAdd");
+					Click(wizard, "btnNext");
+					Assert.False(Find<RadioButton>(wizard, "rdbStart").Enabled);
+					Find<DateTimePicker>(wizard, "timePicker").Value = new DateTime(2020, 1, 1, 23, 45, 0);
+					Click(wizard, "btnNext");
+					Click(wizard, "btnFinish");
+				});
+				// Mono leaves the dialog disabled after the wizard it showed modally disposes itself: its Close button's own step (Dispose) is taken.
+				WhenShown(f => f is ScheduledDiscoveryDialog && ((DataGridView)f.Controls.Find("dgvData", true)[0]).Rows.Count == 1, f => f.Dispose());
+				Click(dialog, "btnAdd");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			string file = Path.Combine(Configuration.WorkspaceDirectory, "host-auto-discovery.xml");
+			Assert.Contains("<string>PRINTSRV1</string>", File.ReadAllText(file));
+			Assert.Contains("<Schedule>0 45 23 * * ?</Schedule>", File.ReadAllText(file));
+			DiscoveryParam saved = DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Single();
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			JobKey key = new JobKey(saved.JobId, "default");
+
+			// A restart: a scheduler without the job, then the workspace handler 016 registers told the workspace is loaded.
+			SchedulerManagerFactory.GetSchedulerManager().DeleteJob(saved.JobId);
+			DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Clear();
+			Codon handler = AddInTree.GetTreeNode(WorkspaceManager.HANDLERS_PATH).Codons.Single(c => c["class"].EndsWith(".HostScheduledJobsLoadUnload"));
+			((IWSLoadUnload)handler.BuildItem(null)).OnLoaded();
+
+			Assert.Equal(saved.JobId, DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList.Single().JobId);
+			ITrigger trigger = scheduler.GetTriggersOfJob(key).Result.Single();
+			Assert.Equal(new TimeSpan(23, 45, 0), trigger.GetNextFireTimeUtc().Value.ToLocalTime().TimeOfDay);
+
+			scheduler.TriggerJob(key).Wait();
+			Form notice = null;
+			WaitFor(() => (notice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Cast<Control>().Any(c => c.Text == "Host discovery in progress"))) != null);
+			notice.Close();
+			WaitFor(() => Status("PRINTSRV1") == "Connected");
+			Assert.Equal("Disconnected", Status("PRINTSRV2"));
+		}
+
+		[Fact]
+		public void DomainDiscoveryFindsTheDirectorysComputers()
+		{
+			DiscoveryWizard wizard = OpenWizard();
+			Mode(wizard, "rdbDomain");
+
+			RunNow(wizard);
+
+			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected");
+		}
+
+		/// <summary>A directory folder without computers: the run ends with the wizard's "no host" message.</summary>
+		[Fact]
+		public void FolderWithoutComputersEndsWithTheNoHostMessage()
+		{
+			DiscoveryWizard wizard = OpenWizard();
+			Mode(wizard, "rdbAd");
+			TreeView tree = Find<TreeView>(wizard, "tView");
+			WaitFor(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "Workstations"));
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Workstations");
+			Click(wizard, "btnNext");
+			Click(wizard, "btnNext");
+			Assert.Contains("OU=Workstations,DC=lab,DC=local", Find<TextBox>(wizard, "txbConfirm").Text);
+
+			Assert.Equal("No host is found.", MessageOf(() => RunNow(wizard)));
+			Assert.Equal("Disconnected", Status("PRINTSRV1"));
+		}
+
+		/// <summary>Through the dialog: Properties changes a saved discovery to weekly (Monday 08:30) in the scheduler and the file; Delete removes it from both.</summary>
+		[Fact]
+		public void ScheduledDiscoveryIsEditedThenDeleted()
+		{
+			DiscoveryParam param = new DiscoveryParam { DiscoveryMode = DiscoveryManager.DISCOVERY_MODE_IP_RANGE, IpRangeList = new List<string> { "127.0.0.2", "127.0.0.3" }, Schedule = "0 0 2 * * ?" };
+			DiscoveryController.Instance.StartDiscovery(param);
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			JobKey key = new JobKey(param.JobId, "default");
+			string file = Path.Combine(Configuration.WorkspaceDirectory, "host-auto-discovery.xml");
+
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				WhenShown(f => f is DiscoveryWizard, wizard => {
+					Find<RadioButton>(wizard, "rdbWeekly").Checked = true;
+					Find<ComboBox>(wizard, "cbxDay").SelectedIndex = 1;
+					Find<DateTimePicker>(wizard, "timePicker").Value = new DateTime(2020, 1, 1, 8, 30, 0);
+					Click(wizard, "btnApplyChanges");
+				});
+				WhenShown(f => f is ScheduledDiscoveryDialog && !Application.OpenForms.OfType<DiscoveryWizard>().Any(), f => f.Dispose());
+				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
+				grid.Rows.Cast<DataGridViewRow>().Last().Selected = true;
+				Click(dialog, "btnProperties");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			Assert.Equal("0 30 8 ? * 2", ((ICronTrigger)scheduler.GetTriggersOfJob(key).Result.Single()).CronExpressionString);
+			Assert.Contains("<Schedule>0 30 8 ? * 2</Schedule>", File.ReadAllText(file));
+
+			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
+				grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["scheduleCol"].Value.ToString().Contains("Monday")).Selected = true;
+				Click(dialog, "btnDelete");
+				Click(dialog, "btnClose");
+			});
+			new AutomaticDiscoveryCommand().Run();
+
+			Assert.False(scheduler.CheckExists(key).Result);
+			Assert.DoesNotContain(param.JobId, File.ReadAllText(file));
 		}
 	}
 }
