@@ -43,6 +43,8 @@ namespace Fenvevo.Tests
 		{
 			Directory.CreateDirectory(Data);
 			Smtp.Start();
+			// 011's AccountInfo and its view live for the process; the view closed with an earlier test's workbench, so they are made anew with this one.
+			typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 			Properties mail = new Properties();
 			mail.Set("Server", "127.0.0.1");
