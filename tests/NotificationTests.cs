@@ -244,6 +244,29 @@ namespace Fenvevo.Tests
 			Assert.Equal("1001", clicked["ACCOUNT_ID"]);
 		}
 
+		/// <summary>With a limit of 1000 and the default warning level (80%), only the poll that crosses a level sends its notice.</summary>
+		[Theory]
+		[InlineData(700, 850, "exceeds_warning_msg")]
+		[InlineData(900, 1000, "exceeds_limit_msg")]
+		[InlineData(1000, 1200, null)]
+		public void OnlyTheCrossingOfALevelSendsItsNotice(int before, int after, string statusKey)
+		{
+			Save(NotificationMethod.EMAIL, NotifConst.STATUS_ALL, "admin@example.com");
+			int mails = fixture.Smtp.Messages.Count;
+			Hashtable oldValue = new Hashtable { { "DEVICE_ID", fixture.DeviceId }, { "ACCOUNT_ID", "1002" }, { "PRINT_TOTAL", before }, { "PRINT_TOTAL_R", "1(1000)" } };
+			Hashtable newValue = new Hashtable { { "DEVICE_ID", fixture.DeviceId }, { "ACCOUNT_ID", "1002" }, { "ACCOUNT_NAME", "Engineering" }, { "PRINT_TOTAL", after }, { "PRINT_TOTAL_R", "1(1000)" } };
+			GlobalEventArgs args = new GlobalEventArgs("EVENT_ACCOUNTING_SETTINGS_DATA_UPDATE_ACCOUNT_NOTIFICATION");
+			args["DeviceAccountingDataOldValue"] = oldValue;
+			args["DeviceAccountingDataNewValue"] = newValue;
+
+			EventManagerFactory.GetEventManager().FireEvent(args.EventType, null, args);
+
+			Assert.Equal(statusKey != null, fixture.Smtp.WaitFor(mails + 1, statusKey != null ? 10000 : 1000));
+			if (statusKey != null)
+				Assert.StartsWith("Subject: " + ResourceService.GetString(statusKey) + ": account Engineering (1002)",
+					fixture.Smtp.Messages[mails].Data.Split('\n').First(l => l.StartsWith("Subject:")));
+		}
+
 		[Fact]
 		public void DeletedDeviceDropsItsSettings()
 		{
