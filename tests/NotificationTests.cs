@@ -43,8 +43,7 @@ namespace Fenvevo.Tests
 		{
 			Directory.CreateDirectory(Data);
 			Smtp.Start();
-			// 011's AccountInfo and its view live for the process; the view closed with an earlier test's workbench, so they are made anew with this one.
-			typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			ForgetAccountInfo();
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 			Properties mail = new Properties();
 			mail.Set("Server", "127.0.0.1");
@@ -72,9 +71,19 @@ namespace Fenvevo.Tests
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { DeviceId }, true));
 		}
 
+		/// <summary>
+		/// 011's AccountInfo and its view live for the process, but close with the workbench: they
+		/// are made anew with this fixture's workbench, and again with a later test's.
+		/// </summary>
+		static void ForgetAccountInfo()
+		{
+			typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
 		public void Dispose()
 		{
 			Program.Stop();
+			ForgetAccountInfo();
 			Device.Stop();
 			Smtp.Stop();
 			FbConnection.ClearAllPools();
