@@ -108,6 +108,9 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             accountModel = AccountController.GetDeviceModel(correctModelName);
 
             InitializeComponent();
+            // Mono's grid builds its columns again when its window is made; made before it binds,
+            // the inserted status icon column keeps its place.
+            IntPtr gridHandle = dataGridViewAccounts.Handle;
             WindowManager.SetFormIcon(this);
             dataGridViewAccounts.DoubleBuffered(true);
 
@@ -925,6 +928,8 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     if (e.Value is DBNull)
                     {
                         e.CellStyle.NullValue = null;
+                        // Mono converts a DBNull cell value to the column's type instead of showing NullValue.
+                        e.Value = null;
                         logger.Error("DeviceAccounts.dataGridViewAccounts_CellFormatting() AccountInfoDBConstant.ACC_STATUS is null in datatable");
                     }
                     else
