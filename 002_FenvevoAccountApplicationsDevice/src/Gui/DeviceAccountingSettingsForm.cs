@@ -466,11 +466,18 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                     AccountModel actModel = accountController.GetModelInfo();
                     AccountModel.DeviceGenerations gen = actModel.DeviceGeneration;
 
-                    // The device is unlocked before the settings are read.
+                    // The device is unlocked before the settings are read, and locked again after.
                     accountController.UnlockSecurity();
                 }
             }
-            return accountController.GetDeviceAccountSettings();
+            try
+            {
+                return accountController.GetDeviceAccountSettings();
+            }
+            finally
+            {
+                accountController.LockSecurity();
+            }
         }
         #endregion
 

@@ -80,6 +80,12 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
             ListPropertyEntity errCanLim = new ListPropertyEntity((int) DeviceAccountingSettingsPropertyController.PropId.ERROR_REP_JOB_LIMIT_CANCEL);
             this.pnlJobLim.Tag = (int) DeviceAccountingSettingsPropertyController.PropId.ERROR_REP_JOB_LIMIT_CANCEL;
 
+            ListPropertyEntity permProc = new ListPropertyEntity(DeviceAccountingSettingsPropertyController.PRINT_PERMITTION);
+            this.pnlPermProc.Tag = DeviceAccountingSettingsPropertyController.PRINT_PERMITTION;
+
+            ListPropertyEntity counterSet = new ListPropertyEntity(DeviceAccountingSettingsPropertyController.COPY_COUNTER);
+            this.pnlCounterSet.Tag = DeviceAccountingSettingsPropertyController.COPY_COUNTER;
+
             /* Flag Property */
             PropertyEntity flagEntity = new PropertyEntity((int) DeviceAccountingSettingsPropertyController.PropId.LOCAL_DEVICE_GENERATION);
             // The flag entity is read-only and is still available in multi-set mode, so the
@@ -88,7 +94,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 
             // The flag is added first. This is intended so the generation is already stored when
             // the report values are read.
-            section.AddProperties(flagEntity, errRepOnOff, errRepLimOnOff, errCan, errCanLim);
+            section.AddProperties(flagEntity, errRepOnOff, errRepLimOnOff, errCan, errCanLim, permProc, counterSet);
             return section;
         }
         #endregion

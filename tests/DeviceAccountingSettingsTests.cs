@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Fenvevo.Account.Applications.AccountInfo;
+using Fenvevo.Account.Applications.DeviceAccountingSettings.Commands;
+using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+	/// <summary>
+	/// 002's device accounting settings dialog, opened by its command from the accounting devices
+	/// view of the started program (two managed stand-in devices, AccountInfoFixture).
+	/// </summary>
+	public class DeviceAccountingSettingsTests : IClassFixture<AccountInfoFixture>
+	{
+		readonly AccountInfoFixture fixture;
+
+		public DeviceAccountingSettingsTests(AccountInfoFixture fixture)
+		{
+			this.fixture = fixture;
+		}
+
+		/// <summary>Selects the device in the accounting devices view and runs the part's command; the scenario runs in the dialog once its sections are loaded.</summary>
+		void OpenSettings(string deviceId, Action<DeviceAccountingSettingsForm> scenario)
+		{
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+			object mainForm = typeof(AccountInfo).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			mainForm.GetType().GetMethod("SelectDetailview").Invoke(mainForm, new object[] { new List<string> { deviceId } });
+			Exception failure = null;
+			DeviceAccountsTests.WhenShown<DeviceAccountingSettingsForm>(form => {
+				try {
+					scenario(form);
+				} catch (Exception e) {
+					failure = e;
+					form.Close();
+				}
+			});
+			AccountInfoTests.Modal(() => new DeviceAccountingSettingsCommand().Run());
+			if (failure != null)
+				throw new Exception("scenario failed", failure);
+		}
+
+		static T Find<T>(Form form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void JobLimitHandlingIsWrittenToTheDeviceAndReadBack()
+		{
+			Assert.Equal("subsequent", fixture.Soap.State.Configuration["limit_sheet_over_cancel"]);
+			OpenSettings(fixture.SoapId, form => {
+				ComboBox limit = Find<ComboBox>(form, "cmbJobLim");
+				Assert.Equal("Subsequently", limit.SelectedValue);
+				limit.SelectedValue = "Cancel immediately";
+				Find<Button>(form, "btnOK").PerformClick();
+			});
+
+			Assert.Equal("immediate", fixture.Soap.State.Configuration["limit_sheet_over_cancel"]);
+			string shown = null;
+			OpenSettings(fixture.SoapId, form => {
+				shown = (string)Find<ComboBox>(form, "cmbJobLim").SelectedValue;
+				form.Close();
+			});
+			Assert.Equal("Cancel immediately", shown);
+		}
+
+		[Fact]
+		public void PrinterSettingsAreWrittenOverSnmpAndTheDeviceIsLockedAgain()
+		{
+			string permission = null;
+			OpenSettings(fixture.SnmpId, form => {
+				Assert.False(fixture.Snmp.State.Unlocked);
+				ComboBox print = Find<ComboBox>(form, "cmbPermProc");
+				permission = (string)print.SelectedValue;
+				print.SelectedValue = "Prohibit_Accounts";
+				Find<RadioButton>(form, "rbnAccPrintingDisable").Checked = true;
+				Find<Button>(form, "btnOK").PerformClick();
+			});
+
+			Assert.Equal("Permit_Accounts", permission);
+			Assert.Equal(0L, fixture.Snmp.State.SnmpValues["kmGroupAccountPrintPermission_index"]);
+			Assert.Equal(0L, fixture.Snmp.State.SnmpValues["kmGroupAccountMode_index"]);
+			Assert.False(fixture.Snmp.State.Unlocked);
+			bool printing = true;
+			OpenSettings(fixture.SnmpId, form => {
+				permission = (string)Find<ComboBox>(form, "cmbPermProc").SelectedValue;
+				printing = Find<RadioButton>(form, "rbnAccPrintingEnable").Checked;
+				form.Close();
+			});
+			Assert.Equal("Prohibit_Accounts", permission);
+			Assert.False(printing);
+		}
+	}
+}
