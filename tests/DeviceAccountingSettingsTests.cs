@@ -1,34 +1,27 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Fenvevo.Account.Applications.AccountInfo;
-using Fenvevo.Account.Applications.DeviceAccountingSettings.Commands;
 using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
 using Xunit;
 
 namespace Fenvevo.Tests
 {
 	/// <summary>
-	/// 002's device accounting settings dialog, opened by its command from the accounting devices
-	/// view of the started program (two managed stand-in devices, AccountInfoFixture).
+	/// 002's device accounting settings dialog, opened from the accounting devices
+	/// view's toolbar of the started program (two managed stand-in devices).
 	/// </summary>
-	public class DeviceAccountingSettingsTests : IClassFixture<AccountInfoFixture>
+	public class DeviceAccountingSettingsTests : IClassFixture<DeviceAccountingFixture>
 	{
 		readonly AccountInfoFixture fixture;
 
-		public DeviceAccountingSettingsTests(AccountInfoFixture fixture)
+		public DeviceAccountingSettingsTests(DeviceAccountingFixture fixture)
 		{
 			this.fixture = fixture;
 		}
 
-		/// <summary>Selects the device in the accounting devices view and runs the part's command; the scenario runs in the dialog once its sections are loaded.</summary>
+		/// <summary>Opens the device's settings from the accounting devices view's toolbar; the scenario runs in the dialog once its sections are loaded.</summary>
 		void OpenSettings(string deviceId, Action<DeviceAccountingSettingsForm> scenario)
 		{
-			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
-			object mainForm = typeof(AccountInfo).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			mainForm.GetType().GetMethod("SelectDetailview").Invoke(mainForm, new object[] { new List<string> { deviceId } });
 			Exception failure = null;
 			DeviceAccountsTests.WhenShown<DeviceAccountingSettingsForm>(form => {
 				try {
@@ -38,7 +31,7 @@ namespace Fenvevo.Tests
 					form.Close();
 				}
 			});
-			AccountInfoTests.Modal(() => new DeviceAccountingSettingsCommand().Run());
+			DeviceAccountsTests.ClickViewToolbarItem(fixture, deviceId, "DeviceAccountingSettings");
 			if (failure != null)
 				throw new Exception("scenario failed", failure);
 		}

@@ -4,10 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DeviceStandIn;
+using ICSharpCode.Core;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Account.Applications.AccountInfo.AddRemove;
-using Fenvevo.Account.Applications.DeviceAccounts;
 using Fenvevo.Account.Data.AccountInfoData;
 using Xunit;
 using DeviceAccountsForm = Fenvevo.Account.Applications.DeviceAccounts.Gui.DeviceAccounts;
@@ -15,14 +14,37 @@ using DeviceAccountsForm = Fenvevo.Account.Applications.DeviceAccounts.Gui.Devic
 namespace Fenvevo.Tests
 {
 	/// <summary>
-	/// 008's account list of one device, opened by its command from the accounting devices view of
-	/// the started program (two managed stand-in devices, AccountInfoFixture).
+	/// AccountInfoFixture for one more start of the program in this process: AccountInfo keeps its
+	/// view, a child of the closed workbench, for the process, so it is forgotten before the start
+	/// (field initializers run before the base constructor) and after the stop.
 	/// </summary>
-	public class DeviceAccountsTests : IClassFixture<AccountInfoFixture>
+	public class DeviceAccountingFixture : AccountInfoFixture, IDisposable
+	{
+		readonly bool forgotten = ForgetAccountInfo();
+
+		static bool ForgetAccountInfo()
+		{
+			foreach (string name in new[] { "instance", "frmMain", "flowController" })
+				typeof(AccountInfo).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			return true;
+		}
+
+		void IDisposable.Dispose()
+		{
+			Dispose();
+			ForgetAccountInfo();
+		}
+	}
+
+	/// <summary>
+	/// 008's account list of one device, opened from the accounting devices view's toolbar of the
+	/// started program (two managed stand-in devices).
+	/// </summary>
+	public class DeviceAccountsTests : IClassFixture<DeviceAccountingFixture>
 	{
 		readonly AccountInfoFixture fixture;
 
-		public DeviceAccountsTests(AccountInfoFixture fixture)
+		public DeviceAccountsTests(DeviceAccountingFixture fixture)
 		{
 			this.fixture = fixture;
 		}
@@ -61,13 +83,23 @@ namespace Fenvevo.Tests
 			timer.Start();
 		}
 
-		/// <summary>Selects the device in the accounting devices view and runs the part's command; the scenario runs in its window, which is closed afterwards.</summary>
-		void OpenDeviceAccounts(string deviceId, Action<DeviceAccountsForm> scenario)
+		/// <summary>Selects the device in the accounting devices view and clicks the view's toolbar item of that id (as the part's .addin registers it).</summary>
+		internal static void ClickViewToolbarItem(AccountInfoFixture fixture, string deviceId, string itemId)
 		{
 			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			object mainForm = typeof(AccountInfo).GetField("frmMain", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 			mainForm.GetType().GetMethod("SelectDetailview").Invoke(mainForm, new object[] { new List<string> { deviceId } });
 			Assert.Equal(new[] { deviceId }, AccountInfo.Instance.SelectedIds);
+			ToolStrip toolbar = Field<ToolStrip>(mainForm, "toolbar");
+			ToolbarService.UpdateToolbar(toolbar);
+			ToolStripItem item = toolbar.Items[itemId];
+			Assert.True(item.Enabled);
+			AccountInfoTests.Modal(() => item.PerformClick());
+		}
+
+		/// <summary>Opens the device's account list from the view's toolbar; the scenario runs in its window, which is closed afterwards.</summary>
+		void OpenDeviceAccounts(string deviceId, Action<DeviceAccountsForm> scenario)
+		{
 			Exception failure = null;
 			WhenShown<DeviceAccountsForm>(form => {
 				try {
@@ -78,7 +110,7 @@ namespace Fenvevo.Tests
 					form.Close();
 				}
 			});
-			AccountInfoTests.Modal(() => new DeviceAccountsCommand().Run());
+			ClickViewToolbarItem(fixture, deviceId, "DeviceAccounts");
 			if (failure != null)
 				throw new Exception("scenario failed", failure);
 		}
