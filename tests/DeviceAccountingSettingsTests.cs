@@ -62,6 +62,19 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void MediaCounterPaperSizeIsWrittenToTheDevice()
+		{
+			Assert.Equal("A3", fixture.Soap.State.MediaCounters[1][1]);
+			OpenSettings(fixture.SoapId, form => {
+				ComboBox size = form.getSection("MediaType").Controls.Find("cbPaperSize", true).Cast<ComboBox>().Single(c => c.Visible && (string)c.SelectedValue == "A3");
+				size.SelectedValue = "A5";
+				Find<Button>(form, "btnOK").PerformClick();
+			});
+
+			Assert.Equal(new[] { "A4", "A5" }, fixture.Soap.State.MediaCounters.Select(m => m[1]));
+		}
+
+		[Fact]
 		public void PrinterSettingsAreWrittenOverSnmpAndTheDeviceIsLockedAgain()
 		{
 			string permission = null;
