@@ -10,11 +10,11 @@ namespace Fenvevo.Tests
 	/// 002's device accounting settings dialog, opened from the accounting devices
 	/// view's toolbar of the started program (two managed stand-in devices).
 	/// </summary>
-	public class DeviceAccountingSettingsTests : IClassFixture<DeviceAccountingFixture>
+	public class DeviceAccountingSettingsTests : IClassFixture<AccountInfoFixture>
 	{
 		readonly AccountInfoFixture fixture;
 
-		public DeviceAccountingSettingsTests(DeviceAccountingFixture fixture)
+		public DeviceAccountingSettingsTests(AccountInfoFixture fixture)
 		{
 			this.fixture = fixture;
 		}

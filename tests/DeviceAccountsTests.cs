@@ -14,37 +14,14 @@ using DeviceAccountsForm = Fenvevo.Account.Applications.DeviceAccounts.Gui.Devic
 namespace Fenvevo.Tests
 {
 	/// <summary>
-	/// AccountInfoFixture for one more start of the program in this process: AccountInfo keeps its
-	/// view, a child of the closed workbench, for the process, so it is forgotten before the start
-	/// (field initializers run before the base constructor) and after the stop.
-	/// </summary>
-	public class DeviceAccountingFixture : AccountInfoFixture, IDisposable
-	{
-		readonly bool forgotten = ForgetAccountInfo();
-
-		static bool ForgetAccountInfo()
-		{
-			foreach (string name in new[] { "instance", "frmMain", "flowController" })
-				typeof(AccountInfo).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-			return true;
-		}
-
-		void IDisposable.Dispose()
-		{
-			Dispose();
-			ForgetAccountInfo();
-		}
-	}
-
-	/// <summary>
 	/// 008's account list of one device, opened from the accounting devices view's toolbar of the
 	/// started program (two managed stand-in devices).
 	/// </summary>
-	public class DeviceAccountsTests : IClassFixture<DeviceAccountingFixture>
+	public class DeviceAccountsTests : IClassFixture<AccountInfoFixture>
 	{
 		readonly AccountInfoFixture fixture;
 
-		public DeviceAccountsTests(DeviceAccountingFixture fixture)
+		public DeviceAccountsTests(AccountInfoFixture fixture)
 		{
 			this.fixture = fixture;
 		}
