@@ -344,8 +344,9 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 				case ERROR_REPORT:
 					if (localDeviceGeneration == LocalDeviceGeneration.SF_MFP)
 					{
-						// On SF_MFP the on-screen Print option is stored as Email_Print and Email
-						// is stored as None. Any other value is stored unchanged.
+						// On SF_MFP the limit report follows the illegal-account report: Illegal_ON
+						// is stored with Exceed_ON and Illegal_OFF with Exceed_OFF. Any other value
+						// is stored unchanged.
 						if ((errorReports)property.Value == errorReports.Illegal_ON_Exceed_OFF)
 						{
 							Value.ErrorReport = errorReports.Illegal_ON_Exceed_ON;
@@ -551,7 +552,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 					else
 					{
-						// AccountMode None shows as unset. Otherwise the switch is "ON" when the
+						// AccountMode Unknown shows as unset. Otherwise the switch is "ON" when the
 						// enum name contains "Copy", so any combined mode whose name includes it
 						// counts.
 						if (value.AccountMode == accountModes.Unknown)
@@ -642,7 +643,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 
 				#region ----- Error Handling -----
 				case ERROR_REPORT:
-					// Print and Email_Print show "ON", None and Email show "OFF". The stored value
+					// Illegal_ON values show "ON", Illegal_OFF values show "OFF". The stored value
 					// -1 and any unlisted value show as unset (null).
 					switch ((int)Value.ErrorReport)
 					{
@@ -663,7 +664,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 
 				case LIMIT_REPORT:
 					// Reads the same ErrorReport field as ERROR_REPORT but groups it differently:
-					// Email and Email_Print show "ON", None and Print show "OFF". The stored value
+					// Exceed_ON values show "ON", Exceed_OFF values show "OFF". The stored value
 					// -1 shows as unset.
 					switch ((int)Value.ErrorReport)
 					{
@@ -684,7 +685,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 
 				case JOB_ERROR:
 					// JOB_ERROR only reads the warning-or-cancel half of ErrorCancel. For example,
-					// A_Cancel and L_Cancel both show "Cancel account error".
+					// Illegal_ON_Exceeded_Subsequently and _Immediately both show "Cancel account error".
 					switch ((int)Value.ErrorCancel)
 					{
 						case -1:
@@ -705,9 +706,9 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 					}
 
 				case JOB_LIMMIT:
-					// JOB_LIMMIT reads the ErrorCancel field that JOB_ERROR also uses. The plain,
-					// A_ and L_ variants map to "Warning only", "Subsequently" and "Cancel
-					// immediately", whatever the warning or cancel half is.
+					// JOB_LIMMIT reads the ErrorCancel field that JOB_ERROR also uses. The
+					// Exceeded_OFF, _Subsequently and _Immediately variants map to "Warning only",
+					// "Subsequently" and "Cancel immediately", whatever the illegal-account half is.
 					switch ((int)Value.ErrorCancel)
 					{
 						case -1:

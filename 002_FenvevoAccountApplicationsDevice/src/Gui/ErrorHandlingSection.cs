@@ -162,7 +162,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 String errCan;
                 // When the job error property is not available, the error part is fixed to
                 // "Subsequently". That value is not "Warning only", so it lands in the
-                // Cancel_immediately_* branch below.
+                // Illegal_ON_* branch below.
                 if (!this.GetPropertyById((int) DeviceAccountingSettingsPropertyController.PropId.ERROR_JOB_CANCEL).Available)
                 {
                     errCan = "Subsequently";
@@ -181,7 +181,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 {
                     return errorCancels.Unknown;
                 }
-                // Any error value other than "Warning only" is mapped to a Cancel_immediately_*
+                // Any error value other than "Warning only" is mapped to an Illegal_ON_*
                 // result. A limit value that matches none of the three strings falls out of this
                 // block and goes to the base class.
                 if (errCan == "Warning only")
