@@ -588,7 +588,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender,sourceDeviceID,LocalizeManager.GetLocalized("cantReadAccountList"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("unknownError"),
-					                                 ProgressSenderIconList.ICON_ERROR, false);
+					                                 ProgressSenderIconList.ErrorIcon, false);
 					sender.SetProgressType(ProgressBarStyle.Blocks);
 					deviceAccountsTable = null;
 					sender.OpenDetails();
@@ -693,7 +693,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				CoperUtilites.AddExtendedMessage(sender, deviceID,
 				                                 LocalizeManager.GetLocalized("connectingToDevice"),
 				                                 LocalizeManager.GetLocalized("Failed"),
-				                                 mess, ProgressSenderIconList.ICON_ERROR, false);
+				                                 mess, ProgressSenderIconList.ErrorIcon, false);
 				sender.OpenDetails();
 				
 				sender.Result = false;
@@ -715,7 +715,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			                                       CoperUtilites.GetDeviceInformation(deviceID)));
 			CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("connectingToDevice"),
 			                                 LocalizeManager.GetLocalized("Success"), string.Empty,
-			                                 ProgressSenderIconList.ICON_SUCCESS, false);
+			                                 ProgressSenderIconList.OKIcon, false);
 			
 			IEventManager manager = EventManagerFactory.GetEventManager();
 			// This forwards a cancel from the loading window to the account controller, tagged
@@ -769,7 +769,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 accountControllerException.Message,
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 					sender.Result = false;
 					sender.OpenDetails();
 					return;
@@ -797,7 +797,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 e2.Message,
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 					sender.Result = false;
 					sender.OpenDetails();
 					return;
@@ -822,7 +822,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 "UNEXPECTED_RESPONSE",
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 					sender.Result = false;
 					sender.OpenDetails();
 					return;
@@ -951,7 +951,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 							                                 string.Format(LocalizeManager.GetLocalized("mes_adding_account_id"),result.Account.AccountID),
 							                                 (result.Result)? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"),
 							                                 result.Reason,
-							                                 (result.Result)? ProgressSenderIconList.ICON_SUCCESS : ProgressSenderIconList.ICON_ERROR, false);
+							                                 (result.Result)? ProgressSenderIconList.OKIcon : ProgressSenderIconList.ErrorIcon, false);
 							}
 							else
 							{
@@ -959,7 +959,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 							                                 LocalizeManager.GetLocalized("Submitting accounts to device"),
 							                                 (result.Result)? LocalizeManager.GetLocalized("Success") : LocalizeManager.GetLocalized("Failed"),
 							                                 result.Reason,
-							                                 (result.Result)? ProgressSenderIconList.ICON_SUCCESS : ProgressSenderIconList.ICON_ERROR, false);
+							                                 (result.Result)? ProgressSenderIconList.OKIcon : ProgressSenderIconList.ErrorIcon, false);
 							}
 							if (!result.Result)
 							{
@@ -1010,7 +1010,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 									                                 string.Format(LocalizeManager.GetLocalized("mes_adding_account_id"),account.AccountID),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 "exc_already_account",
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 								sender.IncrementProgress(100);
 								}
 								isError = true;
@@ -1082,7 +1082,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 LocalizeManager.GetLocalized(exp.Message),
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 					isError = true;
 					sender.Result = false;
 					sender.OpenDetails();
@@ -1115,14 +1115,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 							CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Success"),
 						                                 string.Empty,
-						                                 ProgressSenderIconList.ICON_SUCCESS, false);
+						                                 ProgressSenderIconList.OKIcon, false);
 						}
 						else
 						{
 							CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 ((errorMsg==null)?string.Empty:errorMsg),
-						                                 ProgressSenderIconList.ICON_ERROR, false);
+						                                 ProgressSenderIconList.ErrorIcon, false);
 							sender.OpenDetails();
 							sender.Result = false;
 						}
@@ -1155,7 +1155,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 									CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("readingAccountList"),
 										                                 LocalizeManager.GetLocalized("Success"),
 										                                 string.Empty,
-										                                 ProgressSenderIconList.ICON_SUCCESS, false);
+										                                 ProgressSenderIconList.OKIcon, false);
 									// The final report tops up to the full maximum for this device
 									// rather than adding a percentage share, so rounding losses
 									// from earlier reports are absorbed here.
@@ -1177,7 +1177,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 							{
 								CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("readingAccountList"),
 									                                 LocalizeManager.GetLocalized("Failed"), result.Reason,
-									                                 ProgressSenderIconList.ICON_ERROR, false);
+									                                 ProgressSenderIconList.ErrorIcon, false);
 								isError = true;
 								
 								sender.OpenDetails();
@@ -1384,7 +1384,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				CoperUtilites.AddExtendedMessage(sender, targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("UnknownError"),
-					                                 ProgressSenderIconList.ICON_ERROR, true);
+					                                 ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 				return;
@@ -1397,7 +1397,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				CoperUtilites.AddExtendedMessage(sender, targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("UnknownError"),
-					                                 ProgressSenderIconList.ICON_ERROR, true);
+					                                 ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 				return;
@@ -1405,7 +1405,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			
 			CoperUtilites.AddExtendedMessage(sender, targetFilePath, LocalizeManager.GetLocalized("dateWroteToFile"),
 				                                 LocalizeManager.GetLocalized("Success"), string.Empty,
-				                                 ProgressSenderIconList.ICON_SUCCESS, true);
+				                                 ProgressSenderIconList.OKIcon, true);
 		}
 		
 		private void WriteToCsv(object threadData)
@@ -1480,7 +1480,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				CoperUtilites.AddExtendedMessage(sender, targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("UnknownError"),
-					                                 ProgressSenderIconList.ICON_ERROR, true);
+					                                 ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 				return;
@@ -1488,7 +1488,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			
 			CoperUtilites.AddExtendedMessage(sender, targetFilePath, LocalizeManager.GetLocalized("dateWroteToFile"),
 				                                 LocalizeManager.GetLocalized("Success"), string.Empty,
-				                                 ProgressSenderIconList.ICON_SUCCESS, true);
+				                                 ProgressSenderIconList.OKIcon, true);
 		}
 		
 		private void ReadFromXml(object threadData)
@@ -1513,7 +1513,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not XML file");
 				CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 
@@ -1628,7 +1628,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not XML file");
 				CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 
@@ -1642,14 +1642,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			if (isRead)
 			{
 				CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Success"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_SUCCESS, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.OKIcon, true);
 				CoperUtilites.WriteLog("MultiSet: AccountListCopier: Read from file Success");
 			}
 			else
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not XML file");
 				CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"),
-				                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+				                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 				
@@ -1792,14 +1792,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				if (isRead)
 				{
 					CoperUtilites.AddExtendedMessage(sender, Path.GetFileName(sourceFilePath), LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Success"),
-					                                 string.Empty, ProgressSenderIconList.ICON_SUCCESS, true);
+					                                 string.Empty, ProgressSenderIconList.OKIcon, true);
 					CoperUtilites.WriteLog("MultiSet: AccountListCopier: Read from file Success");
 				}
 				else
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not XML file");
 					CoperUtilites.AddExtendedMessage(sender, Path.GetFileName(sourceFilePath), LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 
 					sender.OpenDetails();
 					sender.Result = false;
@@ -1811,7 +1811,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not CSV file");
 				CoperUtilites.AddExtendedMessage(sender, Path.GetFileName(sourceFilePath), LocalizeManager.GetLocalized("msGetDeviceInformationFromSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 				sender.OpenDetails();
 				sender.Result = false;
 
@@ -1837,7 +1837,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not exist");
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					
 					sender.OpenDetails();
@@ -1854,7 +1854,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("MsCsvFormatUndefined"),
-					                                 ProgressSenderIconList.ICON_ERROR, true);
+					                                 ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					
 					sender.OpenDetails();
@@ -1891,7 +1891,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: Cant load file " + sourceFilePath);
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("cantReadFile"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("cantReadFile"), ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 
 					sender.OpenDetails();
@@ -1903,7 +1903,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: Cant load file " + sourceFilePath);
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					
 					sender.OpenDetails();
@@ -1921,7 +1921,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					{
 						CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does have users");
 						CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-						                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+						                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 						sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 
 						sender.OpenDetails();
@@ -1939,7 +1939,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does have users");
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 
 					sender.OpenDetails();
@@ -1962,7 +1962,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + exp.Message);
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + exp.StackTrace);
 				CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-				                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ICON_ERROR, true);
+				                                 LocalizeManager.GetLocalized("fileHasWrongFormate"), ProgressSenderIconList.ErrorIcon, true);
 				sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 				
 				sender.OpenDetails();
@@ -1985,7 +1985,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				{
 					CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: File " + sourceFilePath + " does not exist");
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"), LocalizeManager.GetLocalized("Failed"),
-					                                 LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.ICON_ERROR, true);
+					                                 LocalizeManager.GetLocalized("wrongSourceFile"), ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					
 					sender.OpenDetails();
@@ -2002,7 +2002,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					CoperUtilites.AddExtendedMessage(sender, sourceFilePath, LocalizeManager.GetLocalized("valideteSourceFile"),
 					                                 LocalizeManager.GetLocalized("Failed"),
 					                                 LocalizeManager.GetLocalized("MsCsvFormatUndefined"),
-					                                 ProgressSenderIconList.ICON_ERROR, true);
+					                                 ProgressSenderIconList.ErrorIcon, true);
 					sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
 					
 					sender.OpenDetails();
