@@ -32,12 +32,20 @@ namespace Fenvevo.Tests
 		public MultiSetFixture()
 		{
 			Directory.CreateDirectory(Data);
+			ForgetAccountInfo();
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 			SourceId = Add("soap-device.xml", "MSA", false, out Source);
 			SoapId = Add("soap-device.xml", "MSB", true, out Soap);
 			SnmpId = Add("snmp-device.xml", "MSC", true, out Snmp);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { SourceId, SoapId, SnmpId }, true));
+		}
+
+		/// <summary>011's AccountInfo keeps its view of one start a process: a new start makes it anew.</summary>
+		static void ForgetAccountInfo()
+		{
+			foreach (string name in new[] { "instance", "frmMain", "flowController" })
+				typeof(AccountInfo).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		private string Add(string dataFile, string serial, bool destination, out StandInDevice device)
@@ -64,11 +72,8 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
-			// 011's view content is one object a process: kept from being disposed with this workbench.
-			Control view = Workbench.ActiveManagerView == null ? null : Workbench.ActiveManagerView.ContentView as Control;
-			if (view != null && view.Parent != null)
-				view.Parent.Controls.Remove(view);
 			Program.Stop();
+			ForgetAccountInfo();
 			Source.Stop();
 			Soap.Stop();
 			Snmp.Stop();
