@@ -39,6 +39,12 @@ namespace Fenvevo.Tests
 			SnmpId = Add("snmp-device.xml", "MSC", true, out Snmp);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { SourceId, SoapId, SnmpId }, true));
+			// The view takes the managed state in on the UI thread.
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (DateTime.Now < end && new[] { SourceId, SoapId, SnmpId }.Any(id => AccountInfo.Instance.GetPropertyById(id, "MANAGE") != "1")) {
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
 		}
 
 		/// <summary>011's AccountInfo keeps its view of one start a process: a new start makes it anew.</summary>

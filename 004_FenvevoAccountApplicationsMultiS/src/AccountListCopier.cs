@@ -798,6 +798,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 e2.Message,
 						                                 ProgressSenderIconList.ErrorIcon, false);
+					if (accessHandle != null)
+					{
+						accessHandle.AccessLevel.StatusMsg = string.Empty;
+						DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
+					}
 					sender.Result = false;
 					sender.OpenDetails();
 					return;
@@ -823,6 +828,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 "UNEXPECTED_RESPONSE",
 						                                 ProgressSenderIconList.ErrorIcon, false);
+					if (accessHandle != null)
+					{
+						accessHandle.AccessLevel.StatusMsg = string.Empty;
+						DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
+					}
 					sender.Result = false;
 					sender.OpenDetails();
 					return;
