@@ -187,6 +187,29 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void AccountListTravelsThroughACsvFile()
+		{
+			string file = Path.Combine(fixture.Data, "accounts.csv");
+			List<string> messages = new List<string>();
+			using (MultiSetWizard wizard = new MultiSetWizard()) {
+				wizard.ChooseCopier("AccountList");
+				wizard.ChooseSourceDevice(fixture.SourceId);
+				wizard.ChooseDestinationFile(file);
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+				string header = File.ReadAllLines(file)[0];
+				Assert.StartsWith("AccountID,AccountName,", header);
+				// A row added by hand, with as many cells as the header.
+				File.AppendAllText(file, "4004,Research" + new string(',', header.Count(c => c == ',') - 1) + Environment.NewLine);
+
+				wizard.ChooseSourceFile(file);
+				wizard.ChooseDestinationDevices(new[] { fixture.SoapId });
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+			}
+			Assert.Contains("4004", Accounts(fixture.Soap));
+			Assert.Equal("Research", fixture.Soap.State.Find("4004").Name);
+		}
+
+		[Fact]
 		public void DeviceAccountingSettingsAreCopied()
 		{
 			Assert.Equal("total", fixture.Soap.State.Configuration["print_counter_mode"]);
