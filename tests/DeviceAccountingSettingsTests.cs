@@ -10,11 +10,11 @@ namespace Fenvevo.Tests
 	/// 002's device accounting settings dialog, opened from the accounting devices
 	/// view's toolbar of the started program (two managed stand-in devices).
 	/// </summary>
-	public class DeviceAccountingSettingsTests : IClassFixture<DeviceAccountingFixture>
+	public class DeviceAccountingSettingsTests : IClassFixture<AccountInfoFixture>
 	{
 		readonly AccountInfoFixture fixture;
 
-		public DeviceAccountingSettingsTests(DeviceAccountingFixture fixture)
+		public DeviceAccountingSettingsTests(AccountInfoFixture fixture)
 		{
 			this.fixture = fixture;
 		}
@@ -59,6 +59,19 @@ namespace Fenvevo.Tests
 				form.Close();
 			});
 			Assert.Equal("Cancel immediately", shown);
+		}
+
+		[Fact]
+		public void MediaCounterPaperSizeIsWrittenToTheDevice()
+		{
+			Assert.Equal("A3", fixture.Soap.State.MediaCounters[1][1]);
+			OpenSettings(fixture.SoapId, form => {
+				ComboBox size = form.getSection("MediaType").Controls.Find("cbPaperSize", true).Cast<ComboBox>().Single(c => c.Visible && (string)c.SelectedValue == "A3");
+				size.SelectedValue = "A5";
+				Find<Button>(form, "btnOK").PerformClick();
+			});
+
+			Assert.Equal(new[] { "A4", "A5" }, fixture.Soap.State.MediaCounters.Select(m => m[1]));
 		}
 
 		[Fact]

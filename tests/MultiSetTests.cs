@@ -32,8 +32,7 @@ namespace Fenvevo.Tests
 		public MultiSetFixture()
 		{
 			Directory.CreateDirectory(Data);
-			ForgetAccountInfo();
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 			SourceId = Add("soap-device.xml", "MSA", false, out Source);
 			SoapId = Add("soap-device.xml", "MSB", true, out Soap);
 			SnmpId = Add("snmp-device.xml", "MSC", true, out Snmp);
@@ -45,13 +44,6 @@ namespace Fenvevo.Tests
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(50);
 			}
-		}
-
-		/// <summary>011's AccountInfo keeps its view of one start a process: a new start makes it anew.</summary>
-		static void ForgetAccountInfo()
-		{
-			foreach (string name in new[] { "instance", "frmMain", "flowController" })
-				typeof(AccountInfo).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 
 		private string Add(string dataFile, string serial, bool destination, out StandInDevice device)
@@ -78,8 +70,7 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
-			Program.Stop();
-			ForgetAccountInfo();
+			TestProgram.Stop();
 			Source.Stop();
 			Soap.Stop();
 			Snmp.Stop();
