@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using FirebirdSql.Data.FirebirdClient;
+using Fenvevo.Account.Applications.AccountInfo;
+using Fenvevo.Core;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Data.HostInfoData;
+using Fenvevo.Host.HostController;
+using Fenvevo.Host.Services.HostPolling;
+using ICSharpCode.Core;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+	/// <summary>
+	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/uninstall.xml:
+	/// UNSRV1 (x64) and UNSRV2 (x86) take the domain login LAB\admin, UNSRV3 only its own root login.
+	/// Their names go into /etc/hosts when they do not resolve (the controller reads system
+	/// information by name).
+	/// </summary>
+	public class UninstallWizardFixture : IDisposable
+	{
+		public readonly string Data = Path.Combine(Path.GetTempPath(), "uninstall-" + Guid.NewGuid().ToString("N"));
+		public readonly string Hosts;
+		public readonly WorkbenchForm Workbench;
+
+		public UninstallWizardFixture()
+		{
+			foreach (string line in new[] { "127.0.0.4 UNSRV1", "127.0.0.5 UNSRV2", "127.0.0.6 UNSRV3" }) {
+				try {
+					Dns.GetHostEntry(line.Split(' ')[1]);
+				} catch (Exception) {
+					File.AppendAllText("/etc/hosts", line + "\n");
+				}
+			}
+			Directory.CreateDirectory(Data);
+			Hosts = Path.Combine(Data, "hosts.xml");
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), Hosts);
+			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
+			HostController.Instance.ShutDown(true);
+			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+		}
+
+		public void Dispose()
+		{
+			Program.Stop();
+			HostController.Instance.ShutDown(true);
+			FbConnection.ClearAllPools();
+			Directory.Delete(Data, true);
+		}
+	}
+
+	public class UninstallWizardTests : IClassFixture<UninstallWizardFixture>
+	{
+		static readonly HostLoginInfo Lab = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
+		static readonly HostLoginInfo Root = new HostLoginInfo { UserName = "root", Password = "Other", Domain = "" };
+		readonly UninstallWizardFixture fixture;
+		readonly HostInfoManager manager = HostInfoManager.Instance;
+		readonly List<string> messages = new List<string>();
+
+		/// <summary>Each test starts from the data file's hosts, polled into the views, with the logins above.</summary>
+		public UninstallWizardTests(UninstallWizardFixture fixture)
+		{
+			this.fixture = fixture;
+			var fa = new log4net.Appender.FileAppender { File = "/tmp/uw4.log", Layout = new log4net.Layout.PatternLayout("%date %thread %message %exception%newline") }; fa.ActivateOptions();
+			log4net.Config.BasicConfigurator.Configure(fa);
+			((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.Level = log4net.Core.Level.Debug;
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), fixture.Hosts, true);
+			manager.DomainLogin = Lab;
+			manager.SetHostLogin("UNSRV3", Root);
+			Poll(Lab, "UNSRV1", "UNSRV2");
+			Poll(Root, "UNSRV3");
+			WaitFor(() => manager.GetQueueViewData().Rows.Count == 6);
+			Pump(500);
+		}
+
+		/// <summary>Handles the window messages for a while (the views reload on the pollings' events).</summary>
+		static void Pump(int ms)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		static void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(30);
+			while (!condition()) {
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		static void Poll(HostLoginInfo login, params string[] hosts)
+		{
+			string session = PollingManager.Instance.StartPollingSession();
+			foreach (string host in hosts) {
+				PollingParam param = new PollingParam();
+				param.HostNameOrIP = host;
+				param.UserName = login.UserName;
+				param.Password = login.Password;
+				param.Domain = login.Domain;
+				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
+				param.Session = session;
+				PollingManager.Instance.StartPolling(param);
+			}
+			Thread.Sleep(300);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session));
+		}
+
+		/// <summary>
+		/// Runs the command the add-in tree holds at the path under that id while the step runs
+		/// against the windows it opens, at each timer tick, until the command returns. Message
+		/// boxes are answered with their first button (Yes/OK) and their text kept in messages.
+		/// Windows still open after 30 s are closed and the test fails.
+		/// </summary>
+		void Run(string path, string id, Func<Form, bool> step)
+		{
+			Codon codon = AddInTree.GetTreeNode(path).Codons.First(c => c.Id == id);
+			AbstractCommand command = (AbstractCommand)codon.AddIn.CreateObject(codon["class"]);
+			Drive(command.Run, step);
+		}
+
+		void Drive(Action action, Func<Form, bool> step)
+		{
+			bool timedOut = false;
+			DateTime end = DateTime.Now.AddSeconds(30);
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
+					File.AppendAllText("/tmp/uw.log", "tick " + form.GetType().Name + " v=" + form.Visible + " e=" + form.Enabled + " sel=" + HostInfoManager.Instance.GetSelectedHosts().Count + "\n");
+					if (DateTime.Now > end) {
+						timedOut = true;
+						if (!(form is WorkbenchForm))
+							form.Close();
+					} else if (form.GetType().Name == "MessageBoxForm" && form.Visible) {
+						messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+						Button first = form.Controls.OfType<Button>().OrderBy(b => b.Left).First();
+						Click(first);
+					} else if (form.Visible && form.Enabled && !(form is WorkbenchForm) && Trace(form) && step(form)) {
+						return;
+					}
+				}
+			};
+			ThreadExceptionEventHandler failed = (sender, e) => messages.Add("exception: " + e.Exception);
+			Application.ThreadException += failed;
+			timer.Start();
+			try {
+				File.AppendAllText("/tmp/uw.log", "start sel=" + HostInfoManager.Instance.GetSelectedHosts().Count + "\n");
+				action();
+				File.AppendAllText("/tmp/uw.log", "end\n");
+			} finally {
+				Application.ThreadException -= failed;
+				timer.Dispose();
+			}
+			Assert.False(timedOut, "a window stayed open: " + string.Join(" | ", messages));
+		}
+
+		/// <summary>Selects the rows in the view, again until the selection stays (the view reloads on the pollings' events).</summary>
+		static void Select(DefaultHostManagerView view, Func<int> selected, params string[] ids)
+		{
+			WaitFor(() => {
+				view.SetSelectedItems(ids.ToList());
+				Pump(400);
+				return selected() == ids.Length;
+			});
+		}
+
+		static bool Trace(Form f) { File.AppendAllText("/tmp/uw.log", DateTime.Now.ToString("HH:mm:ss.fff ") + f.GetType().Name + " " + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Name + (c.Enabled ? "" : "-"))) + "\n"); return true; }
+
+		/// <summary>Clicks the button once the timer's tick has returned (Mono does not tick a timer again inside its own tick, e.g. under a window the click opens).</summary>
+		static void Click(Button button)
+		{
+			button.BeginInvoke((MethodInvoker)button.PerformClick);
+		}
+
+		static T Find<T>(Form form, string name) where T : Control
+		{
+			Control[] found = form.Controls.Find(name, true);
+			return found.Length == 0 ? null : (T)found[0];
+		}
+
+		/// <summary>The wizard's Next/Finish, clicked once it is enabled.</summary>
+		static bool Next(Form dialog)
+		{
+			Button next = Find<Button>(dialog, "buttonNext");
+			if (next == null || !next.Enabled)
+				return false;
+			Click(next);
+			return true;
+		}
+
+		/// <summary>A result window done (its OK shown): its tree as lines "parent/child", then closed.</summary>
+		static bool Results(Form form, string tree, List<string> lines)
+		{
+			Button ok = Find<Button>(form, "button2");
+			if (ok == null || !ok.Enabled || lines.Count > 0)
+				return false;
+			Thread.Sleep(200);
+			Application.DoEvents();
+			foreach (TreeNode node in All(Find<TreeView>(form, tree).Nodes))
+				lines.Add(node.Parent == null ? node.Text : node.Parent.Text + "/" + node.Text);
+			Click(ok);
+			return true;
+		}
+
+		static void Check(TreeNode node)
+		{
+			node.Checked = true;
+			foreach (TreeNode child in node.Nodes)
+				child.Checked = true;
+		}
+
+		static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes) {
+				yield return node;
+				foreach (TreeNode child in All(node.Nodes))
+					yield return child;
+			}
+		}
+
+		XElement Host(string name)
+		{
+			return XDocument.Load(fixture.Hosts).Root.Elements("host").First(h => (string)h.Attribute("name") == name);
+		}
+
+		string[] Printers(string host)
+		{
+			return Host(host).Elements("printer").Select(p => (string)p.Attribute("name")).ToArray();
+		}
+
+		string[] Drivers(string host)
+		{
+			return Host(host).Elements("driver").Select(d => (string)d.Attribute("name") + " " + (string)d.Attribute("env")).ToArray();
+		}
+
+		bool QueueShown(string queue, string host)
+		{
+			return manager.GetQueueViewData().Select("QUEUE_NAME = '" + queue + "' AND HOST_NAME = '" + host + "'").Length > 0;
+		}
+
+		[Fact]
+		public void HostViewUninstallsCheckedPrintersThenTheDriverAndItsOtherArchitecture()
+		{
+			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
+			Select(manager.HostView, () => manager.GetSelectedHosts().Count, "UNSRV1");
+			List<string> results = new List<string>();
+
+			Run("/Fenvevo/HostInfoList/ContextMenu", "HostUnInstallPrinter", form => {
+				TreeView tree = Find<TreeView>(form, "treeViewPrinterDriver");
+				if (tree != null && tree.Nodes.Count == 1 && Find<Button>(form, "buttonNext").Enabled) {
+					foreach (TreeNode node in tree.Nodes[0].Nodes)
+						if (node.Text == "Jalrovik FS-2000D KX" || node.Text == "Additional Drivers")
+							Check(node);
+					return Next(form);
+				}
+				if (Find<TreeView>(form, "treeViewPD") != null)
+					return Next(form);
+				return Results(form, "treeViewProcess", results);
+			});
+
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "Front" }, Printers("UNSRV1"));
+			Assert.Equal(new[] { "Jalrovik FS-4020DN KX Windows x64" }, Drivers("UNSRV1"));
+			Assert.Contains("Jalrovik FS-2000D KX/Driver uninstalled", results);
+			Assert.Contains("Jalrovik FS-2000D KX/Additional driver uninstalled", results);
+			Assert.DoesNotContain(results, line => line.Contains("Failed"));
+			WaitFor(() => !QueueShown("Office", "UNSRV1") && !QueueShown("Reception", "UNSRV1"));
+		}
+	}
+}
