@@ -233,6 +233,30 @@ namespace Fenvevo.Tests
 			}
 		}
 
+		/// <summary>The Delete key in the view's list, as 013's list handles it.</summary>
+		static void PressDelete(DefaultHostManagerView view)
+		{
+			for (Type t = view.ContentView.GetType(); t != null; t = t.BaseType) {
+				MethodInfo handler = t.GetMethod("dgvListView_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (handler != null) {
+					handler.Invoke(view.ContentView, new object[] { null, new KeyEventArgs(Keys.Delete) });
+					return;
+				}
+			}
+		}
+
+		/// <summary>A progress window whose routine has ended: its rows kept in lines, then closed.</summary>
+		static bool Finished(Form form, List<string> lines)
+		{
+			Button close = form.GetType().Name == "LoadingWindow" ? form.Controls.OfType<Button>().FirstOrDefault(b => b.Visible && b.Enabled && b.Text == "Close") : null;
+			if (close == null)
+				return false;
+			foreach (DataGridViewRow row in form.Controls.OfType<DataGridView>().First().Rows)
+				lines.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value as string).Where(v => !string.IsNullOrEmpty(v))));
+			Click(close);
+			return true;
+		}
+
 		XElement Host(string name)
 		{
 			return XDocument.Load(fixture.Hosts).Root.Elements("host").First(h => (string)h.Attribute("name") == name);
@@ -280,6 +304,22 @@ namespace Fenvevo.Tests
 			Assert.Contains("Jalrovik FS-2000D KX/Additional driver uninstalled", results);
 			Assert.DoesNotContain(results, line => line.Contains("Failed"));
 			WaitFor(() => !QueueShown("Office", "UNSRV1") && !QueueShown("Reception", "UNSRV1"));
+		}
+
+		[Fact]
+		public void DeleteKeyInTheQueueViewDeletesTheQueuesEachWithItsHostsLogin()
+		{
+			fixture.Workbench.SelectManagerView("HostInfo_MV_Queues");
+			Select(manager.QueueView, () => manager.GetSelectedQueues().Count, "Front,UNSRV1", "Desk,UNSRV3");
+			List<string> failed = new List<string>();
+
+			Drive(() => PressDelete(manager.QueueView), form => Finished(form, failed));
+
+			Assert.Equal(new[] { "The selected print queues will be deleted. Do you want to continue?" }, messages);
+			Assert.Empty(failed);
+			Assert.Equal(new[] { "Office", "Reception" }, Printers("UNSRV1"));
+			Assert.Empty(Printers("UNSRV3"));
+			WaitFor(() => !QueueShown("Front", "UNSRV1") && !QueueShown("Desk", "UNSRV3"));
 		}
 	}
 }

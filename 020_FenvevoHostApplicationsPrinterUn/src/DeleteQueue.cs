@@ -107,6 +107,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // in sessions.
             if (count == sessions.Count)
             {
+                EventManagerFactory.GetEventManager().RemoveHandler("HOST_POLLING_RESPONSE", HandlePollingResponse);
                 // Result holds the failure count from BackgroundThread. A count of 0 closes the
                 // progress. Any nonzero count is reduced to 1 and reported through ThreadFinished.
                 if (_progress.Result.ToString() == "0")
@@ -119,10 +120,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                     _progress.Result = 1;
                     _progress.ThreadFinished();
                 }
-            }
-            else
-            {
-                _progress.CloseProgress();
             }
         }
         private void BackgroundThread(IProgressSender progress)
@@ -170,10 +167,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                 for (int j = 0; j < list.Count; j++)
                 {
                     int status = puc.printerUnInstallation(list[j].HostName, list[j].QueueName, false);
-                    // The host name is added for every queue, whether or not it succeeded. Only a
-                    // successful uninstall also adds the RefreshHost result. Example: 3 queues
-                    // with 1 failure give 5 entries.
-                    sessions.Add(list[j].HostName);
+                    // Only a successful uninstall adds an entry: the session of its host's refresh.
                     if (status != 0)
                     {
                         failErrorCode++;
@@ -186,6 +180,13 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                 }
                 // Result is the number of queues that failed, e.g. 2 failures out of 5 gives 2.
                 progress.Result = failErrorCode;
+                // With every delete failed no refresh runs, so no response will end the progress.
+                if (sessions.Count == 0)
+                {
+                    progress.Result = 1;
+                    progress.ThreadFinished();
+                    return;
+                }
                 logger.Debug("Host Management -Delete Queue Before Calling EventManagerFactory" + progress.Result);
                 // Added after the loop, so sessions is complete before any response is matched
                 // against it.

@@ -136,10 +136,10 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                                 {
                                     if (rootnode[x1].TreeView.InvokeRequired)
                                     {
-                                        appendtext = appendtext + "\\" + StringResources.un_installed_printer;
+                                        appendtext = appendtext + "\\" + StringResources.un_installed_driver;
                                         // Success nodes keep the default image. Busy and failure
                                         // nodes use image index 1.
-                                        TreeNode tnode = new TreeNode(StringResources.un_installed_printer);
+                                        TreeNode tnode = new TreeNode(StringResources.un_installed_driver);
                                         rootnode[x1].TreeView.BeginInvoke(new InvokeDelegate(InvokeMethod), new object[] { tnode, x1 });
                                     }
                                 }
@@ -170,37 +170,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                                     {
                                         TreeNode tnode = new TreeNode(StringResources.un_Installed_driverfailed, 1, 1);
                                         rootnode[x1].TreeView.BeginInvoke(new InvokeDelegate(InvokeMethod), new object[] { tnode, x1 });
-                                    }
-                                }
-                            }
-
-                            // After the driver step, each printer of this driver is uninstalled
-                            // once more. In this pass a busy result adds a tree node but no log
-                            // text.
-                            for (int k = 0; k < parameters.HostPropertyList[hostpropertyindex].PrinterDriverProperties[i].PrinterNames.Count; k++)
-                            {
-                                if (rootnode[x1].Text == parameters.HostPropertyList[hostpropertyindex].PrinterDriverProperties[i].DriverName)
-                                {
-                                    int printervar = huc.printerUnInstallation(parameters.HostPropertyList[hostpropertyindex].HostName, parameters.HostPropertyList[hostpropertyindex].PrinterDriverProperties[i].PrinterNames[k], false);
-                                    if (printervar != 0)
-                                    {
-                                        if (printervar == 9999)
-                                        {
-                                            if (rootnode[x1].TreeView.InvokeRequired)
-                                            {
-                                                TreeNode tnode = new TreeNode(LocalizeManager.GetLocalized("busystatus"));
-                                                rootnode[x1].TreeView.BeginInvoke(new InvokeDelegate(InvokeMethod), new object[] { tnode, x1 });
-                                            }
-                                        }
-                                        else
-                                        {
-                                            appendtext = appendtext + "\\" + StringResources.un_Installed_printerfailed;
-                                            if (rootnode[x1].TreeView.InvokeRequired)
-                                            {
-                                                TreeNode tnode = new TreeNode(StringResources.un_Installed_printerfailed);
-                                                rootnode[x1].TreeView.BeginInvoke(new InvokeDelegate(InvokeMethod), new object[] { tnode, x1 });
-                                            }
-                                        }
                                     }
                                 }
                             }

@@ -15,9 +15,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         int started_errorcode;
         /// <summary>
         /// Most public methods reload this for the host they are given. AdditionalDriverList,
-        /// DriverList, dv_UnInstallation's removal calls and printerUnInstallation do not reload
-        /// it, so they use whatever credentials were loaded last, by the constructor or an earlier
-        /// call.
+        /// DriverList and dv_UnInstallation's removal calls do not reload it, so they use whatever
+        /// credentials were loaded last, by the constructor or an earlier call.
         /// </summary>
         HostLoginInfo hostinf = new HostLoginInfo();
         private ILog logger = LogManager.GetLogger("fenvevo.log");
@@ -339,8 +338,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             logger.Debug("FENVEVO ----Printer Uninstallation  inisde  printerapi" + PrinterName + "---------" + HostName);
 
             HostResult Result = new HostResult();
-            // Returns LastErrorCode directly and does not check Status. hostinf is not reloaded
-            // for HostName here.
+            // Returns LastErrorCode directly and does not check Status.
+            hostinf = HostInfoManager.Instance.GetHostLoginInfo(HostName);
             Result = HostController.HostController.Instance.RemovePrinter(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, PrinterName);
 
             logger.Debug("FENVEVO ----Printer Uninstallation  inisde  printerapi errorcode" + Result.LastErrorCode.ToString());

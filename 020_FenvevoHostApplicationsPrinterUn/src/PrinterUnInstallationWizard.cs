@@ -217,7 +217,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                                            
                                             for (int j = 1; j < parameters.HostPropertyList[hostindex].PrinterDriverProperties[i].PrinterNames.Count; j++)
                                             {
-                                                log = log + "\t" + parameters.HostPropertyList[hostindex].HostName + "\\" + parameters.HostPropertyList[hostindex].Bit_Type.ToString() + "\\" + parameters.HostPropertyList[hostindex].PrinterDriverProperties[i].PrinterNames[j] + "\\" + parameters.HostPropertyList[hostindex].PrinterDriverProperties[i].DriverName + "\\" + LocalizeManager.GetLocalized("driver_in_use");
+                                                log = log + "\t" + parameters.HostPropertyList[hostindex].HostName + "\\" + LocalizeManager.GetLocalized(parameters.HostPropertyList[hostindex].Bit_Type ? "x_thirtytwo_bit" : "x_sixtyfour_bit") + "\\" + parameters.HostPropertyList[hostindex].PrinterDriverProperties[i].PrinterNames[j] + "\\" + parameters.HostPropertyList[hostindex].PrinterDriverProperties[i].DriverName + "\\" + LocalizeManager.GetLocalized("driver_in_use");
                                             }
 
                                             System.Windows.Forms.TreeNode tn = new System.Windows.Forms.TreeNode(StringResources.driver_in_use, 1, 1);
