@@ -321,5 +321,71 @@ namespace Fenvevo.Tests
 			Assert.Empty(Printers("UNSRV3"));
 			WaitFor(() => !QueueShown("Front", "UNSRV1") && !QueueShown("Desk", "UNSRV3"));
 		}
+
+		/// <summary>The driver wizard run on the selected drivers: Finish once the tree shows them.</summary>
+		List<string> UninstallDrivers(params string[] ids)
+		{
+			fixture.Workbench.SelectManagerView("HostInfo_MV_Drivers");
+			Select(manager.DriverView, () => manager.GetSelectedDrivers().Count, ids);
+			List<string> results = new List<string>();
+			Run("/Fenvevo/DriverInfoList/ContextMenu", "DriverUnInstallPrinter", form => {
+				TreeView tree = Find<TreeView>(form, "treeViewUnInstall");
+				if (tree != null && tree.Nodes.Count > 0)
+					return Next(form);
+				return Results(form, "treeViewUnInstallProcess", results);
+			});
+			return results;
+		}
+
+		[Fact]
+		public void DriverViewUninstallsTheDriverWithThePrintersUsingIt()
+		{
+			List<string> results = UninstallDrivers("Jalrovik FS-1020D KX,UNSRV2");
+
+			Assert.Empty(messages);
+			Assert.Equal(new[] { "Hall" }, Printers("UNSRV2"));
+			Assert.Equal(new[] { "Jalrovik FS-4020DN KX Windows NT x86" }, Drivers("UNSRV2"));
+			Assert.Contains("UNSRV2/Driver uninstalled", results);
+			WaitFor(() => !QueueShown("Lab", "UNSRV2") && manager.GetDriverViewData().Select("DRIVER_NAME = 'Jalrovik FS-1020D KX' AND HOST_NAME = 'UNSRV2'").Length == 0);
+		}
+
+		[Fact]
+		public void DeniedHostIsReportedAsDeniedToSomeHostsOnlyWhenAnotherHostAccepts()
+		{
+			manager.RemoveHostLogin("UNSRV3");
+
+			UninstallDrivers("Jalrovik FS-1020D KX,UNSRV3", "Jalrovik FS-1020D KX,UNSRV2");
+			Assert.Equal(new[] { "Access is denied to some of the selected hosts." }, messages);
+			messages.Clear();
+			UninstallDrivers("Jalrovik FS-1020D KX,UNSRV3");
+			Assert.Equal(new[] { "Access is denied to all of the selected hosts." }, messages);
+			Assert.Equal(new[] { "Lab", "Hall" }, Printers("UNSRV2"));
+			Assert.Equal(new[] { "Desk" }, Printers("UNSRV3"));
+		}
+
+		[Fact]
+		public void DriverStillUsedByAnUncheckedPrinterIsReportedInUse()
+		{
+			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
+			Select(manager.HostView, () => manager.GetSelectedHosts().Count, "UNSRV1");
+			List<string> results = new List<string>();
+
+			Run("/Fenvevo/HostInfoList/Toolbar", "HostUnInstallPrinter", form => {
+				TreeView tree = Find<TreeView>(form, "treeViewPrinterDriver");
+				if (tree != null && tree.Nodes.Count == 1 && Find<Button>(form, "buttonNext").Enabled) {
+					TreeNode driver = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Jalrovik FS-2000D KX");
+					driver.Checked = true;
+					driver.Nodes[0].Checked = true;
+					return Next(form);
+				}
+				if (Find<TreeView>(form, "treeViewPD") != null)
+					return Next(form);
+				return Results(form, "treeViewProcess", results);
+			});
+
+			Assert.Contains("Jalrovik FS-2000D KX/The driver is in use", results);
+			Assert.Equal(new[] { "Reception", "Front" }, Printers("UNSRV1"));
+			Assert.Contains("Jalrovik FS-2000D KX Windows x64", Drivers("UNSRV1"));
+		}
 	}
 }

@@ -576,14 +576,12 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                             }
                             else if (loadingwindow1.Result != null && (int)loadingwindow1.Result == 2)
                             {
-                                parentform.Enabled = false;
                                 MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 ((BaseHostUnInstallDlg)ParentForm).Close();
                                 return;
                             }
                             else if (loadingwindow1.Result != null && (int)loadingwindow1.Result == 3)
                             {
-                                parentform.Enabled = false;
                                 ((BaseHostUnInstallDlg)ParentForm).Close();
                                 MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

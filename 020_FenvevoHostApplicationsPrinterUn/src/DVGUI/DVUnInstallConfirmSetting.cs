@@ -167,6 +167,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                     {
                         authcount.Add(finalEvents[i].HostName);
                         logger.Debug("HM printeruninstallation from driver view host not authorized" + finalEvents[i].HostName);
+                        continue;
                     }
                 }
                 catch (NullReferenceException)
@@ -174,21 +175,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                     progress.Result = 1;
                     progress.CloseProgress();
                     return;
-                }
-                // This is checked after each host, so the loop stops at the first denied host.
-                // Result 3 means every host added so far was denied; otherwise the result is 2.
-                if (authcount.Count != 0)
-                {
-                    if (authcount.Count == parameters.HostPropertyList.Count)
-                    {                        
-                        progress.CloseProgress();
-                        progress.Result = 3;
-                        return;
-                    }
-                    progress.Result = 2;
-                    progress.CloseProgress();
-                    return;
-
                 }
 
                 PrinterDriverParameters printerDriverProperties = new PrinterDriverParameters();
@@ -255,6 +241,21 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                 parameters.HostPropertyList[i].PrinterDriverProperties.Add(printerDriverProperties);
 
             }
+            // Checked once every host has been tried. Result 3 means every host was denied;
+            // otherwise the result is 2.
+            if (authcount.Count != 0)
+            {
+                if (authcount.Count == parameters.HostPropertyList.Count)
+                {                        
+                    progress.CloseProgress();
+                    progress.Result = 3;
+                    return;
+                }
+                progress.Result = 2;
+                progress.CloseProgress();
+                return;
+
+            }
 
             //Load Complete for loading dialog.
             progress.Result = 0;
@@ -317,7 +318,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                              //if access is denied to some hosts
                              else if (progressDialog.Result != null && ((int)progressDialog.Result) == 2)
                              {                                
-                                 parent.Enabled = false;
                                  MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 ((BaseDVUnInstallationDlg)this.ParentForm).Close();
                                  return;
@@ -325,7 +325,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                              //if access is denied to all hosts
                              else if (progressDialog.Result != null && ((int)progressDialog.Result) == 3)
                              {
-                                 parent.Enabled = false;
                                 ((BaseDVUnInstallationDlg)this.ParentForm).Close();
                                 MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

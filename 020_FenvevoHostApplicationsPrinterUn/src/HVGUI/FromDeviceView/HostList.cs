@@ -451,7 +451,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
                         }
                         else if ((loadingForm.Result != null ) && (int)loadingForm.Result == 2)
                         {
-                            ownerForm.Enabled = false;
                             MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), 
                                             WorkspaceManager.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                              ((BaseDeviceUnInstallDlg)this.ParentForm).Close();
@@ -459,7 +458,6 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
                         }
                         else if ((loadingForm.Result != null ) && (int)loadingForm.Result == 3)
                         {
-                            ownerForm.Enabled = false;
 
                             ((BaseDeviceUnInstallDlg)this.ParentForm).Close();
                             MessageBox.Show(StringResources.access_denied_to_all, 
