@@ -51,8 +51,29 @@ namespace Fenvevo.Tests
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 		}
 
+		/// <summary>Waits for the refreshes the wizards start when they end (the controller is not to be shut down under them).</summary>
+		public static void WaitForPollings()
+		{
+			System.Collections.Hashtable tasks = (System.Collections.Hashtable)typeof(PollingManager).GetField("ongoingTasks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PollingManager.Instance);
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (DateTime.Now < end) {
+				lock (tasks) {
+					if (tasks.Values.Cast<int>().All(n => n < 1))
+						return;
+				}
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
 		public void Dispose()
 		{
+			WaitForPollings();
+			// The host, driver and queue lists shown here are disposed while the program runs (left
+			// to the finalizer, their tool strips fail when the test domain unloads).
+			HostInfoManager manager = HostInfoManager.Instance;
+			foreach (DefaultHostManagerView view in new DefaultHostManagerView[] { manager.HostView, manager.DriverView, manager.QueueView })
+				view.ContentView.Dispose();
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
@@ -72,9 +93,7 @@ namespace Fenvevo.Tests
 		public UninstallWizardTests(UninstallWizardFixture fixture)
 		{
 			this.fixture = fixture;
-			var fa = new log4net.Appender.FileAppender { File = "/tmp/uw4.log", Layout = new log4net.Layout.PatternLayout("%date %thread %message %exception%newline") }; fa.ActivateOptions();
-			log4net.Config.BasicConfigurator.Configure(fa);
-			((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository()).Root.Level = log4net.Core.Level.Debug;
+			UninstallWizardFixture.WaitForPollings();
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), fixture.Hosts, true);
 			manager.DomainLogin = Lab;
 			manager.SetHostLogin("UNSRV3", Root);
@@ -139,9 +158,11 @@ namespace Fenvevo.Tests
 			bool timedOut = false;
 			DateTime end = DateTime.Now.AddSeconds(30);
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			HashSet<Form> shown = new HashSet<Form>();
 			timer.Tick += delegate {
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
-					File.AppendAllText("/tmp/uw.log", "tick " + form.GetType().Name + " v=" + form.Visible + " e=" + form.Enabled + " sel=" + HostInfoManager.Instance.GetSelectedHosts().Count + "\n");
+					if (!(form is WorkbenchForm))
+						shown.Add(form);
 					if (DateTime.Now > end) {
 						timedOut = true;
 						if (!(form is WorkbenchForm))
@@ -150,7 +171,7 @@ namespace Fenvevo.Tests
 						messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
 						Button first = form.Controls.OfType<Button>().OrderBy(b => b.Left).First();
 						Click(first);
-					} else if (form.Visible && form.Enabled && !(form is WorkbenchForm) && Trace(form) && step(form)) {
+					} else if (form.Visible && form.Enabled && !(form is WorkbenchForm) && step(form)) {
 						return;
 					}
 				}
@@ -159,12 +180,13 @@ namespace Fenvevo.Tests
 			Application.ThreadException += failed;
 			timer.Start();
 			try {
-				File.AppendAllText("/tmp/uw.log", "start sel=" + HostInfoManager.Instance.GetSelectedHosts().Count + "\n");
 				action();
-				File.AppendAllText("/tmp/uw.log", "end\n");
 			} finally {
 				Application.ThreadException -= failed;
 				timer.Dispose();
+				// Closed modal windows are only hidden: disposed here, so none is left to the finalizer.
+				foreach (Form form in shown)
+					form.Dispose();
 			}
 			Assert.False(timedOut, "a window stayed open: " + string.Join(" | ", messages));
 		}
@@ -178,8 +200,6 @@ namespace Fenvevo.Tests
 				return selected() == ids.Length;
 			});
 		}
-
-		static bool Trace(Form f) { File.AppendAllText("/tmp/uw.log", DateTime.Now.ToString("HH:mm:ss.fff ") + f.GetType().Name + " " + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Name + (c.Enabled ? "" : "-"))) + "\n"); return true; }
 
 		/// <summary>Clicks the button once the timer's tick has returned (Mono does not tick a timer again inside its own tick, e.g. under a window the click opens).</summary>
 		static void Click(Button button)
