@@ -24,12 +24,19 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
     internal class PrinterUpgradeControl : UserControl
     {
         private bool isFinishDialog = false;
-      [DllImport("User32")]
-        public static extern int RemoveMenu(IntPtr hMenu, int nPosition, int wFlags);
-        [DllImport("User32")]
-        public static extern IntPtr GetSystemMenu(IntPtr hWnd, bool bRevert);
-        [DllImport("User32")]
-        public static extern int GetMenuItemCount(IntPtr hWnd);
+      [DllImport("User32", EntryPoint = "RemoveMenu")]
+        static extern int User32RemoveMenu(IntPtr hMenu, int nPosition, int wFlags);
+        [DllImport("User32", EntryPoint = "GetSystemMenu")]
+        static extern IntPtr User32GetSystemMenu(IntPtr hWnd, bool bRevert);
+        [DllImport("User32", EntryPoint = "GetMenuItemCount")]
+        static extern int User32GetMenuItemCount(IntPtr hWnd);
+
+        // The window system menu is Windows' own: off Windows (Mono on X11) there is no User32
+        // and no system menu to change, so these do nothing there.
+        static readonly bool isWindows = System.Environment.OSVersion.Platform == PlatformID.Win32NT;
+        public static int RemoveMenu(IntPtr hMenu, int nPosition, int wFlags) { return isWindows ? User32RemoveMenu(hMenu, nPosition, wFlags) : 0; }
+        public static IntPtr GetSystemMenu(IntPtr hWnd, bool bRevert) { return isWindows ? User32GetSystemMenu(hWnd, bRevert) : IntPtr.Zero; }
+        public static int GetMenuItemCount(IntPtr hWnd) { return isWindows ? User32GetMenuItemCount(hWnd) : 0; }
 
         bool btnNext;
         protected event EventHandler<NextClickEventArgs> NextClick;

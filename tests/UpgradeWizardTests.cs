@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using FirebirdSql.Data.FirebirdClient;
+using Fenvevo.Core;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Applications.PrinterUpgradeWizard;
+using Fenvevo.Host.HostController;
+using Fenvevo.Host.Services.HostPolling;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+	/// <summary>
+	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/hostviews.xml
+	/// (PRINTSRV1: 64-bit, PRINTSRV2: 32-bit, both taking LAB\admin); the INF files the wizards pick
+	/// lie beside them (hostsdata/*.inf).
+	/// </summary>
+	public class UpgradeWizardFixture : IDisposable
+	{
+		public readonly string Data = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
+		public readonly string Hosts;
+		public readonly WorkbenchForm Workbench;
+
+		public UpgradeWizardFixture()
+		{
+			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
+				try {
+					Dns.GetHostEntry(line.Split(' ')[1]);
+				} catch (Exception) {
+					File.AppendAllText("/etc/hosts", line + "\n");
+				}
+			}
+			Directory.CreateDirectory(Data);
+			Hosts = Path.Combine(Data, "hosts.xml");
+			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), Hosts);
+			HostController.Instance.ShutDown(true);
+			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+		}
+
+		public void Dispose()
+		{
+			Program.Stop();
+			HostController.Instance.ShutDown(true);
+			FbConnection.ClearAllPools();
+			Directory.Delete(Data, true);
+		}
+	}
+
+	public class UpgradeWizardTests : IClassFixture<UpgradeWizardFixture>
+	{
+		static readonly string HostsData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata");
+		readonly UpgradeWizardFixture fixture;
+		readonly HostInfoManager manager = HostInfoManager.Instance;
+		/// <summary>Texts of the message boxes the wizards showed.</summary>
+		readonly List<string> messages = new List<string>();
+
+		/// <summary>Each test starts from the stand-in hosts as the data file has them, polled with the domain login.</summary>
+		public UpgradeWizardTests(UpgradeWizardFixture fixture)
+		{
+			this.fixture = fixture;
+			File.Copy(Path.Combine(HostsData, "hostviews.xml"), fixture.Hosts, true);
+			HostController.Instance.ShutDown(true);
+			manager.DomainLogin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
+			string session = PollingManager.Instance.StartPollingSession();
+			foreach (string host in new[] { "127.0.0.2", "127.0.0.3" }) {
+				PollingParam param = new PollingParam();
+				param.HostNameOrIP = host;
+				param.UserName = "admin";
+				param.Password = "Secret";
+				param.Domain = "LAB";
+				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
+				param.Session = session;
+				PollingManager.Instance.StartPolling(param);
+			}
+			Thread.Sleep(300);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session) && manager.GetQueueViewData().Rows.Count == 3);
+		}
+
+		static void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(40);
+			while (!condition()) {
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		static void Pump(int ms)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>Shows the manager view and selects the items, as a user does before opening a wizard (the views reload while polling ends, so the selection is made once they are still).</summary>
+		void Select(string view, Func<int> selectedCount, params string[] ids)
+		{
+			fixture.Workbench.SelectManagerView(view);
+			object mv = fixture.Workbench.ActiveManagerView;
+			for (int tries = 0; ; tries++) {
+				Pump(300);
+				((DefaultHostManagerView)mv).SetSelectedItems(new List<string>(ids));
+				Pump(300);
+				if (selectedCount() == ids.Length)
+					return;
+				Assert.True(tries < 20, "selection did not hold");
+			}
+		}
+
+		static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode n in nodes) {
+				yield return n;
+				foreach (TreeNode m in Nodes(n.Nodes))
+					yield return m;
+			}
+		}
+
+		/// <summary>Checks a tree node as a mouse click does (the wizards count only user checks).</summary>
+		static void Check(TreeView tree, TreeNode node)
+		{
+			node.Checked = true;
+			typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+		}
+
+		static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Runs the command and drives what it opens, from a timer on the UI thread: message boxes are
+		/// answered OK (their texts kept); the first wizard step gets the test's action (true: it is
+		/// done); an INF step gets one Have Disk pass per INF file, where the Have Disk dialog browses
+		/// to the file and takes it; other steps go on with Next once it is enabled; the result window
+		/// is closed once its run has ended.
+		/// </summary>
+		void Drive(Action command, Func<Control, bool> firstStep, params string[] infs)
+		{
+			Queue<string> files = new Queue<string>(infs);
+			string inf = null;
+			HashSet<Control> done = new HashSet<Control>();
+			bool browsed = false, first = true;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
+			timer.Tick += delegate {
+				List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f != fixture.Workbench && f.Visible).ToList();
+				if (forms.Count == 0)
+					return;
+				Form top = forms.Last();
+				switch (top.GetType().Name) {
+				case "MessageBoxForm":
+					messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
+					File.AppendAllText("/tmp/upg-trace.log", "message " + messages.Last() + "\n");
+					top.BeginInvoke(new MethodInvoker(top.Controls.OfType<Button>().First().PerformClick));
+					return;
+				case "HaveDiskDlg":
+					if (Find<ListBox>(top, "lsbDevices").Items.Count > 0) {
+						browsed = false;
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "btnOk").PerformClick));
+					} else if (!browsed) {
+						browsed = true;
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "btnBrowse").PerformClick));
+					}
+					return;
+				}
+				if (top.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm") {
+					// Mono's file dialog: the file name box, then Open.
+					top.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.inf")).Text = inf;
+					top.BeginInvoke(new MethodInvoker(top.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick));
+					return;
+				}
+				Control current = top.Controls.OfType<UserControl>().FirstOrDefault();
+				Button next = Find<Button>(top, "buttonNext");
+				if (current != null && next != null) {
+					Label busy = Find<Label>(current, "lbMsg");
+					if (!top.Enabled || (busy != null && busy.Visible) || done.Contains(current))
+						return;
+					Button haveDisk = Find<Button>(current, "button_havedisk");
+					if (first) {
+						if (!firstStep(current))
+							return;
+						first = false;
+					} else if (haveDisk != null && files.Count > 0) {
+						inf = files.Dequeue();
+						top.BeginInvoke(new MethodInvoker(haveDisk.PerformClick));
+						return;
+					}
+					if (next.Enabled) {
+						File.AppendAllText("/tmp/upg-trace.log", "next on " + current.GetType().Name + "\n");
+						done.Add(current);
+						top.BeginInvoke(new MethodInvoker(next.PerformClick));
+					}
+					return;
+				}
+				Button close = Find<Button>(top, "button2");
+				if (close != null && close.Enabled) {
+					top.BeginInvoke(new MethodInvoker(close.PerformClick));
+					return;
+				}
+			};
+			timer.Start();
+			try {
+				command();
+			} finally {
+				timer.Dispose();
+			}
+		}
+
+		void DumpTree(Control c, string indent)
+		{
+			string extra = "";
+			if (c is TreeView)
+				extra = " nodes: " + string.Join(" | ", Nodes(((TreeView)c).Nodes).Select(n => n.Text + (n.Checked ? "[x]" : "")));
+			File.AppendAllText("/tmp/upg-trace.log", indent + c.GetType().FullName + " '" + c.Name + "' text='" + c.Text + "' vis=" + c.Visible + " en=" + c.Enabled + extra + "\n");
+			foreach (Control child in c.Controls)
+				DumpTree(child, indent + "  ");
+		}
+
+		/// <summary>The driver's version on the stand-in host, as its data file now holds it.</summary>
+		string Installed(string host, string driver, string env)
+		{
+			XElement element = XDocument.Load(fixture.Hosts).Root.Elements("host").Single(h => (string)h.Attribute("name") == host)
+				.Elements("driver").SingleOrDefault(d => (string)d.Attribute("name") == driver && (string)d.Attribute("env") == env);
+			return element == null ? null : (string)element.Attribute("version");
+		}
+
+		[Fact]
+		public void HostViewUpgradeInstallsTheNewerDriverOnTheHost()
+		{
+			Select("HostInfo_MV_Hosts", () => manager.GetSelectedHosts().Count, "PRINTSRV2");
+
+			Drive(() => new HVUpgradePrinterCommand().Run(), current => {
+				TreeView tree = Find<TreeView>(current, "treeView_upgrade");
+				TreeNode node = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == "Jalrovik FS-1020D KX");
+				if (node == null)
+					return false;
+				Check(tree, node);
+				return true;
+			}, Path.Combine(HostsData, "jkx86.inf"));
+
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+		}
+	}
+}
