@@ -115,6 +115,7 @@ namespace Fenvevo.Tests
 				Pump(300);
 				if (selectedCount() == ids.Length)
 					return;
+				File.AppendAllText("/tmp/upg-trace.log", "select try " + tries + " " + mv + " count " + selectedCount() + " hostrows " + manager.GetHostViewData().Rows.Count + " display " + fixture.Workbench.ActiveManagerView.DisplayItemTotalCount + "\n");
 				Assert.True(tries < 20, "selection did not hold");
 			}
 		}
@@ -189,7 +190,7 @@ namespace Fenvevo.Tests
 					if (!top.Enabled || (busy != null && busy.Visible) || done.Contains(current))
 						return;
 					Button haveDisk = Find<Button>(current, "button_havedisk");
-					if (first) {
+					if (first && firstStep != null) {
 						if (!firstStep(current))
 							return;
 						first = false;
@@ -252,6 +253,47 @@ namespace Fenvevo.Tests
 			}, Path.Combine(HostsData, "jkx86.inf"));
 
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik FS-1020D KX") == "5.3.2211.0");
+		}
+
+		string DriverViewVersion(string host, string driver)
+		{
+			System.Data.DataRow[] rows = manager.GetDriverViewData().Select("HOST_NAME = '" + host + "' AND DRIVER_NAME = '" + driver + "'");
+			return rows.Length == 1 ? rows[0]["DRIVER_VERSION"].ToString() : null;
+		}
+
+		[Fact]
+		public void DriverViewUpgradeInstallsBothArchitecturesOfTheDriver()
+		{
+			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-2000D KX,PRINTSRV1");
+
+			Drive(() => new DVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
+		}
+
+		[Fact]
+		public void QueueViewUpgradeInstallsTheQueueDriver()
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Office,PRINTSRV1");
+
+			Drive(() => new QVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+		}
+
+		[Fact]
+		public void QueueViewInstallsTheAdditionalDriverOfTheOtherArchitecture()
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Lab,PRINTSRV2");
+
+			Drive(() => new QVInstallAddlDriverCommand().Run(), null, Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
+			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 		}
 	}
 }
