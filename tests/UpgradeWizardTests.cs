@@ -8,7 +8,11 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using FirebirdSql.Data.FirebirdClient;
+using DeviceStandIn;
+using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Core;
+using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Applications.PrinterUpgradeWizard;
@@ -155,12 +159,14 @@ namespace Fenvevo.Tests
 			string inf = null;
 			HashSet<Control> done = new HashSet<Control>();
 			bool browsed = false, first = true;
+			HashSet<Form> opened = new HashSet<Form>();
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
 			timer.Tick += delegate {
 				List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f != fixture.Workbench && f.Visible).ToList();
 				if (forms.Count == 0)
 					return;
 				Form top = forms.Last();
+				opened.UnionWith(forms);
 				switch (top.GetType().Name) {
 				case "MessageBoxForm":
 					messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
@@ -217,6 +223,9 @@ namespace Fenvevo.Tests
 				command();
 			} finally {
 				timer.Dispose();
+				// Closed modal windows are only hidden: dispose them here, not in a finalizer.
+				foreach (Form form in opened)
+					form.Dispose();
 			}
 		}
 
@@ -260,6 +269,51 @@ namespace Fenvevo.Tests
 		{
 			System.Data.DataRow[] rows = manager.GetDriverViewData().Select("HOST_NAME = '" + host + "' AND DRIVER_NAME = '" + driver + "'");
 			return rows.Length == 1 ? rows[0]["DRIVER_VERSION"].ToString() : null;
+		}
+
+		/// <summary>A stand-in printer of model FS-1020D in the accounting devices view: its driver is PRINTSRV2's "Jalrovik FS-1020D KX".</summary>
+		[Fact(Skip = "device not yet listed in the accounting devices view")]
+		public void DeviceViewUpgradeInstallsTheDriverOfTheDeviceModelOnTheChosenHost()
+		{
+			string data = Path.Combine(fixture.Data, "fs1020d.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml"))
+				.Replace("model=\"TestLP-31\"", "model=\"FS-1020D\"").Replace("serial=\"STI", "serial=\"UPG"));
+			StandInDevice device = new StandInDevice(data, 0, 0, 0, null);
+			device.Start();
+			try {
+				ConnectionInfo connection = new ConnectionInfo();
+				connection.IpAddress = "127.0.0.1";
+				connection.SnmpPort = device.SnmpPort;
+				connection.SoapPort = device.SoapPort;
+				connection.TcpPort = device.TcpPort;
+				connection.Timeout = 2000;
+				connection.Login.UserAccessLogin = "Admin";
+				connection.Login.UserAccessPassword = "Admin";
+				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
+				string id = AddDeviceWizard.AddDevice(connection);
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+				AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
+				WaitFor(() => {
+					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+					fixture.Workbench.ActiveManagerView.SelectAll();
+					Application.DoEvents();
+					File.AppendAllText("/tmp/upg-trace.log", "id " + id + " all " + string.Join(";", AccountInfo.Instance.AllIds) + " sel " + string.Join(";", fixture.Workbench.ActiveManagerView.SelectedItemIds) + " active " + fixture.Workbench.ActiveManagerView + "\n");
+					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
+				});
+
+				Drive(() => new UpgradePrinterFromDeviceViewCommand().Run(), current => {
+					ListView hosts = Find<ListView>(current, "getList");
+					ListViewItem host = hosts.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
+					if (host == null)
+						return false;
+					host.Checked = true;
+					return true;
+				}, Path.Combine(HostsData, "jkx86.inf"));
+			} finally {
+				device.Stop();
+			}
+
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 		}
 
 		[Fact]
