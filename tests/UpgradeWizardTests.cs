@@ -23,7 +23,7 @@ using Xunit;
 namespace Fenvevo.Tests
 {
 	/// <summary>
-	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/hostviews.xml
+	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/upgrade.xml
 	/// (PRINTSRV1: 64-bit, PRINTSRV2: 32-bit, both taking LAB\admin); the INF files the wizards pick
 	/// lie beside them (hostsdata/*.inf).
 	/// </summary>
@@ -45,7 +45,7 @@ namespace Fenvevo.Tests
 			Directory.CreateDirectory(Data);
 			Hosts = Path.Combine(Data, "hosts.xml");
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), Hosts);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "upgrade.xml"), Hosts);
 			HostController.Instance.ShutDown(true);
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 		}
@@ -71,7 +71,7 @@ namespace Fenvevo.Tests
 		public UpgradeWizardTests(UpgradeWizardFixture fixture)
 		{
 			this.fixture = fixture;
-			File.Copy(Path.Combine(HostsData, "hostviews.xml"), fixture.Hosts, true);
+			File.Copy(Path.Combine(HostsData, "upgrade.xml"), fixture.Hosts, true);
 			HostController.Instance.ShutDown(true);
 			manager.DomainLogin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
 			string session = PollingManager.Instance.StartPollingSession();
@@ -86,7 +86,7 @@ namespace Fenvevo.Tests
 				PollingManager.Instance.StartPolling(param);
 			}
 			Thread.Sleep(300);
-			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session) && manager.GetQueueViewData().Rows.Count == 3);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session) && manager.GetQueueViewData().Rows.Count == 4);
 		}
 
 		static void WaitFor(Func<bool> condition)
@@ -271,13 +271,12 @@ namespace Fenvevo.Tests
 			return rows.Length == 1 ? rows[0]["DRIVER_VERSION"].ToString() : null;
 		}
 
-		/// <summary>A stand-in printer of model FS-1020D in the accounting devices view: its driver is PRINTSRV2's "Jalrovik FS-1020D KX".</summary>
-		[Fact(Skip = "device not yet listed in the accounting devices view")]
+		/// <summary>A stand-in printer of model TestLP-31 in the accounting devices view: its driver is PRINTSRV2's "Jalrovik TestLP-31 KX".</summary>
+		[Fact]
 		public void DeviceViewUpgradeInstallsTheDriverOfTheDeviceModelOnTheChosenHost()
 		{
-			string data = Path.Combine(fixture.Data, "fs1020d.xml");
-			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml"))
-				.Replace("model=\"TestLP-31\"", "model=\"FS-1020D\"").Replace("serial=\"STI", "serial=\"UPG"));
+			string data = Path.Combine(fixture.Data, "snmp-device.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml")).Replace("serial=\"STI", "serial=\"UPG"));
 			StandInDevice device = new StandInDevice(data, 0, 0, 0, null);
 			device.Start();
 			try {
@@ -297,7 +296,6 @@ namespace Fenvevo.Tests
 					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 					fixture.Workbench.ActiveManagerView.SelectAll();
 					Application.DoEvents();
-					File.AppendAllText("/tmp/upg-trace.log", "id " + id + " all " + string.Join(";", AccountInfo.Instance.AllIds) + " sel " + string.Join(";", fixture.Workbench.ActiveManagerView.SelectedItemIds) + " active " + fixture.Workbench.ActiveManagerView + "\n");
 					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
 				});
 
@@ -313,7 +311,8 @@ namespace Fenvevo.Tests
 				device.Stop();
 			}
 
-			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
+			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 		}
 
 		[Fact]
