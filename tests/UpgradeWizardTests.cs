@@ -16,6 +16,7 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Applications.PrinterUpgradeWizard;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostPolling;
 using Xunit;
@@ -64,6 +65,8 @@ namespace Fenvevo.Tests
 		static readonly string HostsData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata");
 		readonly UpgradeWizardFixture fixture;
 		readonly HostInfoManager manager = HostInfoManager.Instance;
+		/// <summary>Cancel the wizard once its INF files are taken (they are expected to be refused).</summary>
+		bool giveUp;
 		/// <summary>Texts of the message boxes the wizards showed.</summary>
 		readonly List<string> messages = new List<string>();
 
@@ -113,15 +116,12 @@ namespace Fenvevo.Tests
 		{
 			fixture.Workbench.SelectManagerView(view);
 			object mv = fixture.Workbench.ActiveManagerView;
-			for (int tries = 0; ; tries++) {
+			WaitFor(() => {
 				Pump(300);
 				((DefaultHostManagerView)mv).SetSelectedItems(new List<string>(ids));
 				Pump(300);
-				if (selectedCount() == ids.Length)
-					return;
-				File.AppendAllText("/tmp/upg-trace.log", "select try " + tries + " " + mv + " count " + selectedCount() + " hostrows " + manager.GetHostViewData().Rows.Count + " display " + fixture.Workbench.ActiveManagerView.DisplayItemTotalCount + "\n");
-				Assert.True(tries < 20, "selection did not hold");
-			}
+				return selectedCount() == ids.Length;
+			});
 		}
 
 		static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
@@ -160,17 +160,28 @@ namespace Fenvevo.Tests
 			HashSet<Control> done = new HashSet<Control>();
 			bool browsed = false, first = true;
 			HashSet<Form> opened = new HashSet<Form>();
+			DateTime end = DateTime.Now.AddMinutes(1);
+			bool timedOut = false;
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
 			timer.Tick += delegate {
 				List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f != fixture.Workbench && f.Visible).ToList();
 				if (forms.Count == 0)
 					return;
+				if (DateTime.Now > end) {
+					// Stuck: every window goes (Mono does not close a disabled form).
+					timedOut = true;
+					forms.Reverse();
+					foreach (Form form in forms) {
+						form.Enabled = true;
+						form.Dispose();
+					}
+					return;
+				}
 				Form top = forms.Last();
 				opened.UnionWith(forms);
 				switch (top.GetType().Name) {
 				case "MessageBoxForm":
 					messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
-					File.AppendAllText("/tmp/upg-trace.log", "message " + messages.Last() + "\n");
 					top.BeginInvoke(new MethodInvoker(top.Controls.OfType<Button>().First().PerformClick));
 					return;
 				case "HaveDiskDlg":
@@ -205,8 +216,13 @@ namespace Fenvevo.Tests
 						top.BeginInvoke(new MethodInvoker(haveDisk.PerformClick));
 						return;
 					}
+					if (haveDisk != null && files.Count == 0 && giveUp) {
+						// The INF files are refused: the user gives up.
+						done.Add(current);
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "buttonCancel").PerformClick));
+						return;
+					}
 					if (next.Enabled) {
-						File.AppendAllText("/tmp/upg-trace.log", "next on " + current.GetType().Name + "\n");
 						done.Add(current);
 						top.BeginInvoke(new MethodInvoker(next.PerformClick));
 					}
@@ -227,16 +243,7 @@ namespace Fenvevo.Tests
 				foreach (Form form in opened)
 					form.Dispose();
 			}
-		}
-
-		void DumpTree(Control c, string indent)
-		{
-			string extra = "";
-			if (c is TreeView)
-				extra = " nodes: " + string.Join(" | ", Nodes(((TreeView)c).Nodes).Select(n => n.Text + (n.Checked ? "[x]" : "")));
-			File.AppendAllText("/tmp/upg-trace.log", indent + c.GetType().FullName + " '" + c.Name + "' text='" + c.Text + "' vis=" + c.Visible + " en=" + c.Enabled + extra + "\n");
-			foreach (Control child in c.Controls)
-				DumpTree(child, indent + "  ");
+			Assert.False(timedOut, "a wizard window stayed open");
 		}
 
 		/// <summary>The driver's version on the stand-in host, as its data file now holds it.</summary>
@@ -261,6 +268,7 @@ namespace Fenvevo.Tests
 				return true;
 			}, Path.Combine(HostsData, "jkx86.inf"));
 
+			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik FS-1020D KX") == "5.3.2211.0");
 		}
@@ -285,7 +293,7 @@ namespace Fenvevo.Tests
 				connection.SnmpPort = device.SnmpPort;
 				connection.SoapPort = device.SoapPort;
 				connection.TcpPort = device.TcpPort;
-				connection.Timeout = 2000;
+				connection.Timeout = 5000;
 				connection.Login.UserAccessLogin = "Admin";
 				connection.Login.UserAccessPassword = "Admin";
 				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
@@ -311,6 +319,7 @@ namespace Fenvevo.Tests
 				device.Stop();
 			}
 
+			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 		}
@@ -322,8 +331,22 @@ namespace Fenvevo.Tests
 
 			Drive(() => new DVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
 
+			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
+		}
+
+		/// <summary>An INF older than the installed driver (5.2.0.0 against 5.2.1106.0: lower in the third part only) is refused with the wizard's message; nothing is installed.</summary>
+		[Fact]
+		public void OlderInfIsRefusedAndTheHostKeepsItsDriver()
+		{
+			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-4020DN KX,PRINTSRV1");
+
+			giveUp = true;
+			Drive(() => new DriverUpgradePrinterToolCommand().Run(), null, Path.Combine(HostsData, "jkold64.inf"));
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("inf_lowerversion_compared_prev_file") }, messages);
 			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
 		}
 
@@ -334,6 +357,7 @@ namespace Fenvevo.Tests
 
 			Drive(() => new QVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
 
+			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
 		}
@@ -345,6 +369,7 @@ namespace Fenvevo.Tests
 
 			Drive(() => new QVInstallAddlDriverCommand().Run(), null, Path.Combine(HostsData, "jkx64new.inf"));
 
+			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 		}
