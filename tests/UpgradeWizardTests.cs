@@ -1,0 +1,377 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using FirebirdSql.Data.FirebirdClient;
+using DeviceStandIn;
+using Fenvevo.Account.Applications.AccountInfo;
+using Fenvevo.Core;
+using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using Fenvevo.Core.Workbench;
+using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Applications.PrinterUpgradeWizard;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Host.HostController;
+using Fenvevo.Host.Services.HostPolling;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+	/// <summary>
+	/// The program started on a new workspace with the stand-in hosts of tests/data/hosts/upgrade.xml
+	/// (PRINTSRV1: 64-bit, PRINTSRV2: 32-bit, both taking LAB\admin); the INF files the wizards pick
+	/// lie beside them (hostsdata/*.inf).
+	/// </summary>
+	public class UpgradeWizardFixture : IDisposable
+	{
+		public readonly string Data = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
+		public readonly string Hosts;
+		public readonly WorkbenchForm Workbench;
+
+		public UpgradeWizardFixture()
+		{
+			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
+				try {
+					Dns.GetHostEntry(line.Split(' ')[1]);
+				} catch (Exception) {
+					File.AppendAllText("/etc/hosts", line + "\n");
+				}
+			}
+			Directory.CreateDirectory(Data);
+			Hosts = Path.Combine(Data, "hosts.xml");
+			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "upgrade.xml"), Hosts);
+			HostController.Instance.ShutDown(true);
+			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+		}
+
+		public void Dispose()
+		{
+			Program.Stop();
+			HostController.Instance.ShutDown(true);
+			FbConnection.ClearAllPools();
+			Directory.Delete(Data, true);
+		}
+	}
+
+	public class UpgradeWizardTests : IClassFixture<UpgradeWizardFixture>
+	{
+		static readonly string HostsData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata");
+		readonly UpgradeWizardFixture fixture;
+		readonly HostInfoManager manager = HostInfoManager.Instance;
+		/// <summary>Cancel the wizard once its INF files are taken (they are expected to be refused).</summary>
+		bool giveUp;
+		/// <summary>Texts of the message boxes the wizards showed.</summary>
+		readonly List<string> messages = new List<string>();
+
+		/// <summary>Each test starts from the stand-in hosts as the data file has them, polled with the domain login.</summary>
+		public UpgradeWizardTests(UpgradeWizardFixture fixture)
+		{
+			this.fixture = fixture;
+			File.Copy(Path.Combine(HostsData, "upgrade.xml"), fixture.Hosts, true);
+			HostController.Instance.ShutDown(true);
+			manager.DomainLogin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
+			string session = PollingManager.Instance.StartPollingSession();
+			foreach (string host in new[] { "127.0.0.2", "127.0.0.3" }) {
+				PollingParam param = new PollingParam();
+				param.HostNameOrIP = host;
+				param.UserName = "admin";
+				param.Password = "Secret";
+				param.Domain = "LAB";
+				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
+				param.Session = session;
+				PollingManager.Instance.StartPolling(param);
+			}
+			Thread.Sleep(300);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session) && manager.GetQueueViewData().Rows.Count == 4);
+		}
+
+		static void WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(40);
+			while (!condition()) {
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		static void Pump(int ms)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>Shows the manager view and selects the items, as a user does before opening a wizard (the views reload while polling ends, so the selection is made once they are still).</summary>
+		void Select(string view, Func<int> selectedCount, params string[] ids)
+		{
+			fixture.Workbench.SelectManagerView(view);
+			object mv = fixture.Workbench.ActiveManagerView;
+			WaitFor(() => {
+				Pump(300);
+				((DefaultHostManagerView)mv).SetSelectedItems(new List<string>(ids));
+				Pump(300);
+				return selectedCount() == ids.Length;
+			});
+		}
+
+		static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode n in nodes) {
+				yield return n;
+				foreach (TreeNode m in Nodes(n.Nodes))
+					yield return m;
+			}
+		}
+
+		/// <summary>Checks a tree node as a mouse click does (the wizards count only user checks).</summary>
+		static void Check(TreeView tree, TreeNode node)
+		{
+			node.Checked = true;
+			typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+		}
+
+		static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Runs the command and drives what it opens, from a timer on the UI thread: message boxes are
+		/// answered OK (their texts kept); the first wizard step gets the test's action (true: it is
+		/// done); an INF step gets one Have Disk pass per INF file, where the Have Disk dialog browses
+		/// to the file and takes it; other steps go on with Next once it is enabled; the result window
+		/// is closed once its run has ended.
+		/// </summary>
+		void Drive(Action command, Func<Control, bool> firstStep, params string[] infs)
+		{
+			Queue<string> files = new Queue<string>(infs);
+			string inf = null;
+			HashSet<Control> done = new HashSet<Control>();
+			bool browsed = false, first = true;
+			HashSet<Form> opened = new HashSet<Form>();
+			DateTime end = DateTime.Now.AddMinutes(1);
+			bool timedOut = false;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
+			timer.Tick += delegate {
+				List<Form> forms = Application.OpenForms.Cast<Form>().Where(f => f != fixture.Workbench && f.Visible).ToList();
+				if (forms.Count == 0)
+					return;
+				if (DateTime.Now > end) {
+					// Stuck: every window goes (Mono does not close a disabled form).
+					timedOut = true;
+					forms.Reverse();
+					foreach (Form form in forms) {
+						form.Enabled = true;
+						form.Dispose();
+					}
+					return;
+				}
+				Form top = forms.Last();
+				opened.UnionWith(forms);
+				switch (top.GetType().Name) {
+				case "MessageBoxForm":
+					messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
+					top.BeginInvoke(new MethodInvoker(top.Controls.OfType<Button>().First().PerformClick));
+					return;
+				case "HaveDiskDlg":
+					if (Find<ListBox>(top, "lsbDevices").Items.Count > 0) {
+						browsed = false;
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "btnOk").PerformClick));
+					} else if (!browsed) {
+						browsed = true;
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "btnBrowse").PerformClick));
+					}
+					return;
+				}
+				if (top.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm") {
+					// Mono's file dialog: the file name box, then Open.
+					top.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.inf")).Text = inf;
+					top.BeginInvoke(new MethodInvoker(top.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick));
+					return;
+				}
+				Control current = top.Controls.OfType<UserControl>().FirstOrDefault();
+				Button next = Find<Button>(top, "buttonNext");
+				if (current != null && next != null) {
+					Label busy = Find<Label>(current, "lbMsg");
+					if (!top.Enabled || (busy != null && busy.Visible) || done.Contains(current))
+						return;
+					Button haveDisk = Find<Button>(current, "button_havedisk");
+					if (first && firstStep != null) {
+						if (!firstStep(current))
+							return;
+						first = false;
+					} else if (haveDisk != null && files.Count > 0) {
+						inf = files.Dequeue();
+						top.BeginInvoke(new MethodInvoker(haveDisk.PerformClick));
+						return;
+					}
+					if (haveDisk != null && files.Count == 0 && giveUp) {
+						// The INF files are refused: the user gives up.
+						done.Add(current);
+						top.BeginInvoke(new MethodInvoker(Find<Button>(top, "buttonCancel").PerformClick));
+						return;
+					}
+					if (next.Enabled) {
+						done.Add(current);
+						top.BeginInvoke(new MethodInvoker(next.PerformClick));
+					}
+					return;
+				}
+				Button close = Find<Button>(top, "button2");
+				if (close != null && close.Enabled) {
+					top.BeginInvoke(new MethodInvoker(close.PerformClick));
+					return;
+				}
+			};
+			timer.Start();
+			try {
+				command();
+			} finally {
+				timer.Dispose();
+				// Closed modal windows are only hidden: dispose them here, not in a finalizer.
+				foreach (Form form in opened)
+					form.Dispose();
+			}
+			Assert.False(timedOut, "a wizard window stayed open");
+		}
+
+		/// <summary>The driver's version on the stand-in host, as its data file now holds it.</summary>
+		string Installed(string host, string driver, string env)
+		{
+			XElement element = XDocument.Load(fixture.Hosts).Root.Elements("host").Single(h => (string)h.Attribute("name") == host)
+				.Elements("driver").SingleOrDefault(d => (string)d.Attribute("name") == driver && (string)d.Attribute("env") == env);
+			return element == null ? null : (string)element.Attribute("version");
+		}
+
+		[Fact]
+		public void HostViewUpgradeInstallsTheNewerDriverOnTheHost()
+		{
+			Select("HostInfo_MV_Hosts", () => manager.GetSelectedHosts().Count, "PRINTSRV2");
+
+			Drive(() => new HVUpgradePrinterCommand().Run(), current => {
+				TreeView tree = Find<TreeView>(current, "treeView_upgrade");
+				TreeNode node = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == "Jalrovik FS-1020D KX");
+				if (node == null)
+					return false;
+				Check(tree, node);
+				return true;
+			}, Path.Combine(HostsData, "jkx86.inf"));
+
+			Assert.Empty(messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik FS-1020D KX") == "5.3.2211.0");
+		}
+
+		string DriverViewVersion(string host, string driver)
+		{
+			System.Data.DataRow[] rows = manager.GetDriverViewData().Select("HOST_NAME = '" + host + "' AND DRIVER_NAME = '" + driver + "'");
+			return rows.Length == 1 ? rows[0]["DRIVER_VERSION"].ToString() : null;
+		}
+
+		/// <summary>A stand-in printer of model TestLP-31 in the accounting devices view: its driver is PRINTSRV2's "Jalrovik TestLP-31 KX".</summary>
+		[Fact]
+		public void DeviceViewUpgradeInstallsTheDriverOfTheDeviceModelOnTheChosenHost()
+		{
+			string data = Path.Combine(fixture.Data, "snmp-device.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml")).Replace("serial=\"STI", "serial=\"UPG"));
+			StandInDevice device = new StandInDevice(data, 0, 0, 0, null);
+			device.Start();
+			try {
+				ConnectionInfo connection = new ConnectionInfo();
+				connection.IpAddress = "127.0.0.1";
+				connection.SnmpPort = device.SnmpPort;
+				connection.SoapPort = device.SoapPort;
+				connection.TcpPort = device.TcpPort;
+				connection.Timeout = 5000;
+				connection.Login.UserAccessLogin = "Admin";
+				connection.Login.UserAccessPassword = "Admin";
+				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
+				string id = AddDeviceWizard.AddDevice(connection);
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+				AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
+				WaitFor(() => {
+					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+					fixture.Workbench.ActiveManagerView.SelectAll();
+					Application.DoEvents();
+					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
+				});
+
+				Drive(() => new UpgradePrinterFromDeviceViewCommand().Run(), current => {
+					ListView hosts = Find<ListView>(current, "getList");
+					ListViewItem host = hosts.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
+					if (host == null)
+						return false;
+					host.Checked = true;
+					return true;
+				}, Path.Combine(HostsData, "jkx86.inf"));
+			} finally {
+				device.Stop();
+			}
+
+			Assert.Empty(messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
+			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+		}
+
+		[Fact]
+		public void DriverViewUpgradeInstallsBothArchitecturesOfTheDriver()
+		{
+			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-2000D KX,PRINTSRV1");
+
+			Drive(() => new DVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Empty(messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
+		}
+
+		/// <summary>An INF older than the installed driver (5.2.0.0 against 5.2.1106.0: lower in the third part only) is refused with the wizard's message; nothing is installed.</summary>
+		[Fact]
+		public void OlderInfIsRefusedAndTheHostKeepsItsDriver()
+		{
+			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-4020DN KX,PRINTSRV1");
+
+			giveUp = true;
+			Drive(() => new DriverUpgradePrinterToolCommand().Run(), null, Path.Combine(HostsData, "jkold64.inf"));
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("inf_lowerversion_compared_prev_file") }, messages);
+			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
+		}
+
+		[Fact]
+		public void QueueViewUpgradeInstallsTheQueueDriver()
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Office,PRINTSRV1");
+
+			Drive(() => new QVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Empty(messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+		}
+
+		[Fact]
+		public void QueueViewInstallsTheAdditionalDriverOfTheOtherArchitecture()
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Lab,PRINTSRV2");
+
+			Drive(() => new QVInstallAddlDriverCommand().Run(), null, Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Empty(messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
+			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+		}
+	}
+}
