@@ -48,7 +48,7 @@ namespace Fenvevo.Tests
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), Hosts);
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
 			HostController.Instance.ShutDown(true);
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 		}
 
 		/// <summary>Waits for the refreshes the wizards start when they end (the controller is not to be shut down under them).</summary>
@@ -74,7 +74,7 @@ namespace Fenvevo.Tests
 			HostInfoManager manager = HostInfoManager.Instance;
 			foreach (DefaultHostManagerView view in new DefaultHostManagerView[] { manager.HostView, manager.DriverView, manager.QueueView })
 				view.ContentView.Dispose();
-			Program.Stop();
+			TestProgram.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);

@@ -48,12 +48,12 @@ namespace Fenvevo.Tests
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "upgrade.xml"), Hosts);
 			HostController.Instance.ShutDown(true);
-			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			Workbench = TestProgram.Start(Data);
 		}
 
 		public void Dispose()
 		{
-			Program.Stop();
+			TestProgram.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
