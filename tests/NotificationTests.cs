@@ -82,6 +82,9 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
+			// Under Mono the modal dialogs run here can leave the workbench disabled, and Close() passes over a disabled
+			// form: enabled again, it closes and leaves the open forms (a later test looks through them).
+			Workbench.Enabled = true;
 			Program.Stop();
 			ForgetAccountInfo();
 			Device.Stop();
