@@ -24,6 +24,10 @@ namespace Fenvevo.Tests
 
 		public static void Stop()
 		{
+			// Mono leaves the workbench disabled when a modal dialog a test drove disposed itself,
+			// and a disabled form does not close.
+			if (WorkbenchForm.Instance != null)
+				WorkbenchForm.Instance.Enabled = true;
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			ForgetAccountViews();
