@@ -60,9 +60,6 @@ namespace Fenvevo.Tests
 		{
 			foreach (DiscoveryParam param in DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList)
 				SchedulerManagerFactory.GetSchedulerManager().DeleteJob(param.JobId);
-			// Mono leaves the forms a modal dialog disabled when the dialog disposes itself (016's
-			// dialogs close so); a disabled workbench would not close.
-			Workbench.Enabled = true;
 			TestProgram.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
