@@ -68,8 +68,10 @@ namespace Fenvevo.Tests
 			mainForm.GetType().GetMethod("SelectDetailview").Invoke(mainForm, new object[] { new List<string> { deviceId } });
 			Assert.Equal(new[] { deviceId }, AccountInfo.Instance.SelectedIds);
 			ToolStrip toolbar = Field<ToolStrip>(mainForm, "toolbar");
+			Application.DoEvents();
 			ToolbarService.UpdateToolbar(toolbar);
 			ToolStripItem item = toolbar.Items[itemId];
+			Assert.True(item != null, string.Join(", ", toolbar.Items.Cast<ToolStripItem>().Select(i => i.Name)));
 			Assert.True(item.Enabled);
 			AccountInfoTests.Modal(() => item.PerformClick());
 		}
