@@ -38,6 +38,12 @@ namespace Fenvevo.Tests
 			SnmpId = Add("snmp-device.xml", "MSC", true, out Snmp);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { SourceId, SoapId, SnmpId }, true));
+			// The view takes the managed state in on the UI thread.
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (DateTime.Now < end && new[] { SourceId, SoapId, SnmpId }.Any(id => AccountInfo.Instance.GetPropertyById(id, "MANAGE") != "1")) {
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
 		}
 
 		private string Add(string dataFile, string serial, bool destination, out StandInDevice device)
@@ -64,10 +70,6 @@ namespace Fenvevo.Tests
 
 		public void Dispose()
 		{
-			// 011's view content is one object a process: kept from being disposed with this workbench.
-			Control view = Workbench.ActiveManagerView == null ? null : Workbench.ActiveManagerView.ContentView as Control;
-			if (view != null && view.Parent != null)
-				view.Parent.Controls.Remove(view);
 			TestProgram.Stop();
 			Source.Stop();
 			Soap.Stop();
@@ -173,6 +175,29 @@ namespace Fenvevo.Tests
 				Assert.False(Copy(wizard, messages));
 			}
 			Assert.Equal("Engineering", fixture.Snmp.State.Find("1002").Name);
+		}
+
+		[Fact]
+		public void AccountListTravelsThroughACsvFile()
+		{
+			string file = Path.Combine(fixture.Data, "accounts.csv");
+			List<string> messages = new List<string>();
+			using (MultiSetWizard wizard = new MultiSetWizard()) {
+				wizard.ChooseCopier("AccountList");
+				wizard.ChooseSourceDevice(fixture.SourceId);
+				wizard.ChooseDestinationFile(file);
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+				string header = File.ReadAllLines(file)[0];
+				Assert.StartsWith("AccountID,AccountName,", header);
+				// A row added by hand, with as many cells as the header.
+				File.AppendAllText(file, "4004,Research" + new string(',', header.Count(c => c == ',') - 1) + Environment.NewLine);
+
+				wizard.ChooseSourceFile(file);
+				wizard.ChooseDestinationDevices(new[] { fixture.SoapId });
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+			}
+			Assert.Contains("4004", Accounts(fixture.Soap));
+			Assert.Equal("Research", fixture.Soap.State.Find("4004").Name);
 		}
 
 		[Fact]
