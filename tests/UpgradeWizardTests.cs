@@ -15,10 +15,10 @@ using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Host.Applications.HostInfo;
-using Fenvevo.Host.Applications.PrinterUpgradeWizard;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostPolling;
+using ICSharpCode.Core;
 using Xunit;
 
 namespace Fenvevo.Tests
@@ -141,6 +141,14 @@ namespace Fenvevo.Tests
 				.Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
 		}
 
+		/// <summary>The command the part's .addin registers at the path under the id, once its conditions enable it for the current selection (a host's refresh may be ending), as the menu or toolbar item runs it.</summary>
+		static Action Registered(string path, string id)
+		{
+			Codon codon = AddInTree.GetTreeNode(path).Codons.Single(c => c.Id == id && c.AddIn.Name == "PrinterUpgradeWizard");
+			WaitFor(() => codon.GetFailedAction(null) == ConditionFailedAction.Nothing);
+			return ((ICommand)codon.BuildItem(null)).Run;
+		}
+
 		static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true).FirstOrDefault();
@@ -259,7 +267,7 @@ namespace Fenvevo.Tests
 		{
 			Select("HostInfo_MV_Hosts", () => manager.GetSelectedHosts().Count, "PRINTSRV2");
 
-			Drive(() => new HVUpgradePrinterCommand().Run(), current => {
+			Drive(Registered("/Fenvevo/HostInfoList/ContextMenu", "UpgradeDriver"), current => {
 				TreeView tree = Find<TreeView>(current, "treeView_upgrade");
 				TreeNode node = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == "Jalrovik FS-1020D KX");
 				if (node == null)
@@ -307,7 +315,7 @@ namespace Fenvevo.Tests
 					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
 				});
 
-				Drive(() => new UpgradePrinterFromDeviceViewCommand().Run(), current => {
+				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), current => {
 					ListView hosts = Find<ListView>(current, "getList");
 					ListViewItem host = hosts.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
 					if (host == null)
@@ -322,6 +330,7 @@ namespace Fenvevo.Tests
 			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik TestLP-31 KX") == "5.3.2211.0");
 		}
 
 		[Fact]
@@ -329,12 +338,13 @@ namespace Fenvevo.Tests
 		{
 			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-2000D KX,PRINTSRV1");
 
-			Drive(() => new DVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+			Drive(Registered("/Fenvevo/DriverInfoList/ContextMenu", "UpgradeDriver"), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
 
 			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
 			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
+			WaitFor(() => DriverViewVersion("PRINTSRV1", "Jalrovik FS-2000D KX") == "5.3.2211.0");
 		}
 
 		/// <summary>An INF older than the installed driver (5.2.0.0 against 5.2.1106.0: lower in the third part only) is refused with the wizard's message; nothing is installed.</summary>
@@ -344,7 +354,7 @@ namespace Fenvevo.Tests
 			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-4020DN KX,PRINTSRV1");
 
 			giveUp = true;
-			Drive(() => new DriverUpgradePrinterToolCommand().Run(), null, Path.Combine(HostsData, "jkold64.inf"));
+			Drive(Registered("/Fenvevo/DriverInfoList/Toolbar", "UpgradeDriver"), null, Path.Combine(HostsData, "jkold64.inf"));
 
 			Assert.Equal(new[] { LocalizeManager.GetLocalized("inf_lowerversion_compared_prev_file") }, messages);
 			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
@@ -355,11 +365,12 @@ namespace Fenvevo.Tests
 		{
 			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Office,PRINTSRV1");
 
-			Drive(() => new QVUpgradePrinterCommand().Run(), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
+			Drive(Registered("/Fenvevo/QueueInfoList/ContextMenu", "UpgradeDriver"), null, Path.Combine(HostsData, "jkx86.inf"), Path.Combine(HostsData, "jkx64new.inf"));
 
 			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows NT x86"));
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+			WaitFor(() => DriverViewVersion("PRINTSRV1", "Jalrovik FS-2000D KX") == "5.3.2211.0");
 		}
 
 		[Fact]
@@ -367,11 +378,12 @@ namespace Fenvevo.Tests
 		{
 			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Lab,PRINTSRV2");
 
-			Drive(() => new QVInstallAddlDriverCommand().Run(), null, Path.Combine(HostsData, "jkx64new.inf"));
+			Drive(Registered("/Fenvevo/QueueInfoList/ContextMenu", "InstallAddlDriver"), null, Path.Combine(HostsData, "jkx64new.inf"));
 
 			Assert.Empty(messages);
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
+			Pump(2000);  // the host's refresh the wizard started ends
 		}
 	}
 }
