@@ -57,7 +57,6 @@ namespace Fenvevo.Tests
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
-			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", null);
 		}
 	}
 
