@@ -20,11 +20,16 @@ while kill -0 $pid 2>/dev/null; do
 	if [ -n "$stopped" ]; then kill -KILL -- -$pid 2>/dev/null || kill -KILL $pid; break; fi
 	sleep 2
 done
-rc=0; wait $pid || rc=$?
+wait $pid || true
 sleep 1
-case "$stopped" in
-	timeout) echo "The tests did not finish within 45 minutes."; exit 1 ;;
-	after) echo "The runner did not exit after the tests finished: stopped."
-		if grep -q '\[FAIL\]' "$log"; then exit 1; fi; exit 0 ;;
-esac
-exit $rc
+if [ "$stopped" = timeout ]; then echo "The tests did not finish within 45 minutes."; exit 1; fi
+[ -z "$stopped" ] || echo "The runner did not exit after the tests finished: stopped."
+# Mono may also end the runner with an error while finalizing the tests' domain after the summary,
+# so the outcome is read from the output: the summary's counts, else the failures it reported.
+if grep -q '^=== TEST EXECUTION SUMMARY ===' "$log"; then
+	! grep -E '^ +Fenvevo\.Tests +Total:' "$log" | grep -vq 'Errors: 0, Failed: 0,'
+elif grep -q '^  Finished: ' "$log"; then
+	! grep -q '\[FAIL\]' "$log"
+else
+	exit 1
+fi

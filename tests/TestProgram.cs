@@ -3,21 +3,23 @@ using System.Reflection;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Core;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 
 namespace Fenvevo.Tests
 {
 	/// <summary>
-	/// Starts and stops the program for a test class. 011's account views are one per process and
-	/// keep the view content of the workbench they were first shown in; a test class that starts the
-	/// program again gets new ones. The host controller's helper, which serves the hosts file of
+	/// Starts and stops the program for a test class. 011's account views and 013's host views are
+	/// one per process and keep the view content of the workbench they were first shown in, and 023's
+	/// host data the previous workspace's rows; a test class that starts the program again gets new ones. The host controller's helper, which serves the hosts file of
 	/// FENVEVO_HOSTS_FILE, is stopped on both sides, so each class's hosts file is the one read.
 	/// </summary>
 	static class TestProgram
 	{
 		public static WorkbenchForm Start(string data)
 		{
-			ForgetAccountViews();
+			ForgetViews();
 			HostController.Instance.ShutDown(true);
 			return Program.Start(AppDomain.CurrentDomain.BaseDirectory, data);
 		}
@@ -30,12 +32,13 @@ namespace Fenvevo.Tests
 				WorkbenchForm.Instance.Enabled = true;
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
-			ForgetAccountViews();
+			ForgetViews();
 		}
 
-		static void ForgetAccountViews()
+		static void ForgetViews()
 		{
-			typeof(AccountInfo).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			foreach (Type type in new[] { typeof(AccountInfo), typeof(HostInfoManager), typeof(HostDataManager) })
+				type.GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 	}
 }
