@@ -46,6 +46,10 @@ namespace Fenvevo.Core.Workbench
 			Size = new Size(1024, 720);
 			StartPosition = FormStartPosition.CenterScreen;
 			KeyPreview = true;
+			// Mono leaves the window disabled when a modal dialog disposes itself instead of closing
+			// (016's dialogs do so): it is enabled again once no modal dialog is open.
+			Application.Idle += ReEnableAfterModalDialog;
+			FormClosed += delegate { Application.Idle -= ReEnableAfterModalDialog; };
 
 			treeImages.ColorDepth = ColorDepth.Depth32Bit;
 			treeImages.Images.Add(new Bitmap(16, 16));
@@ -145,6 +149,16 @@ namespace Fenvevo.Core.Workbench
 				ShowSelectedNode();
 			else
 				navigationTree.SelectedNode = view.TreeNodeData;
+		}
+
+		void ReEnableAfterModalDialog(object sender, EventArgs e)
+		{
+			if (Enabled || IsDisposed)
+				return;
+			foreach (Form form in Application.OpenForms)
+				if (form.Modal)
+					return;
+			Enabled = true;
 		}
 
 		/// <summary>The control that has the focus, inside the window's nested containers.</summary>
