@@ -17,6 +17,7 @@ using ICSharpCode.Core;
 using Fenvevo.Host.Applications.HostDiscoveryApp;
 using Fenvevo.Host.Applications.HostDiscoveryApp.Gui;
 using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostDiscovery;
 using DirectoryStandIn;
@@ -39,6 +40,7 @@ namespace Fenvevo.Tests
 
 		public HostDiscoveryFixture()
 		{
+			ForgetHostData();
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapHost", "127.0.0.1");
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", Directory.Port.ToString());
 			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
@@ -56,6 +58,15 @@ namespace Fenvevo.Tests
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
 		}
 
+		/// <summary>
+		/// 023's HostDataManager keeps the host rows of the workspace it first read for the life of
+		/// the process; another test class's workspace is a new database, so its copy is dropped.
+		/// </summary>
+		static void ForgetHostData()
+		{
+			typeof(HostDataManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
+
 		public void Dispose()
 		{
 			foreach (DiscoveryParam param in DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList)
@@ -66,6 +77,7 @@ namespace Fenvevo.Tests
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
+			ForgetHostData();
 			Directory.Dispose();
 			System.IO.Directory.Delete(Data, true);
 		}
