@@ -60,7 +60,8 @@ namespace Fenvevo.Tests
 
 		/// <summary>
 		/// 023's HostDataManager keeps the host rows of the workspace it first read for the life of
-		/// the process; another test class's workspace is a new database, so its copy is dropped.
+		/// the process; another test class's workspace is a new database, so its copy is dropped
+		/// (read again on first use).
 		/// </summary>
 		static void ForgetHostData()
 		{
@@ -77,9 +78,11 @@ namespace Fenvevo.Tests
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
-			ForgetHostData();
 			Directory.Dispose();
 			System.IO.Directory.Delete(Data, true);
+			// Later classes find an empty copy (its database is gone), not this workspace's hosts.
+			ForgetHostData();
+			HostDataManager.Instance.ToString();
 		}
 	}
 
