@@ -104,11 +104,35 @@ namespace Fenvevo.Tests
 			manager.DomainLogin = Admin;
 		}
 
+		/// <summary>
+		/// Runs what the wizard's background workers post (progress, completion) on the test's own
+		/// thread as WaitFor pumps, whichever thread earlier test classes made forms on.
+		/// </summary>
+		class PumpedContext : SynchronizationContext
+		{
+			readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>> posted = new System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				posted.Enqueue(Tuple.Create(d, state));
+			}
+
+			public void Run()
+			{
+				Tuple<SendOrPostCallback, object> item;
+				while (posted.TryDequeue(out item))
+					item.Item1(item.Item2);
+			}
+		}
+
+		static readonly PumpedContext Pumped = new PumpedContext();
+
 		static void WaitFor(Func<bool> condition)
 		{
 			DateTime end = DateTime.Now.AddSeconds(40);
 			while (!condition()) {
 				Assert.True(DateTime.Now < end, "timed out");
+				Pumped.Run();
 				Application.DoEvents();
 				Thread.Sleep(50);
 			}
@@ -157,6 +181,7 @@ namespace Fenvevo.Tests
 
 		static DiscoveryWizard OpenWizard()
 		{
+			SynchronizationContext.SetSynchronizationContext(Pumped);
 			new AddHostCommand().Run();
 			return Application.OpenForms.OfType<DiscoveryWizard>().Single();
 		}
