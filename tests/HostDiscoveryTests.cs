@@ -40,7 +40,7 @@ namespace Fenvevo.Tests
 
 		public HostDiscoveryFixture()
 		{
-			ForgetHostData();
+			HostData.SetValue(null, null);
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapHost", "127.0.0.1");
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", Directory.Port.ToString());
 			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
@@ -60,13 +60,10 @@ namespace Fenvevo.Tests
 
 		/// <summary>
 		/// 023's HostDataManager keeps the host rows of the workspace it first read for the life of
-		/// the process; another test class's workspace is a new database, so its copy is dropped
-		/// (read again on first use).
+		/// the process; this class's workspace is a new database, so it gets a copy of its own (read
+		/// on first use), and leaves an empty one behind.
 		/// </summary>
-		static void ForgetHostData()
-		{
-			typeof(HostDataManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		}
+		static readonly FieldInfo HostData = typeof(HostDataManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
 
 		public void Dispose()
 		{
@@ -75,19 +72,20 @@ namespace Fenvevo.Tests
 			// Mono leaves the forms a modal dialog disabled when the dialog disposes itself (016's
 			// dialogs close so); a disabled workbench would not close.
 			Workbench.Enabled = true;
+			WorkspaceManager.Instance.ClearOut();
+			HostData.SetValue(null, null);
+			HostDataManager.Instance.ToString();
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Dispose();
 			System.IO.Directory.Delete(Data, true);
-			// Later classes find an empty copy (its database is gone), not this workspace's hosts.
-			ForgetHostData();
-			HostDataManager.Instance.ToString();
 		}
 	}
 
-	public class HostDiscoveryTests : IClassFixture<HostDiscoveryFixture>
+	public class HostDiscoveryTests : IClassFixture<HostDiscoveryFixture>, IDisposable
 	{
+		readonly SynchronizationContext previousContext = SynchronizationContext.Current;
 		static readonly HostLoginInfo Admin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
 		readonly HostDiscoveryFixture fixture;
 		readonly HostInfoManager manager = HostInfoManager.Instance;
@@ -102,6 +100,11 @@ namespace Fenvevo.Tests
 			DiscoveryController.Instance.DiscoverHosts(param, true);
 			WaitFor(() => Status("PRINTSRV1") == "Disconnected" && Status("PRINTSRV2") == "Disconnected");
 			manager.DomainLogin = Admin;
+		}
+
+		public void Dispose()
+		{
+			SynchronizationContext.SetSynchronizationContext(previousContext);
 		}
 
 		/// <summary>
