@@ -17,6 +17,7 @@ using ICSharpCode.Core;
 using Fenvevo.Host.Applications.HostDiscoveryApp;
 using Fenvevo.Host.Applications.HostDiscoveryApp.Gui;
 using Fenvevo.Host.Applications.HostInfo;
+using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostDiscovery;
 using DirectoryStandIn;
@@ -68,8 +69,9 @@ namespace Fenvevo.Tests
 		}
 	}
 
-	public class HostDiscoveryTests : IClassFixture<HostDiscoveryFixture>
+	public class HostDiscoveryTests : IClassFixture<HostDiscoveryFixture>, IDisposable
 	{
+		readonly SynchronizationContext previousContext = SynchronizationContext.Current;
 		static readonly HostLoginInfo Admin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
 		readonly HostDiscoveryFixture fixture;
 		readonly HostInfoManager manager = HostInfoManager.Instance;
@@ -86,11 +88,40 @@ namespace Fenvevo.Tests
 			manager.DomainLogin = Admin;
 		}
 
+		public void Dispose()
+		{
+			SynchronizationContext.SetSynchronizationContext(previousContext);
+		}
+
+		/// <summary>
+		/// Runs what the wizard's background workers post (progress, completion) on the test's own
+		/// thread as WaitFor pumps, whichever thread earlier test classes made forms on.
+		/// </summary>
+		class PumpedContext : SynchronizationContext
+		{
+			readonly System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>> posted = new System.Collections.Concurrent.ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				posted.Enqueue(Tuple.Create(d, state));
+			}
+
+			public void Run()
+			{
+				Tuple<SendOrPostCallback, object> item;
+				while (posted.TryDequeue(out item))
+					item.Item1(item.Item2);
+			}
+		}
+
+		static readonly PumpedContext Pumped = new PumpedContext();
+
 		static void WaitFor(Func<bool> condition)
 		{
 			DateTime end = DateTime.Now.AddSeconds(40);
 			while (!condition()) {
 				Assert.True(DateTime.Now < end, "timed out");
+				Pumped.Run();
 				Application.DoEvents();
 				Thread.Sleep(50);
 			}
@@ -139,6 +170,7 @@ namespace Fenvevo.Tests
 
 		static DiscoveryWizard OpenWizard()
 		{
+			SynchronizationContext.SetSynchronizationContext(Pumped);
 			new AddHostCommand().Run();
 			return Application.OpenForms.OfType<DiscoveryWizard>().Single();
 		}
