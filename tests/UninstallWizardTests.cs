@@ -75,6 +75,8 @@ namespace Fenvevo.Tests
 			foreach (DefaultHostManagerView view in new DefaultHostManagerView[] { manager.HostView, manager.DriverView, manager.QueueView })
 				view.ContentView.Dispose();
 			Program.Stop();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
