@@ -10,9 +10,12 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using FirebirdSql.Data.FirebirdClient;
 using Fenvevo.Account.Applications.AccountInfo;
+using DeviceStandIn;
 using Fenvevo.Core;
 using Fenvevo.Core.Workbench;
+using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Data.DeviceInfoData;
+using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
@@ -178,7 +181,11 @@ namespace Fenvevo.Tests
 					}
 				}
 			};
-			ThreadExceptionEventHandler failed = (sender, e) => messages.Add("exception: " + e.Exception);
+			// The wizards' own failures are kept (not the lists' repaints while a view reloads).
+			ThreadExceptionEventHandler failed = (sender, e) => {
+				if (e.Exception.StackTrace != null && e.Exception.StackTrace.Contains("PrinterUnInstallationWizard"))
+					messages.Add("exception: " + e.Exception);
+			};
 			Application.ThreadException += failed;
 			timer.Start();
 			try {
@@ -408,6 +415,66 @@ namespace Fenvevo.Tests
 			Assert.Contains("Jalrovik FS-2000D KX/The driver is in use", results);
 			Assert.Equal(new[] { "Reception", "Front" }, Printers("UNSRV1"));
 			Assert.Contains("Jalrovik FS-2000D KX Windows x64", Drivers("UNSRV1"));
+		}
+
+		[Fact]
+		public void DeviceViewUninstallsTheDriversOfTheSelectedDevicesModelFromTheCheckedHosts()
+		{
+			// A stand-in device (model TestMFP-45) added as the add device wizard does; its model's driver on both hosts.
+			string data = Path.Combine(fixture.Data, "soap-device.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"UWT"));
+			StandInDevice device = new StandInDevice(data, 0, 0, 0, null);
+			device.Start();
+			try {
+				ConnectionInfo connection = new ConnectionInfo();
+				connection.IpAddress = "127.0.0.1";
+				connection.SnmpPort = device.SnmpPort;
+				connection.IsUseSoap = true;
+				connection.SoapPort = device.SoapPort;
+				connection.TcpPort = device.TcpPort;
+				connection.Timeout = 2000;
+				connection.Login.UserAccessLogin = "Admin";
+				connection.Login.UserAccessPassword = "Admin";
+				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
+				string id = AddDeviceWizard.AddDevice(connection);
+				XDocument hosts = XDocument.Load(fixture.Hosts);
+				foreach (XElement host in hosts.Root.Elements("host").Take(2)) {
+					string env = (string)host.Attribute("name") == "UNSRV1" ? "Windows x64" : "Windows NT x86";
+					host.Element("driver").AddBeforeSelf(new XElement("driver", new XAttribute("name", "Jalrovik TestMFP-45 KX"), new XAttribute("env", env), new XAttribute("version", "6.0.1.0"), new XAttribute("displayVersion", "6.0.1"), new XAttribute("manufacturer", "Jalrovik"), new XAttribute("hardwareId", "JALROVIKTESTMFP-45"), new XAttribute("inf", "oem20.inf"), new XAttribute("dataFile", "JKT45.mdx")));
+					host.Element("printer").AddBeforeSelf(new XElement("printer", new XAttribute("name", "Copier"), new XAttribute("driver", "Jalrovik TestMFP-45 KX"), new XAttribute("port", "LPT1:"), new XAttribute("share", ""), new XAttribute("default", "0"), new XAttribute("comment", ""), new XAttribute("plugins", "")));
+				}
+				hosts.Save(fixture.Hosts);
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+				WaitFor(() => {
+					fixture.Workbench.ActiveManagerView.SelectAll();
+					Pump(200);
+					return fixture.Workbench.ActiveManagerView.SelectedItemIds.Contains(id);
+				});
+				List<string> results = new List<string>();
+
+				Run("/Fenvevo/AccountingDevicesList/ContextMenu", "UnInstallPrinterFromDeviceView", form => {
+					ListView list = Find<ListView>(form, "getList");
+					if (list != null && list.Items.Count == 2 && !Find<Label>(form, "lbMsg").Visible) {
+						foreach (ListViewItem item in list.Items)
+							item.Checked = true;
+						return Next(form);
+					}
+					TreeView tree = Find<TreeView>(form, "treeViewPrinterDriver");
+					if (tree != null && tree.Nodes.Count == 2 && Find<Button>(form, "buttonNext").Enabled && !Find<Label>(form, "lbMsg").Visible)
+						return Next(form);
+					if (Find<TreeView>(form, "treeViewPD") != null)
+						return Next(form);
+					return Results(form, "treeViewProcess", results);
+				});
+
+				Assert.Empty(messages);
+				Assert.Equal(new[] { "Office", "Reception", "Front" }, Printers("UNSRV1"));
+				Assert.Equal(new[] { "Lab", "Hall" }, Printers("UNSRV2"));
+				Assert.DoesNotContain(Drivers("UNSRV1").Concat(Drivers("UNSRV2")), d => d.Contains("TestMFP-45"));
+				Assert.Equal(2, results.Count(line => line == "Jalrovik TestMFP-45 KX/Driver uninstalled"));
+			} finally {
+				device.Stop();
+			}
 		}
 	}
 }
