@@ -170,7 +170,10 @@ namespace Fenvevo.Tests
 						shown.Add(form);
 					if (DateTime.Now > end) {
 						timedOut = true;
-						if (!(form is WorkbenchForm))
+						// A window that refuses to close (a progress window whose routine still runs) is disposed.
+						if (!(form is WorkbenchForm) && DateTime.Now > end.AddSeconds(2))
+							form.Dispose();
+						else if (!(form is WorkbenchForm))
 							form.Close();
 					} else if (form.GetType().Name == "MessageBoxForm" && form.Visible) {
 						messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
@@ -444,6 +447,8 @@ namespace Fenvevo.Tests
 					host.Element("printer").AddBeforeSelf(new XElement("printer", new XAttribute("name", "Copier"), new XAttribute("driver", "Jalrovik TestMFP-45 KX"), new XAttribute("port", "LPT1:"), new XAttribute("share", ""), new XAttribute("default", "0"), new XAttribute("comment", ""), new XAttribute("plugins", "")));
 				}
 				hosts.Save(fixture.Hosts);
+				Poll(Lab, "UNSRV1", "UNSRV2");
+				WaitFor(() => manager.GetAllDrivers().Count(d => d.DriverName == "Jalrovik TestMFP-45 KX") == 2);
 				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 				WaitFor(() => {
 					fixture.Workbench.ActiveManagerView.SelectAll();

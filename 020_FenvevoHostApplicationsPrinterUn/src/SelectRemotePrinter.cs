@@ -759,7 +759,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                             treeViewPrinterDriver.Nodes[host].Checked = true;
                         }
                     }
-                    treeViewPrinterDriver.ExpandAll();
+                    // Expanded on the UI thread: Mono blocks when the worker scrolls the tree.
+                    this.Invoke((MethodInvoker)treeViewPrinterDriver.ExpandAll);
                 }
             }
             catch (Exception exp)
