@@ -52,6 +52,16 @@ namespace Fenvevo.Tests
 			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
 			HostController.Instance.ShutDown(true);
 			Workbench = Program.Start(AppDomain.CurrentDomain.BaseDirectory, Data);
+			StartPollingPool();
+		}
+
+		/// <summary>
+		/// The program's exit (013's handler) shuts the polling service's pool down for good; in this
+		/// test process the program starts again (other test classes), so the pool is started again.
+		/// </summary>
+		static void StartPollingPool()
+		{
+			((Amib.Threading.SmartThreadPool)typeof(PollingManager).GetField("smartThreadPool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PollingManager.Instance)).Start();
 		}
 
 		/// <summary>Waits for the refreshes the wizards start when they end (the controller is not to be shut down under them).</summary>
@@ -78,6 +88,7 @@ namespace Fenvevo.Tests
 			foreach (DefaultHostManagerView view in new DefaultHostManagerView[] { manager.HostView, manager.DriverView, manager.QueueView })
 				view.ContentView.Dispose();
 			Program.Stop();
+			StartPollingPool();
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
 			HostController.Instance.ShutDown(true);
