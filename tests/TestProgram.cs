@@ -6,13 +6,15 @@ using Fenvevo.Core.Workbench;
 using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
+using Fenvevo.Host.Services.HostPolling;
 
 namespace Fenvevo.Tests
 {
 	/// <summary>
 	/// Starts and stops the program for a test class. 011's account views and 013's host views are
-	/// one per process and keep the view content of the workbench they were first shown in, and 023's
-	/// host data the previous workspace's rows; a test class that starts the program again gets new ones. The host controller's helper, which serves the hosts file of
+	/// one per process and keep the view content of the workbench they were first shown in, 023's
+	/// host data the previous workspace's rows, and 005's polling pool is shut down for good when the
+	/// program exits; a test class that starts the program again gets new ones. The host controller's helper, which serves the hosts file of
 	/// FENVEVO_HOSTS_FILE, is stopped on both sides, so each class's hosts file is the one read.
 	/// </summary>
 	static class TestProgram
@@ -37,7 +39,7 @@ namespace Fenvevo.Tests
 
 		static void ForgetViews()
 		{
-			foreach (Type type in new[] { typeof(AccountInfo), typeof(HostInfoManager), typeof(HostDataManager) })
+			foreach (Type type in new[] { typeof(AccountInfo), typeof(HostInfoManager), typeof(HostDataManager), typeof(PollingManager) })
 				type.GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		}
 	}
