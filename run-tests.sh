@@ -1,35 +1,54 @@
 #!/usr/bin/env bash
-# Builds the solution and runs the xunit tests under Mono, headless.
+# Builds the solution and runs the xunit tests under Mono, headless: each test class in a runner
+# process of its own (the program's singletons and Mono's windowing state start afresh for each),
+# or once with the runner arguments given (e.g. -class Fenvevo.Tests.HostViewsTests).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Fenvevo.sln -v q -nologo
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 log=bin/test-output.log
-: > "$log"
-setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -parallel none "$@" > "$log" 2>&1 &
-pid=$!
-tail -n +1 -f --pid=$pid "$log" &
-# Mono may hang unloading the tests' AppDomain after the last test (a thread it cannot abort);
-# the results are known by then, so the runner is stopped a minute after it printed "Finished".
-start=$SECONDS finished="" stopped=""
-while kill -0 $pid 2>/dev/null; do
-	[ -n "$finished" ] || ! grep -q '^  Finished: ' "$log" || finished=$SECONDS
-	if [ -n "$finished" ] && [ $((SECONDS - finished)) -gt 60 ]; then stopped=after; fi
-	if [ $((SECONDS - start)) -gt 2700 ]; then stopped=timeout; fi
-	if [ -n "$stopped" ]; then kill -KILL -- -$pid 2>/dev/null || kill -KILL $pid; break; fi
-	sleep 2
+
+run() {
+	: > "$log"
+	setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -parallel none "$@" > "$log" 2>&1 &
+	local pid=$!
+	tail -n +1 -f --pid=$pid "$log" &
+	# Mono may hang unloading the tests' AppDomain after the last test (a thread it cannot abort);
+	# the results are known by then, so the runner is stopped a minute after it printed "Finished".
+	local start=$SECONDS finished="" stopped=""
+	while kill -0 $pid 2>/dev/null; do
+		[ -n "$finished" ] || ! grep -q '^  Finished: ' "$log" || finished=$SECONDS
+		if [ -n "$finished" ] && [ $((SECONDS - finished)) -gt 60 ]; then stopped=after; fi
+		if [ $((SECONDS - start)) -gt 900 ]; then stopped=timeout; fi
+		if [ -n "$stopped" ]; then kill -KILL -- -$pid 2>/dev/null || kill -KILL $pid; break; fi
+		sleep 1
+	done
+	wait $pid || true
+	sleep 1
+	if [ "$stopped" = timeout ]; then echo "The tests did not finish within 15 minutes."; return 1; fi
+	[ -z "$stopped" ] || echo "The runner did not exit after the tests finished: stopped."
+	# Mono may also end the runner with an error while finalizing the tests' domain after the
+	# summary, so the outcome is read from the output: the summary's counts, else the failures.
+	if grep -q '^=== TEST EXECUTION SUMMARY ===' "$log"; then
+		! grep -E '^ +Fenvevo\.Tests +Total:' "$log" | grep -vq 'Errors: 0, Failed: 0,'
+	elif grep -q '^  Finished: ' "$log"; then
+		! grep -q '\[FAIL\]' "$log"
+	else
+		return 1
+	fi
+}
+
+if [ $# -gt 0 ]; then
+	run "$@"
+	exit
+fi
+failed=""
+for class in $(grep -ho '^\s*public \(sealed \)\?class [A-Za-z0-9]*Tests\b' tests/*.cs | awk '{print $NF}' | sort -u); do
+	run -class "Fenvevo.Tests.$class" || failed="$failed $class"
 done
-wait $pid || true
-sleep 1
-if [ "$stopped" = timeout ]; then echo "The tests did not finish within 45 minutes."; exit 1; fi
-[ -z "$stopped" ] || echo "The runner did not exit after the tests finished: stopped."
-# Mono may also end the runner with an error while finalizing the tests' domain after the summary,
-# so the outcome is read from the output: the summary's counts, else the failures it reported.
-if grep -q '^=== TEST EXECUTION SUMMARY ===' "$log"; then
-	! grep -E '^ +Fenvevo\.Tests +Total:' "$log" | grep -vq 'Errors: 0, Failed: 0,'
-elif grep -q '^  Finished: ' "$log"; then
-	! grep -q '\[FAIL\]' "$log"
-else
+if [ -n "$failed" ]; then
+	echo "Failed:$failed"
 	exit 1
 fi
+echo "All test classes passed."
