@@ -29,13 +29,18 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         /// </summary>
         public EventHandler<EventArgs> Finished;
 
-        public BaseHostUnInstallDlg()
+        public BaseHostUnInstallDlg() : this(new SelectRemotePrinter())
+        {
+        }
+
+        /// <summary>The wizard starting at the given step (the device view's starts at HostList).</summary>
+        protected BaseHostUnInstallDlg(BaseHostUnInstallControl firstStep)
         {
             InitializeComponent();
 
             parameters = new UnInstallationParam();
 
-            hostStep = new SelectRemotePrinter();
+            hostStep = firstStep;
             hostStep.Parameters = parameters;
             hostStep.NextQuery += new EventHandler<EventArgs>(baseHostUnInstallDlg_NextQuery);
 			hostStep.EnableNext += new EventHandler<BoolEventArgs>(baseHostUnInstallDlg_EnableNext);

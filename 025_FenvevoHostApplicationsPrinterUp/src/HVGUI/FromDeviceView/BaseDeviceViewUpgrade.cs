@@ -19,11 +19,16 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 		public EventHandler<EventArgs> Finished;
 		public EventHandler<NextClickEventArgs> NextClickExecuted;
 		
-		public  BaseDeviceViewUpgrade()
+		public  BaseDeviceViewUpgrade() : this(new HostList())
+		{
+		}
+
+		/// <summary>The wizard starting at the given step (the host view's starts at SelectRemotePrinterDriver).</summary>
+		protected BaseDeviceViewUpgrade(PrinterUpgradeControl firstStep)
 		{
 			InitializeComponent();
 			parameters = new PrinterUpgradeParam();
-			hostStep = new HostList();
+			hostStep = firstStep;
 			hostStep.Parameters = parameters;
 			hostStep.NextQuery += new EventHandler<EventArgs>(BaseHostUpgradeDlg_NextQuery);
 			hostStep.EnableNext += new EventHandler<BoolEventArgs>(BaseHostUpgradeDlg_EnableNext);
