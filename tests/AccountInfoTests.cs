@@ -48,19 +48,7 @@ namespace Fenvevo.Tests
 		{
 			string data = Path.Combine(Data, dataFile);
 			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", dataFile)).Replace("serial=\"STI", "serial=\"ACI"));
-			device = new StandInDevice(data, 0, 0, 0, null);
-			device.Start();
-			ConnectionInfo connection = new ConnectionInfo();
-			connection.IpAddress = "127.0.0.1";
-			connection.SnmpPort = device.SnmpPort;
-			connection.IsUseSoap = device.State.SystemVersion.Length > 0;
-			connection.SoapPort = device.SoapPort;
-			connection.TcpPort = device.TcpPort;
-			connection.Timeout = 2000;
-			connection.Login.UserAccessLogin = "Admin";
-			connection.Login.UserAccessPassword = "Admin";
-			connection.Login.AccountingAdministratorCode = device.State.AdminCode;
-			return AddDeviceWizard.AddDevice(connection);
+			return TestProgram.AddDevice(data, out device);
 		}
 
 		public void Dispose()

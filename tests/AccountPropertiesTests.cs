@@ -40,19 +40,7 @@ namespace Fenvevo.Tests
 			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"APR")
 				.Replace("<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />", "<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />"
 					+ string.Concat(Enumerable.Range(1, 8).Select(i => "<snmp key=\"kcprtMediaName\" index=\"" + (i + 2) + "\" text=\"Custom " + i + "\" />"))));
-			Device = new StandInDevice(data, 0, 0, 0, null);
-			Device.Start();
-			ConnectionInfo connection = new ConnectionInfo();
-			connection.IpAddress = "127.0.0.1";
-			connection.SnmpPort = Device.SnmpPort;
-			connection.IsUseSoap = true;
-			connection.SoapPort = Device.SoapPort;
-			connection.TcpPort = Device.TcpPort;
-			connection.Timeout = 2000;
-			connection.Login.UserAccessLogin = "Admin";
-			connection.Login.UserAccessPassword = "Admin";
-			connection.Login.AccountingAdministratorCode = Device.State.AdminCode;
-			DeviceId = AddDeviceWizard.AddDevice(connection);
+			DeviceId = TestProgram.AddDevice(data, out Device);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { DeviceId }, true));
 		}

@@ -54,19 +54,7 @@ namespace Fenvevo.Tests
 
 			string data = Path.Combine(Data, "soap-device.xml");
 			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"CRT"));
-			Device = new StandInDevice(data, 0, 0, 0, null);
-			Device.Start();
-			ConnectionInfo connection = new ConnectionInfo();
-			connection.IpAddress = "127.0.0.1";
-			connection.SnmpPort = Device.SnmpPort;
-			connection.IsUseSoap = true;
-			connection.SoapPort = Device.SoapPort;
-			connection.TcpPort = Device.TcpPort;
-			connection.Timeout = 2000;
-			connection.Login.UserAccessLogin = "Admin";
-			connection.Login.UserAccessPassword = "Admin";
-			connection.Login.AccountingAdministratorCode = Device.State.AdminCode;
-			string deviceId = AddDeviceWizard.AddDevice(connection);
+			string deviceId = TestProgram.AddDevice(data, out Device);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { deviceId }, true));
 

@@ -53,19 +53,7 @@ namespace Fenvevo.Tests
 				text = text.Replace("code=\"100", "code=\"300").Replace("print_counter_mode=\"split\"", "print_counter_mode=\"total\"");
 			string data = Path.Combine(Data, serial + ".xml");
 			File.WriteAllText(data, text);
-			device = new StandInDevice(data, 0, 0, 0, null);
-			device.Start();
-			ConnectionInfo connection = new ConnectionInfo();
-			connection.IpAddress = "127.0.0.1";
-			connection.SnmpPort = device.SnmpPort;
-			connection.IsUseSoap = device.State.SystemVersion.Length > 0;
-			connection.SoapPort = device.SoapPort;
-			connection.TcpPort = device.TcpPort;
-			connection.Timeout = 2000;
-			connection.Login.UserAccessLogin = "Admin";
-			connection.Login.UserAccessPassword = "Admin";
-			connection.Login.AccountingAdministratorCode = device.State.AdminCode;
-			return AddDeviceWizard.AddDevice(connection);
+			return TestProgram.AddDevice(data, out device);
 		}
 
 		public void Dispose()

@@ -424,20 +424,9 @@ namespace Fenvevo.Tests
 			// A stand-in device (model TestMFP-45) added as the add device wizard does; its model's driver on both hosts.
 			string data = Path.Combine(fixture.Data, "soap-device.xml");
 			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"UWT"));
-			StandInDevice device = new StandInDevice(data, 0, 0, 0, null);
-			device.Start();
+			StandInDevice device = null;
 			try {
-				ConnectionInfo connection = new ConnectionInfo();
-				connection.IpAddress = "127.0.0.1";
-				connection.SnmpPort = device.SnmpPort;
-				connection.IsUseSoap = true;
-				connection.SoapPort = device.SoapPort;
-				connection.TcpPort = device.TcpPort;
-				connection.Timeout = 2000;
-				connection.Login.UserAccessLogin = "Admin";
-				connection.Login.UserAccessPassword = "Admin";
-				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
-				string id = AddDeviceWizard.AddDevice(connection);
+				string id = TestProgram.AddDevice(data, out device);
 				XDocument hosts = XDocument.Load(fixture.Hosts);
 				foreach (XElement host in hosts.Root.Elements("host").Take(2)) {
 					string env = (string)host.Attribute("name") == "UNSRV1" ? "Windows x64" : "Windows NT x86";
