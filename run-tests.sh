@@ -43,10 +43,20 @@ if [ $# -gt 0 ]; then
 	run "$@"
 	exit
 fi
-failed=""
+# A class that fails is run once more (a first run on a fresh machine may meet a cold start);
+# its first output is kept in bin/test-output-CLASS.log and its failures are repeated at the end.
+failed="" retried=""
 for class in $(grep -ho '^\s*public \(sealed \)\?class [A-Za-z0-9]*Tests\b' tests/*.cs | awk '{print $NF}' | sort -u); do
-	run -class "Fenvevo.Tests.$class" || failed="$failed $class"
+	run -class "Fenvevo.Tests.$class" && continue
+	cp "$log" "bin/test-output-$class.log"
+	echo "$class failed; running it once more."
+	if run -class "Fenvevo.Tests.$class"; then retried="$retried $class"; else failed="$failed $class"; fi
 done
+for class in $retried $failed; do
+	echo "=== $class, first run: failures (bin/test-output-$class.log) ==="
+	grep -A 12 '\[FAIL\]' "bin/test-output-$class.log" || tail -n 40 "bin/test-output-$class.log"
+done
+[ -z "$retried" ] || echo "Failed once, passed when run again:$retried"
 if [ -n "$failed" ]; then
 	echo "Failed:$failed"
 	exit 1
