@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -42,19 +41,7 @@ namespace Fenvevo.Tests
 		{
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapHost", "127.0.0.1");
 			AppDomain.CurrentDomain.SetData("System.DirectoryServices.DefaultLdapPort", Directory.Port.ToString());
-			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
-				try {
-					Dns.GetHostEntry(line.Split(' ')[1]);
-				} catch (Exception) {
-					File.AppendAllText("/etc/hosts", line + "\n");
-				}
-			}
-			System.IO.Directory.CreateDirectory(Data);
-			string hosts = Path.Combine(Data, "hosts.xml");
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), hosts);
-			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
-			HostController.Instance.ShutDown(true);
-			Workbench = TestProgram.Start(Data);
+			Workbench = TestProgram.StartOnHosts(Data, "hostviews.xml", "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2");
 		}
 
 		public void Dispose()
@@ -62,7 +49,6 @@ namespace Fenvevo.Tests
 			foreach (DiscoveryParam param in DiscoveryController.Instance.ScheduledJobs.ScheduledDiscoveryList)
 				SchedulerManagerFactory.GetSchedulerManager().DeleteJob(param.JobId);
 			TestProgram.Stop();
-			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Dispose();
 			System.IO.Directory.Delete(Data, true);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
-using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
@@ -33,25 +32,12 @@ namespace Fenvevo.Tests
 
 		public HostViewsFixture()
 		{
-			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
-				try {
-					Dns.GetHostEntry(line.Split(' ')[1]);
-				} catch (Exception) {
-					File.AppendAllText("/etc/hosts", line + "\n");
-				}
-			}
-			Directory.CreateDirectory(Data);
-			string hosts = Path.Combine(Data, "hosts.xml");
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "hostviews.xml"), hosts);
-			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
-			HostController.Instance.ShutDown(true);
-			Workbench = TestProgram.Start(Data);
+			Workbench = TestProgram.StartOnHosts(Data, "hostviews.xml", "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2");
 		}
 
 		public void Dispose()
 		{
 			TestProgram.Stop();
-			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
 		}
@@ -71,18 +57,13 @@ namespace Fenvevo.Tests
 			manager.RemoveHostLogin("PRINTSRV1");
 			manager.RemoveHostLogin("PRINTSRV2");
 			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
-			Poll(new HostLoginInfo(), Ips);
+			TestProgram.Poll(new HostLoginInfo(), 40, Ips);
 			WaitFor(() => Status("PRINTSRV1") == "Disconnected" && Status("PRINTSRV2") == "Disconnected" && HostDataManager.Instance.GetAllDrivers().Count == 0);
 		}
 
 		static void WaitFor(Func<bool> condition)
 		{
-			DateTime end = DateTime.Now.AddSeconds(40);
-			while (!condition()) {
-				Assert.True(DateTime.Now < end, "timed out");
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
+			TestProgram.WaitFor(condition, 40);
 		}
 
 		/// <summary>Runs the action on the first open form that matches, once the command has shown it.</summary>
@@ -115,26 +96,6 @@ namespace Fenvevo.Tests
 			dialog.Controls.Find("txbPassword", true)[0].Text = password;
 			dialog.Controls.Find("txbDomain", true)[0].Text = domain;
 			((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
-		}
-
-		/// <summary>Polls the hosts as 016's discovery does, and waits for the session's end.</summary>
-		static void Poll(HostLoginInfo login, params string[] hosts)
-		{
-			string session = PollingManager.Instance.StartPollingSession();
-			foreach (string host in hosts) {
-				PollingParam param = new PollingParam();
-				param.HostNameOrIP = host;
-				param.UserName = login.UserName;
-				param.Password = login.Password;
-				param.Domain = login.Domain;
-				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
-				param.Session = session;
-				PollingManager.Instance.StartPolling(param);
-			}
-			Thread.Sleep(500);
-			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session));
-			Thread.Sleep(500);
-			Application.DoEvents();
 		}
 
 		/// <summary>Waits for a refresh to end: the condition holds and its progress dialog has closed.</summary>
@@ -230,7 +191,7 @@ namespace Fenvevo.Tests
 			WaitFor(() => Status("PRINTSRV1") == null && manager.GetQueueViewData().Rows.Count == 1);
 			Assert.Equal(0, Query("select * from HOST_DRIVER_INFO where HOST_NAME = 'PRINTSRV1'").Rows.Count);
 			Assert.Equal(1, manager.GetExcludedHostViewData().Count);
-			Poll(manager.DomainLogin, "127.0.0.2");
+			TestProgram.Poll(manager.DomainLogin, 40, "127.0.0.2");
 			Assert.Null(Status("PRINTSRV1"));
 
 			using (ExcludedHostsDialog dialog = new ExcludedHostsDialog()) {
@@ -242,7 +203,7 @@ namespace Fenvevo.Tests
 				Assert.Equal(0, list.Rows.Count);
 			}
 			Assert.Equal(0, Query("select * from HOST_EXCLUDED_HOST").Rows.Count);
-			Poll(manager.DomainLogin, "127.0.0.2");
+			TestProgram.Poll(manager.DomainLogin, 40, "127.0.0.2");
 			WaitFor(() => Status("PRINTSRV1") == "Connected" && manager.GetQueueViewData().Rows.Count == 3);
 		}
 

@@ -1,5 +1,9 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using DeviceStandIn;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Core;
@@ -10,6 +14,7 @@ using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostPolling;
+using Xunit;
 
 namespace Fenvevo.Tests
 {
@@ -30,6 +35,28 @@ namespace Fenvevo.Tests
 			return Program.Start(AppDomain.CurrentDomain.BaseDirectory, data);
 		}
 
+		/// <summary>
+		/// Starts the program with the stand-in print servers of hostsdata/<paramref name="hostsData"/>,
+		/// copied to hosts.xml in the data folder. The controller reads a host's system information
+		/// by its name through DNS, so each "address name" entry goes into /etc/hosts when the name
+		/// does not resolve.
+		/// </summary>
+		public static WorkbenchForm StartOnHosts(string data, string hostsData, params string[] names)
+		{
+			foreach (string line in names) {
+				try {
+					Dns.GetHostEntry(line.Split(' ')[1]);
+				} catch (Exception) {
+					File.AppendAllText("/etc/hosts", line + "\n");
+				}
+			}
+			Directory.CreateDirectory(data);
+			string hosts = Path.Combine(data, "hosts.xml");
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", hostsData), hosts);
+			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", hosts);
+			return Start(data);
+		}
+
 		public static void Stop()
 		{
 			// Mono leaves the workbench disabled when a modal dialog a test drove disposed itself,
@@ -39,6 +66,37 @@ namespace Fenvevo.Tests
 			Program.Stop();
 			HostController.Instance.ShutDown(true);
 			ForgetViews();
+		}
+
+		/// <summary>Pumps the program's messages until the condition holds; fails after the seconds given.</summary>
+		public static void WaitFor(Func<bool> condition, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition()) {
+				Assert.True(DateTime.Now < end, "timed out");
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		/// <summary>Polls the hosts as 016's discovery does, and waits (up to the seconds given) for the session's end.</summary>
+		public static void Poll(HostLoginInfo login, int seconds, params string[] hosts)
+		{
+			string session = PollingManager.Instance.StartPollingSession();
+			foreach (string host in hosts) {
+				PollingParam param = new PollingParam();
+				param.HostNameOrIP = host;
+				param.UserName = login.UserName;
+				param.Password = login.Password;
+				param.Domain = login.Domain;
+				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
+				param.Session = session;
+				PollingManager.Instance.StartPolling(param);
+			}
+			Thread.Sleep(500);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session), seconds);
+			Thread.Sleep(500);
+			Application.DoEvents();
 		}
 
 		static void ForgetViews()

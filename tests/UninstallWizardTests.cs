@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,19 +38,8 @@ namespace Fenvevo.Tests
 
 		public UninstallWizardFixture()
 		{
-			foreach (string line in new[] { "127.0.0.4 UNSRV1", "127.0.0.5 UNSRV2", "127.0.0.6 UNSRV3" }) {
-				try {
-					Dns.GetHostEntry(line.Split(' ')[1]);
-				} catch (Exception) {
-					File.AppendAllText("/etc/hosts", line + "\n");
-				}
-			}
-			Directory.CreateDirectory(Data);
+			Workbench = TestProgram.StartOnHosts(Data, "uninstall.xml", "127.0.0.4 UNSRV1", "127.0.0.5 UNSRV2", "127.0.0.6 UNSRV3");
 			Hosts = Path.Combine(Data, "hosts.xml");
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), Hosts);
-			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
-			HostController.Instance.ShutDown(true);
-			Workbench = TestProgram.Start(Data);
 		}
 
 		/// <summary>Waits for the refreshes the wizards start when they end (the controller is not to be shut down under them).</summary>
@@ -78,7 +66,6 @@ namespace Fenvevo.Tests
 			foreach (DefaultHostManagerView view in new DefaultHostManagerView[] { manager.HostView, manager.DriverView, manager.QueueView })
 				view.ContentView.Dispose();
 			TestProgram.Stop();
-			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
 		}
@@ -100,10 +87,15 @@ namespace Fenvevo.Tests
 			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "uninstall.xml"), fixture.Hosts, true);
 			manager.DomainLogin = Lab;
 			manager.SetHostLogin("UNSRV3", Root);
-			Poll(Lab, "UNSRV1", "UNSRV2");
-			Poll(Root, "UNSRV3");
+			TestProgram.Poll(Lab, 30, "UNSRV1", "UNSRV2");
+			TestProgram.Poll(Root, 30, "UNSRV3");
 			WaitFor(() => manager.GetQueueViewData().Rows.Count == 6);
 			Pump(500);
+		}
+
+		static void WaitFor(Func<bool> condition)
+		{
+			TestProgram.WaitFor(condition, 30);
 		}
 
 		/// <summary>Handles the window messages for a while (the views reload on the pollings' events).</summary>
@@ -114,33 +106,6 @@ namespace Fenvevo.Tests
 				Application.DoEvents();
 				Thread.Sleep(20);
 			}
-		}
-
-		static void WaitFor(Func<bool> condition)
-		{
-			DateTime end = DateTime.Now.AddSeconds(30);
-			while (!condition()) {
-				Assert.True(DateTime.Now < end, "timed out");
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-		}
-
-		static void Poll(HostLoginInfo login, params string[] hosts)
-		{
-			string session = PollingManager.Instance.StartPollingSession();
-			foreach (string host in hosts) {
-				PollingParam param = new PollingParam();
-				param.HostNameOrIP = host;
-				param.UserName = login.UserName;
-				param.Password = login.Password;
-				param.Domain = login.Domain;
-				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
-				param.Session = session;
-				PollingManager.Instance.StartPolling(param);
-			}
-			Thread.Sleep(300);
-			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session));
 		}
 
 		/// <summary>
@@ -434,7 +399,7 @@ namespace Fenvevo.Tests
 					host.Element("printer").AddBeforeSelf(new XElement("printer", new XAttribute("name", "Copier"), new XAttribute("driver", "Jalrovik TestMFP-45 KX"), new XAttribute("port", "LPT1:"), new XAttribute("share", ""), new XAttribute("default", "0"), new XAttribute("comment", ""), new XAttribute("plugins", "")));
 				}
 				hosts.Save(fixture.Hosts);
-				Poll(Lab, "UNSRV1", "UNSRV2");
+				TestProgram.Poll(Lab, 30, "UNSRV1", "UNSRV2");
 				WaitFor(() => manager.GetAllDrivers().Count(d => d.DriverName == "Jalrovik TestMFP-45 KX") == 2);
 				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 				WaitFor(() => {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -36,25 +35,13 @@ namespace Fenvevo.Tests
 
 		public UpgradeWizardFixture()
 		{
-			foreach (string line in new[] { "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2" }) {
-				try {
-					Dns.GetHostEntry(line.Split(' ')[1]);
-				} catch (Exception) {
-					File.AppendAllText("/etc/hosts", line + "\n");
-				}
-			}
-			Directory.CreateDirectory(Data);
+			Workbench = TestProgram.StartOnHosts(Data, "upgrade.xml", "127.0.0.2 PRINTSRV1", "127.0.0.3 PRINTSRV2");
 			Hosts = Path.Combine(Data, "hosts.xml");
-			Environment.SetEnvironmentVariable("FENVEVO_HOSTS_FILE", Hosts);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostsdata", "upgrade.xml"), Hosts);
-			HostController.Instance.ShutDown(true);
-			Workbench = TestProgram.Start(Data);
 		}
 
 		public void Dispose()
 		{
 			TestProgram.Stop();
-			HostController.Instance.ShutDown(true);
 			FbConnection.ClearAllPools();
 			Directory.Delete(Data, true);
 		}
@@ -77,29 +64,13 @@ namespace Fenvevo.Tests
 			File.Copy(Path.Combine(HostsData, "upgrade.xml"), fixture.Hosts, true);
 			HostController.Instance.ShutDown(true);
 			manager.DomainLogin = new HostLoginInfo { UserName = "admin", Password = "Secret", Domain = "LAB" };
-			string session = PollingManager.Instance.StartPollingSession();
-			foreach (string host in new[] { "127.0.0.2", "127.0.0.3" }) {
-				PollingParam param = new PollingParam();
-				param.HostNameOrIP = host;
-				param.UserName = "admin";
-				param.Password = "Secret";
-				param.Domain = "LAB";
-				param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
-				param.Session = session;
-				PollingManager.Instance.StartPolling(param);
-			}
-			Thread.Sleep(300);
-			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session) && manager.GetQueueViewData().Rows.Count == 4);
+			TestProgram.Poll(manager.DomainLogin, 40, "127.0.0.2", "127.0.0.3");
+			WaitFor(() => manager.GetQueueViewData().Rows.Count == 4);
 		}
 
 		static void WaitFor(Func<bool> condition)
 		{
-			DateTime end = DateTime.Now.AddSeconds(40);
-			while (!condition()) {
-				Assert.True(DateTime.Now < end, "timed out");
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
+			TestProgram.WaitFor(condition, 40);
 		}
 
 		static void Pump(int ms)
