@@ -93,25 +93,9 @@ namespace Fenvevo.Tests
 			Assert.False(timedOut, "a window stayed open");
 		}
 
-		/// <summary>Runs the action on the first open form that matches, once it is shown.</summary>
-		static void WhenShown(Func<Form, bool> match, Action<Form> action)
-		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate {
-				foreach (Form form in Application.OpenForms) {
-					if (match(form)) {
-						timer.Dispose();
-						action(form);
-						return;
-					}
-				}
-			};
-			timer.Start();
-		}
-
 		static void ClickMessageBox(string button)
 		{
-			WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
+			TestProgram.WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
 				foreach (Control c in box.Controls)
 					if (c is Button && c.Text.Replace("&", "") == button)
 						((Button)c).PerformClick();
@@ -179,7 +163,7 @@ namespace Fenvevo.Tests
 			fixture.Snmp.State.AddAccount("8008", "Temp", "temp");
 			Refresh(fixture.SoapId, fixture.SnmpId);
 			Assert.Contains("8008", ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTS));
-			WhenShown(f => f is AccountRemoveMessageBox, box => ((Button)box.AcceptButton ?? box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK)).PerformClick());
+			TestProgram.WhenShown(f => f is AccountRemoveMessageBox, box => ((Button)box.AcceptButton ?? box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK)).PerformClick());
 
 			Modal(() => AccountInfo.Instance.DeleteAccount(new List<string> { "8008" }));
 
@@ -196,8 +180,8 @@ namespace Fenvevo.Tests
 			fixture.Workbench.ActiveManagerView.SelectAll();
 			string warning = null;
 			DialogResult result = DialogResult.None;
-			WhenShown(f => f is NewAccount, dialog => {
-				WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
+			TestProgram.WhenShown(f => f is NewAccount, dialog => {
+				TestProgram.WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
 					FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 					warning = text == null ? box.Text : (string)text.GetValue(box);
 					box.Close();

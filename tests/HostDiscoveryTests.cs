@@ -113,27 +113,11 @@ namespace Fenvevo.Tests
 			}
 		}
 
-		/// <summary>Runs the action on the first open form that matches, once it is shown.</summary>
-		static void WhenShown(Func<Form, bool> match, Action<Form> action)
-		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate {
-				foreach (Form form in Application.OpenForms) {
-					if (match(form)) {
-						timer.Dispose();
-						action(form);
-						return;
-					}
-				}
-			};
-			timer.Start();
-		}
-
 		/// <summary>Runs the action, answering the one message box it shows with OK; returns the box's text.</summary>
 		static string MessageOf(Action action)
 		{
 			string message = null;
-			WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
+			TestProgram.WhenShown(f => f.GetType().Name == "MessageBoxForm", box => {
 				FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				message = text == null ? box.Text : (string)text.GetValue(box);
 				box.Close();
@@ -254,8 +238,8 @@ namespace Fenvevo.Tests
 		[Fact]
 		public void ScheduledDiscoveryIsSavedReloadedWithTheWorkspaceAndRuns()
 		{
-			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
-				WhenShown(f => f is DiscoveryWizard, form => {
+			TestProgram.WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				TestProgram.WhenShown(f => f is DiscoveryWizard, form => {
 					DiscoveryWizard wizard = (DiscoveryWizard)form;
 					Mode(wizard, "rdbIpAddr");
 					Find<RadioButton>(wizard, "rdbHost").Checked = true;
@@ -268,7 +252,7 @@ namespace Fenvevo.Tests
 					Click(wizard, "btnFinish");
 				});
 				// Mono leaves the dialog disabled after the wizard it showed modally disposes itself: its Close button's own step (Dispose) is taken.
-				WhenShown(f => f is ScheduledDiscoveryDialog && ((DataGridView)f.Controls.Find("dgvData", true)[0]).Rows.Count == 1, f => f.Dispose());
+				TestProgram.WhenShown(f => f is ScheduledDiscoveryDialog && ((DataGridView)f.Controls.Find("dgvData", true)[0]).Rows.Count == 1, f => f.Dispose());
 				Click(dialog, "btnAdd");
 			});
 			new AutomaticDiscoveryCommand().Run();
@@ -336,14 +320,14 @@ namespace Fenvevo.Tests
 			JobKey key = new JobKey(param.JobId, "default");
 			string file = Path.Combine(Configuration.WorkspaceDirectory, "host-auto-discovery.xml");
 
-			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
-				WhenShown(f => f is DiscoveryWizard, wizard => {
+			TestProgram.WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+				TestProgram.WhenShown(f => f is DiscoveryWizard, wizard => {
 					Find<RadioButton>(wizard, "rdbWeekly").Checked = true;
 					Find<ComboBox>(wizard, "cbxDay").SelectedIndex = 1;
 					Find<DateTimePicker>(wizard, "timePicker").Value = new DateTime(2020, 1, 1, 8, 30, 0);
 					Click(wizard, "btnApplyChanges");
 				});
-				WhenShown(f => f is ScheduledDiscoveryDialog && !Application.OpenForms.OfType<DiscoveryWizard>().Any(), f => f.Dispose());
+				TestProgram.WhenShown(f => f is ScheduledDiscoveryDialog && !Application.OpenForms.OfType<DiscoveryWizard>().Any(), f => f.Dispose());
 				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
 				grid.Rows.Cast<DataGridViewRow>().Last().Selected = true;
 				Click(dialog, "btnProperties");
@@ -353,7 +337,7 @@ namespace Fenvevo.Tests
 			Assert.Equal("0 30 8 ? * 2", ((ICronTrigger)scheduler.GetTriggersOfJob(key).Result.Single()).CronExpressionString);
 			Assert.Contains("<Schedule>0 30 8 ? * 2</Schedule>", File.ReadAllText(file));
 
-			WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
+			TestProgram.WhenShown(f => f is ScheduledDiscoveryDialog, dialog => {
 				DataGridView grid = (DataGridView)dialog.Controls.Find("dgvData", true)[0];
 				grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["scheduleCol"].Value.ToString().Contains("Monday")).Selected = true;
 				Click(dialog, "btnDelete");

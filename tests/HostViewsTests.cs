@@ -66,22 +66,6 @@ namespace Fenvevo.Tests
 			TestProgram.WaitFor(condition, 40);
 		}
 
-		/// <summary>Runs the action on the first open form that matches, once the command has shown it.</summary>
-		static void WhenShown(Func<Form, bool> match, Action<Form> action)
-		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate {
-				foreach (Form form in Application.OpenForms) {
-					if (match(form)) {
-						timer.Dispose();
-						action(form);
-						return;
-					}
-				}
-			};
-			timer.Start();
-		}
-
 		static Button Button(Control parent, string text)
 		{
 			foreach (Control c in parent.Controls)
@@ -143,7 +127,7 @@ namespace Fenvevo.Tests
 		[Fact]
 		public void DomainLoginAndRefreshFillTheHostDriverAndQueueViews()
 		{
-			WhenShown(f => f is DomainAdminLoginDialog, dialog => Fill(dialog, "admin", "Secret", "LAB"));
+			TestProgram.WhenShown(f => f is DomainAdminLoginDialog, dialog => Fill(dialog, "admin", "Secret", "LAB"));
 			new DomainAdminCommand().Run();
 			Assert.Equal("LAB", manager.DomainLogin.Domain);
 
@@ -170,7 +154,7 @@ namespace Fenvevo.Tests
 		{
 			LoginAndRefresh();
 			manager.HostView.SetSelectedItems(new List<string> { "PRINTSRV2" });
-			WhenShown(f => f is HostAdminLoginDialog, dialog => Fill(dialog, "admin", "secret", ""));
+			TestProgram.WhenShown(f => f is HostAdminLoginDialog, dialog => Fill(dialog, "admin", "secret", ""));
 			new HostLoginCommand().Run();
 
 			WaitForRefresh(() => Status("PRINTSRV2") == "Disconnected");
@@ -185,7 +169,7 @@ namespace Fenvevo.Tests
 		{
 			LoginAndRefresh();
 			manager.HostView.SetSelectedItems(new List<string> { "PRINTSRV1" });
-			WhenShown(f => f.GetType().Name == "MessageBoxForm", box => Button(box, "Yes").PerformClick());
+			TestProgram.WhenShown(f => f.GetType().Name == "MessageBoxForm", box => Button(box, "Yes").PerformClick());
 			new DeleteHostCommand().Run();
 
 			WaitFor(() => Status("PRINTSRV1") == null && manager.GetQueueViewData().Rows.Count == 1);

@@ -99,6 +99,22 @@ namespace Fenvevo.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Runs the action on the first open form that matches, once it is shown.</summary>
+		public static void WhenShown(Func<Form, bool> match, Action<Form> action)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate {
+				foreach (Form form in Application.OpenForms) {
+					if (match(form)) {
+						timer.Dispose();
+						action(form);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
 		static void ForgetViews()
 		{
 			foreach (Type type in new[] { typeof(AccountInfo), typeof(HostInfoManager), typeof(HostDataManager), typeof(PollingManager) })
