@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +14,8 @@ using Fenvevo.Account.Applications.AccountInfoExport;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Core;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -235,6 +239,28 @@ namespace Fenvevo.Tests
 			Assert.Contains("\"w\"", refused);
 			Assert.Null(launcher.ValidateParam(new Dictionary<string, string[]> { { "w", new[] { "Workspace" } } }));
 			Assert.NotNull(launcher.ValidateParam(new Dictionary<string, string[]> { { "w", new[] { "" } } }));
+
+			// Run as the start script runs it: the workspace "-w" names is refreshed, not FENVEVO_WORKSPACE's.
+			fixture.Soap.State.AddAccount("9009", "Night", "night");
+			fixture.Snmp.State.AddAccount("9009", "Night", "night");
+			string other = Path.Combine(fixture.Data, "other");
+			ProcessStartInfo start = new ProcessStartInfo("mono", "Fenvevo.Core.exe RefreshAccounts -w \"" + Configuration.WorkspaceDirectory + "\" -a 127.0.0.1") {
+				UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+			};
+			start.EnvironmentVariables["FENVEVO_WORKSPACE"] = other;
+			start.EnvironmentVariables["XDG_CONFIG_HOME"] = fixture.Data;
+			using (Process run = Process.Start(start)) {
+				if (!run.WaitForExit(120000))
+					run.Kill();
+				Assert.Equal(0, run.ExitCode);
+			}
+			Assert.False(Directory.Exists(other));
+			using (DbConnection connection = DbControllerFactory.GetDbController().CreateConnection()) {
+				connection.Open();
+				DbCommand command = connection.CreateCommand();
+				command.CommandText = "SELECT COUNT(*) FROM ACC_COUNTERS WHERE ACCOUNT_ID = '9009'";
+				Assert.NotEqual(0, Convert.ToInt32(command.ExecuteScalar()));
+			}
 		}
 	}
 }

@@ -132,7 +132,7 @@ namespace Fenvevo.Core
 			}
 		}
 
-		// ---- Workspace: the one place the program opens it (at start) ----
+		// ---- Workspace: where the program opens it (at start; a launcher's own one in RunLauncher) ----
 		static void OpenWorkspace(string dataDirectory)
 		{
 			string directory = Environment.GetEnvironmentVariable("FENVEVO_WORKSPACE");
@@ -197,7 +197,12 @@ namespace Fenvevo.Core
 			LauncherAppContext context = new LauncherAppContext(splash);
 
 			StartActivators(null, ActivatorsPath);
-			OpenWorkspace(dataDirectory);
+			// The launcher's "-w" names its workspace folder; without it, the window start's workspace.
+			string[] workspace;
+			if (parameters.TryGetValue("w", out workspace) && workspace.Length > 0 && workspace[0].Length > 0)
+				WorkspaceManager.Instance.Open(workspace[0]);
+			else
+				OpenWorkspace(dataDirectory);
 			string error = launcher.ValidateParam(parameters);
 			if (error == null)
 				error = launcher.Launch(parameters, context);
