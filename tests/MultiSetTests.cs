@@ -118,13 +118,14 @@ namespace Fenvevo.Tests
 				wizard.ChooseCopier("AccountList");
 				wizard.ChooseSourceDevice(fixture.SourceId);
 				wizard.ChooseDestinationDevices(new[] { fixture.SoapId, fixture.SnmpId });
+				wizard.ChooseOptions(true, false);
 
 				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
 			}
 
+			// "Delete previous settings": each destination holds exactly the source's accounts.
 			foreach (StandInDevice device in new[] { fixture.Soap, fixture.Snmp }) {
-				Assert.Contains("1001", Accounts(device));
-				Assert.Contains("1002", Accounts(device));
+				Assert.Equal(new[] { "1001", "1002" }, Accounts(device));
 				Assert.Equal("Sales", device.State.Find("1001").Name);
 			}
 		}

@@ -755,7 +755,8 @@ namespace Fenvevo.Account.Controllers.AccountController.BRAVALIA
                         string[] codes = new string[restoreList.Count];
                         for (int ii = 0; ii < restoreList.Count; ii++)
                         {
-                            codes[ii] = restoreList[ii].AccountID;
+                            // Convert for BRAVALIA, as RemoveAccount does
+                            codes[ii] = restoreList[ii].AccountID == "Other" ? "OTHER" : restoreList[ii].AccountID;
                         }
                         Log.Debug("BRAVALIAAccountController.RemoveAccounts: Get getResponse.");
                         var outcome = service.delete_account_information(codes);

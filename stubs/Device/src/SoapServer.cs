@@ -337,7 +337,7 @@ namespace DeviceStandIn
 			List<Account> accounts = new List<Account>();
 			foreach (XmlElement code in codes)
 			{
-				Account account = state.Accounts.Find(a => a.Code == code.InnerText);
+				Account account = state.Find(code.InnerText);
 				if (account == null)
 				{
 					return "no_such_entry";
