@@ -139,8 +139,9 @@ WHERE ({0}))
                     criterion = new List<string>(new string[] { searchCriteria });
                 }
             }
-            // As a bit of a hack we just remove the last element as it seems to be an empty string
-            criterion.RemoveAt(criterion.Count - 1);
+            // A criteria ended by its separator leaves an empty last element; drop only that one
+            if (criterion[criterion.Count - 1].Length == 0)
+                criterion.RemoveAt(criterion.Count - 1);
         }
 
         /// <summary>
