@@ -227,6 +227,25 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void AdvancedSearchListsItsAccountsAndItsSavedViewTheSame()
+		{
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTS);
+
+			TestProgram.AdvancedSearch("ACCOUNT_ID = '1001'");
+			Assert.Equal(new[] { "1001" }, AccountInfo.Instance.AllIds);
+			fixture.Workbench.AddQuickView(ViewType.Dynamic);
+			TreeNode saved = fixture.Workbench.SelectedQVNode;
+			TestProgram.AdvancedSearch("ACCOUNT_ID LIKE '1002");
+			Assert.Equal(new[] { "1001" }, AccountInfo.Instance.AllIds);
+			Assert.Equal("ACCOUNT_ID LIKE '1002", TestProgram.AdvancedSearch("ACCOUNT_ID = '1002'"));
+			Assert.Equal(new[] { "1002" }, AccountInfo.Instance.AllIds);
+
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTS);
+			saved.TreeView.SelectedNode = saved;
+			Assert.Equal(new[] { "1001" }, AccountInfo.Instance.AllIds);
+		}
+
+		[Fact]
 		public void RefreshLauncherRequiresTheWorkspaceParameter()
 		{
 			RefreshLauncher launcher = new RefreshLauncher();

@@ -210,19 +210,24 @@ namespace Fenvevo.Tests
 		public void AdvancedSearchCriteriaSelectTheirHosts()
 		{
 			LoginAndRefresh();
-			HostManagerView view = manager.HostView;
 
-			view.Search("DRIVER_NAME LIKE '*4020*'(|AND|)");
+			TestProgram.AdvancedSearch("DRIVER_NAME LIKE '*4020*'");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 1);
 			Assert.NotNull(Row(manager.GetHostViewData(), "HOST_NAME = 'PRINTSRV1'"));
+			fixture.Workbench.AddQuickView(ViewType.Dynamic);
+			TreeNode saved = fixture.Workbench.SelectedQVNode;
 
-			view.Search("BIT_TYPE='32'(|OR|)QUEUE_NAME='office'(|OR|)");
+			TestProgram.AdvancedSearch("BIT_TYPE='32'(|OR|)QUEUE_NAME='office'(|OR|)");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 2);
 
-			view.Search("BIT_TYPE='32'(|AND|)QUEUE_NAME='office'(|AND|)");
+			TestProgram.AdvancedSearch("BIT_TYPE='32'(|AND|)QUEUE_NAME='office'(|AND|)");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 0);
-			view.Search("");
+			TestProgram.AdvancedSearch("");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 2);
+
+			fixture.Workbench.SelectManagerView("HostInfo_MV_Hosts");
+			saved.TreeView.SelectedNode = saved;
+			WaitFor(() => manager.GetHostViewData().Rows.Count == 1);
 		}
 
 		[Fact]

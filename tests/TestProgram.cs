@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
@@ -14,6 +15,7 @@ using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostPolling;
+using ICSharpCode.Core;
 using Xunit;
 
 namespace Fenvevo.Tests
@@ -113,6 +115,20 @@ namespace Fenvevo.Tests
 				}
 			};
 			timer.Start();
+		}
+
+		/// <summary>Runs Edit → Advanced Search on the active view with these criteria entered; gives the criteria its dialog showed first.</summary>
+		public static string AdvancedSearch(string criteria)
+		{
+			string shown = null;
+			WhenShown(f => f.Text == StringParser.Parse("${res:core_menu_advanced_search}").Replace("&", string.Empty), dialog => {
+				TextBox box = dialog.Controls.OfType<TextBox>().Single();
+				shown = box.Text;
+				box.Text = criteria;
+				((Button)dialog.AcceptButton).PerformClick();
+			});
+			AccountInfoTests.Modal(() => new AdvancedSearchCommand().Run());
+			return shown;
 		}
 
 		static void ForgetViews()

@@ -76,6 +76,29 @@ namespace Fenvevo.Core.Workbench
 		}
 	}
 
+	/// <summary>Asks for the active view's search criteria, as its quick search builds them (e.g. HOST_NAME LIKE '*SRV1*'), and searches the view with them; empty shows all.</summary>
+	public sealed class AdvancedSearchCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			IManagerView view = WorkbenchForm.Instance.ActiveManagerView;
+			using (Form dialog = new Form()) {
+				dialog.Text = StringParser.Parse("${res:core_menu_advanced_search}").Replace("&", string.Empty);
+				dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+				dialog.StartPosition = FormStartPosition.CenterParent;
+				dialog.ClientSize = new System.Drawing.Size(420, 70);
+				TextBox criteria = new TextBox { Left = 10, Top = 10, Width = 400, Text = view.SearchCriteria };
+				Button ok = new Button { Left = 254, Top = 40, Text = StringParser.Parse("${res:core_ok}"), DialogResult = DialogResult.OK };
+				Button cancel = new Button { Left = 335, Top = 40, Text = StringParser.Parse("${res:core_cancel}"), DialogResult = DialogResult.Cancel };
+				dialog.Controls.AddRange(new Control[] { criteria, ok, cancel });
+				dialog.AcceptButton = ok;
+				dialog.CancelButton = cancel;
+				if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+					view.Search(criteria.Text.Trim());
+			}
+		}
+	}
+
 	public sealed class RefreshCommand : AbstractKMMenuCommand
 	{
 		public override void Run()
