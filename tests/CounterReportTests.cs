@@ -242,13 +242,22 @@ namespace Fenvevo.Tests
 		[Fact]
 		public void TheReportMailCarriesTheAccountsCountersAndMovesTheNextDateOn()
 		{
-			SaveReport("boss@example.com", (int)CounterReportMode.Daily, 0);
+			// Tools > Mail settings opens on the stored server and port; a new sender and a login are set.
+			TestProgram.WhenShown(f => f is MailSettingsDialog && f.Visible, dialog => {
+				Find<TextBox>(dialog, "senderAddress").Text = "reports@localhost";
+				Find<TextBox>(dialog, "senderName").Text = "Counter Reports";
+				Find<TextBox>(dialog, "userId").Text = "fenvevo";
+				Find<TextBox>(dialog, "password").Text = "secret";
+				Find<Button>(dialog, "ok").PerformClick();
+			});
+			AccountInfoTests.Modal(() => new MailSettingsCommand().Run());
+			SaveReport("boss@example.com, clerk@example.com", (int)CounterReportMode.Daily, 0);
 			DateTime next = ReportMemoryDB.GetReportSettings(fixture.View.ViewID).LastReport;
 
 			MimeKit.MimeMessage mail = SendNow();
 
-			Assert.Equal("boss@example.com", mail.To.Mailboxes.Single().Address);
-			Assert.Equal("fenvevo@localhost", mail.From.Mailboxes.Single().Address);
+			Assert.Equal(new[] { "boss@example.com", "clerk@example.com" }, mail.To.Mailboxes.Select(m => m.Address));
+			Assert.Equal("\"Counter Reports\" <reports@localhost>", mail.From.Mailboxes.Single().ToString());
 			MimeKit.MimePart attachment = mail.Attachments.OfType<MimeKit.MimePart>().Single();
 			Assert.EndsWith(".csv", attachment.FileName);
 			string csv;

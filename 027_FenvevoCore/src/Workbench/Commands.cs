@@ -174,4 +174,16 @@ namespace Fenvevo.Core.Workbench
 			progress.ShowDialog(WorkbenchForm.Instance);
 		}
 	}
+
+	/// <summary>Tools menu: the mail server settings e-mail notices and counter reports are sent through.</summary>
+	public sealed class MailSettingsCommand : AbstractKMMenuCommand
+	{
+		public override void Run()
+		{
+			using (MailSettingsDialog dialog = new MailSettingsDialog()) {
+				if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+					dialog.Save();
+			}
+		}
+	}
 }
