@@ -39,7 +39,7 @@ namespace Fenvevo.Core.Workbench
 				fields[i].SetBounds(150, 10 + i * 27, 210, 20);
 				Controls.Add(fields[i]);
 			}
-			Button ok = new Button { Name = "ok", Left = 200, Top = 215, Text = StringParser.Parse("${res:core_mail_ok}"), DialogResult = DialogResult.OK };
+			Button ok = new Button { Name = "ok", Left = 200, Top = 215, Text = StringParser.Parse("${res:core_ok}"), DialogResult = DialogResult.OK };
 			Button cancel = new Button { Left = 285, Top = 215, Text = StringParser.Parse("${res:core_cancel}"), DialogResult = DialogResult.Cancel };
 			Controls.AddRange(new Control[] { ok, cancel });
 			AcceptButton = ok;
