@@ -238,14 +238,19 @@ namespace Fenvevo.Tests
 
 			WorkspaceManager.Instance.Export(export);
 			Assert.True(File.Exists(Path.Combine(export, "host-info.xml")));
+			WorkspaceManager.Instance.Import(export);
+			Assert.Equal(2, Query("select * from HOST_HOST_INFO").Rows.Count);
+			Assert.Equal(3, HostDataManager.Instance.GetAllQueues().Count);
 			WorkspaceManager.Instance.ClearOut();
 			Assert.Equal(0, Query("select * from HOST_HOST_INFO").Rows.Count + Query("select * from HOST_QUEUE_INFO").Rows.Count);
+			WaitFor(() => manager.GetHostViewData().Rows.Count + manager.GetDriverViewData().Rows.Count + manager.GetQueueViewData().Rows.Count == 0);
 			WorkspaceManager.Instance.Import(export);
 
 			Assert.Equal(2, Query("select * from HOST_HOST_INFO").Rows.Count);
 			Assert.Equal(3, Query("select * from HOST_DRIVER_INFO").Rows.Count);
 			Assert.Equal("PRINTSRV2", Query("select HOST_NAME from HOST_QUEUE_INFO where QUEUE_NAME = 'Lab'").Rows[0][0]);
 			Assert.Equal(3, HostDataManager.Instance.GetAllQueues().Count);
+			WaitFor(() => manager.GetHostViewData().Rows.Count == 2 && manager.GetQueueViewData().Rows.Count == 3);
 		}
 	}
 }

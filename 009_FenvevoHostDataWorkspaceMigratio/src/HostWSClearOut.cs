@@ -2,6 +2,8 @@ using System;
 
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
+using Fenvevo.Core.Services.Messaging;
+using Fenvevo.Host.Data.HostInfoData;
 
 namespace Fenvevo.Host.Data.WorkspaceMigration
 {
@@ -23,6 +25,11 @@ namespace Fenvevo.Host.Data.WorkspaceMigration
                 // All four statements go to RunSQL together in the order listed; the order above
                 // must be kept if tables are added.
                 updateDatabase.RunSQL(strSQL);
+                // The host data kept in memory is read again from the emptied tables, and the host
+                // views are told, as after a host update.
+                HostDataManager.Instance.HostDataSource.Refresh();
+                foreach (string eventType in new string[] { HostDataManager.EVENT_HOST_UPDATE_HOST, HostDataManager.EVENT_HOST_UPDATE_DRIVER, HostDataManager.EVENT_HOST_UPDATE_QUEUE })
+                    EventManagerFactory.GetEventManager().FireAsynchronizedEvent(eventType, this, new GlobalEventArgs(eventType));
             }
             catch (System.Exception ex)
             {

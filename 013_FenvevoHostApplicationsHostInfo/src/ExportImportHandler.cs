@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using log4net;
 using ICSharpCode.Core;
+using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Util;
 using Fenvevo.Core.Workspace;
 using Fenvevo.Host.Data.HostInfoData;
@@ -55,6 +56,9 @@ namespace Fenvevo.Host.Applications.HostInfo
 			if (File.Exists(filename))
 			{
 				HostDataManager.Instance.HostDataSource.ReadXml(filename);
+				// The host views show the imported data, as after a host update.
+				foreach (string eventType in new string[] { HostDataManager.EVENT_HOST_UPDATE_HOST, HostDataManager.EVENT_HOST_UPDATE_DRIVER, HostDataManager.EVENT_HOST_UPDATE_QUEUE })
+					EventManagerFactory.GetEventManager().FireAsynchronizedEvent(eventType, this, new GlobalEventArgs(eventType));
 			}
 		}
 		#endregion

@@ -90,13 +90,16 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         Tables = { pollingRecordsTable }
                     };
 
+                    // The entries read replace the workspace's: the old ones are deleted first.
+                    foreach (DataRow row in pollingRecordsTable.Select())
+                        row.Delete();
                     // IgnoreSchema uses the existing table's columns, so the schema written on
                     // export is not applied and data for tables or columns the set lacks is
                     // skipped.
                     pollingRecordsSet.ReadXml(accountInfoPollingXml, XmlReadMode.IgnoreSchema);
 
-                    // HasChanges is false when the file added no rows, so the database is written
-                    // only if the read changed something.
+                    // HasChanges is false when there were no entries and the file added none, so
+                    // the database is written only if the import changed something.
                     if (pollingRecordsSet.HasChanges())
                     {
                         AccountPollingConnectionDB.SetPollingRecordsTable(pollingRecordsTable);

@@ -350,9 +350,15 @@ namespace Fenvevo.Host.Data.HostInfoData {
         }
 
         /// <summary>
-        /// Refresh the data
+        /// Refresh the data: reads the four tables again from the database (as after a workspace
+        /// clear-out); the join tables follow on the next RefreshHostData/Driver/Queue.
         /// </summary>
         public void Refresh() {
+            hostDataSet.QueueTable.Rows.Clear();
+            hostDataSet.DriverTable.Rows.Clear();
+            hostDataSet.HostTable.Rows.Clear();
+            hostDataSet.ExcludedHostTable.Rows.Clear();
+            hostDataSet.InitData();
         }
 
         #region Refresh by Searching for Hosts

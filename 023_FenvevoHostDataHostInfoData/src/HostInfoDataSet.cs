@@ -611,10 +611,11 @@ namespace Fenvevo.Host.Data.HostInfoData
 					excludedHostAdapter.UpdateCommand.Transaction = trans;
 					excludedHostAdapter.DeleteCommand.Transaction = trans;
 
-					queueTable.Rows.Clear();
-					driverTable.Rows.Clear();	
-					hostTable.Rows.Clear();
-					excludedHostTable.Rows.Clear();
+					// The rows read replace the workspace's: the old ones are deleted, so the
+					// adapters below delete them from the database in the same transaction.
+					foreach (DataTable table in new DataTable[] { queueTable, driverTable, hostTable, excludedHostTable })
+						foreach (DataRow row in table.Select())
+							row.Delete();
 
 					hostInfoDataSet.ReadXml(xmlName);
 
