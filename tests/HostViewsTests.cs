@@ -204,6 +204,9 @@ namespace Fenvevo.Tests
 			Assert.Contains("Connected,PRINTSRV1,127.0.0.2,Microsoft Windows Server 2008 R2 Standard Service Pack 1,64,00-15-5D-0A-00-01,8192", lines);
 			Assert.Contains("Connected,PRINTSRV2,127.0.0.3,\"Microsoft(R) Windows(R) Server 2003, Standard Edition Service Pack 2\",32,00-15-5D-0A-00-02,2048", lines);
 			Assert.Equal(3, lines.Length);
+
+			manager.ExportHost.ExportViewCsv(file);
+			Assert.Contains(File.ReadAllLines(file), l => l.Contains("PRINTSRV1,") && l.Contains("Connected,"));
 		}
 
 		[Fact]

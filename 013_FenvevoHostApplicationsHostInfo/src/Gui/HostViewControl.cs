@@ -320,10 +320,8 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 
 		protected override List<string> GetExportViewColumns() {
 			List<string> exportCols = base.GetExportViewColumns();
-			// The first export column is replaced with STATUS, so the icon column, which has no
-			// bound data, is exported as its text status; this assumes the base list starts with
-			// the icon column.
-			exportCols[0] = "STATUS";
+			// The icon column, which has no bound data, is exported as its text status.
+			exportCols[exportCols.IndexOf(COL_STATUS_IMAGE)] = "STATUS";
             for (int i = 0; i < exportCols.Count; i++) {
                 // The sort column is exported as the plain address text shown in the grid.
                 if (exportCols[i].Equals("IP_ADDRESS_FOR_SORT")) {
