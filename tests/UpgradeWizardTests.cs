@@ -252,6 +252,33 @@ namespace Fenvevo.Tests
 			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik FS-1020D KX") == "5.3.2211.0");
 		}
 
+		/// <summary>A driver without a model data file (not supported) is refused; the user then checks a supported one and the wizard goes on to install it.</summary>
+		[Fact]
+		public void HostViewRefusalThenSupportedDriverProceeds()
+		{
+			File.WriteAllText(fixture.Hosts, File.ReadAllText(fixture.Hosts).Replace("<printer name=\"Text\"",
+				"<driver name=\"Jalrovik Classic\" env=\"Windows x64\" version=\"1.0.0.0\" manufacturer=\"Jalrovik\" dataFile=\"JKCL.DLL\" /><printer name=\"Classic\" driver=\"Jalrovik Classic\" port=\"LPT1:\" /><printer name=\"Text\""));
+			Select("HostInfo_MV_Hosts", () => manager.GetSelectedHosts().Count, "PRINTSRV1");
+
+			Drive(Registered("/Fenvevo/HostInfoList/ContextMenu", "UpgradeDriver"), current => {
+				TreeView tree = Find<TreeView>(current, "treeView_upgrade");
+				TreeNode unsupported = Nodes(tree.Nodes).FirstOrDefault(n => n.Text == "Jalrovik Classic");
+				if (unsupported == null || unsupported.Checked)
+					return false;
+				if (messages.Count == 0) {
+					Check(tree, unsupported);
+					current.BeginInvoke(new MethodInvoker(Find<Button>(current.FindForm(), "buttonNext").PerformClick));
+					return false;
+				}
+				foreach (TreeNode node in Nodes(tree.Nodes).Where(n => n.Text == "Jalrovik FS-2000D KX").ToList())
+					Check(tree, node);
+				return true;
+			}, Path.Combine(HostsData, "jkx64new.inf"), Path.Combine(HostsData, "jkx86.inf"));
+
+			Assert.Equal(new[] { "Upgrading this printer driver is not supported." }, messages);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+		}
+
 		string DriverViewVersion(string host, string driver)
 		{
 			System.Data.DataRow[] rows = manager.GetDriverViewData().Select("HOST_NAME = '" + host + "' AND DRIVER_NAME = '" + driver + "'");

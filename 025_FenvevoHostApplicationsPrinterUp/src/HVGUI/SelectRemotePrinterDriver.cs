@@ -194,6 +194,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 							    BaseDeviceViewUpgrade frmDeviceview = (BaseDeviceViewUpgrade)this.ParentForm;
                                 frmDeviceview.Enabled = false;                              
 							    ShowErrorMessage();
+							    frmDeviceview.Enabled = true;
 							    if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
                                 {									
 						            NextClickEventArgs args = new NextClickEventArgs(  );
@@ -207,6 +208,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 							    BaseHostUpgradeDlg frmHostview = (BaseHostUpgradeDlg)this.ParentForm;
                                 frmHostview.Enabled = false;                               
 							    ShowErrorMessage();
+							    frmHostview.Enabled = true;
 							    if (((BaseHostUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                                 {									
 						            NextClickEventArgs args = new NextClickEventArgs(  );
@@ -219,6 +221,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 					    }
                 
 			}              
+                parameters.NotSupported_Driver = false;
                 // Starts at the first host node. getCheckedList recurses through the rest and may
                 // set NotSupported_Driver.
                 getCheckedList(treeView_upgrade.Nodes[0],0);
@@ -226,6 +229,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 // again.
                 if (parameters.NotSupported_Driver == true)
                 {
+                    lbMsg.Invoke(new AddLabel(HideLabelToUI));
                     if (parameters.SourceType == SourceType.DeviceView)
                     {
                         BaseDeviceViewUpgrade frmDeviceView = (BaseDeviceViewUpgrade)this.ParentForm;
@@ -563,6 +567,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         BaseDeviceViewUpgrade frmDeviceview = (BaseDeviceViewUpgrade)this.ParentForm;
                         frmDeviceview.Enabled = false;
                         System.Windows.Forms.MessageBox.Show(frmDeviceview, LocalizeManager.GetLocalized("no_printers_for_some_host1"), WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        frmDeviceview.Enabled = true;
                         frmDeviceview.Close();
                     }
                     if (parameters.SourceType == SourceType.HostView)
@@ -570,6 +575,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         BaseHostUpgradeDlg frmDeviceview = (BaseHostUpgradeDlg)this.ParentForm;
                         frmDeviceview.Enabled = false;
                         System.Windows.Forms.MessageBox.Show(frmDeviceview, LocalizeManager.GetLocalized("no_printers_for_some_host1"), WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        frmDeviceview.Enabled = true;
                         frmDeviceview.Close();
                     }
                     return;
