@@ -361,7 +361,7 @@ namespace Fenvevo.Host.Data.HostInfoData {
         /// </summary>
         /// <param name="searchCriteria">The criteria to search the hosts by</param>
         public void RefreshHostData(string searchCriteria) {
-            lock (joinedHostTable) {
+            lock (hostDataSet) lock (joinedHostTable) {
 
                 joinedHostTable.Rows.Clear();
 
@@ -409,7 +409,7 @@ namespace Fenvevo.Host.Data.HostInfoData {
         /// Refresh the driver data
         /// </summary>
         public void RefreshDriverData() {
-            lock (joinedDriverTable) {
+            lock (hostDataSet) lock (joinedDriverTable) {
                 // Clear out the old data set data
                 joinedDriverTable.Rows.Clear();
 
@@ -428,7 +428,7 @@ namespace Fenvevo.Host.Data.HostInfoData {
         /// Refresh the queue data
         /// </summary>
         public void RefreshQueueData() {
-            lock (joinedQueueTable) {
+            lock (hostDataSet) lock (joinedQueueTable) {
 
                 joinedQueueTable.Rows.Clear();
 
