@@ -22,7 +22,7 @@ namespace Fenvevo.Tests
 {
 	/// <summary>
 	/// The program started on a new workspace with the stand-in TestMFP-45 (SOAP, scanner) added
-	/// and managed; its accounts 1001 and 1002 come from stubs/Device/devices/soap-device.xml. Its
+	/// and managed; its accounts 1001 and 1002 come from stubs/Device/devices/soap-device.xml, whose
 	/// media type names end with the eight custom types, as a device lists them.
 	/// </summary>
 	public class AccountPropertiesFixture : IDisposable
@@ -37,9 +37,7 @@ namespace Fenvevo.Tests
 			Directory.CreateDirectory(Data);
 			Workbench = TestProgram.Start(Data);
 			string data = Path.Combine(Data, "soap-device.xml");
-			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"APR")
-				.Replace("<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />", "<snmp key=\"kcprtMediaName\" index=\"2\" text=\"RECYCLE\" />"
-					+ string.Concat(Enumerable.Range(1, 8).Select(i => "<snmp key=\"kcprtMediaName\" index=\"" + (i + 2) + "\" text=\"Custom " + i + "\" />"))));
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "soap-device.xml")).Replace("serial=\"STI", "serial=\"APR"));
 			DeviceId = TestProgram.AddDevice(data, out Device);
 			Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
 			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { DeviceId }, true));

@@ -66,6 +66,7 @@ namespace Fenvevo.Tests
 		{
 			Assert.Equal("A3", fixture.Soap.State.MediaCounters[1][1]);
 			OpenSettings(fixture.SoapId, form => {
+				Assert.Equal(new object[] { "PLAIN", "PLAIN" }, form.getSection("MediaType").Controls.Find("cbMediaType", true).Cast<ComboBox>().Where(c => c.Visible).Select(c => c.SelectedValue));
 				ComboBox size = form.getSection("MediaType").Controls.Find("cbPaperSize", true).Cast<ComboBox>().Single(c => c.Visible && (string)c.SelectedValue == "A3");
 				size.SelectedValue = "A5";
 				Find<Button>(form, "btnOK").PerformClick();
