@@ -222,6 +222,12 @@ namespace Fenvevo.Tests
 
 			TestProgram.AdvancedSearch("BIT_TYPE='32'(|OR|)QUEUE_NAME='office'(|OR|)");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 2);
+			// A mistyped expression leaves the hosts shown.
+			TestProgram.AdvancedSearch("HOST_NAME LIKE 'SRV");
+			for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(50)) {
+				Application.DoEvents();
+				Assert.Equal(2, manager.GetHostViewData().Rows.Count);
+			}
 
 			TestProgram.AdvancedSearch("BIT_TYPE='32'(|AND|)QUEUE_NAME='office'(|AND|)");
 			WaitFor(() => manager.GetHostViewData().Rows.Count == 0);

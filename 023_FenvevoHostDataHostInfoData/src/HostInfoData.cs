@@ -369,10 +369,9 @@ namespace Fenvevo.Host.Data.HostInfoData {
         public void RefreshHostData(string searchCriteria) {
             lock (hostDataSet) lock (joinedHostTable) {
 
-                joinedHostTable.Rows.Clear();
-
                 // If there is no search criteria, just copy all the host data
                 if (searchCriteria == null || searchCriteria.Length < 1) {
+                    joinedHostTable.Rows.Clear();
                     foreach (DataRow row in hostDataSet.HostTable.Rows) {
                         joinedHostTable.ImportRow(row); 
                     }
@@ -383,7 +382,10 @@ namespace Fenvevo.Host.Data.HostInfoData {
 
                 joinedAllTable.Rows.Clear();
                 addedHosts.Clear();
-                hostDataSet.GetHostsBySearchCriteria(joinedAllTable, searchCriteria);
+                // Criteria the database refuses leave the hosts shown as they were
+                if (!hostDataSet.GetHostsBySearchCriteria(joinedAllTable, searchCriteria))
+                    return;
+                joinedHostTable.Rows.Clear();
 
                 foreach (DataRow row in joinedAllTable.Rows) {
                     string hostName = row["HOST_NAME"].ToString();

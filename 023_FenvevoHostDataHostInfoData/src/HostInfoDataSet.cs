@@ -506,7 +506,7 @@ namespace Fenvevo.Host.Data.HostInfoData
 			}
 		}
 
-		public void GetHostsBySearchCriteria(System.Data.DataTable table, string searchCriteria)
+		public bool GetHostsBySearchCriteria(System.Data.DataTable table, string searchCriteria)
 		{
 			DbDataAdapter adapter = this.GetSearchCriteriaDataAdapter(searchCriteria);
 
@@ -517,11 +517,13 @@ namespace Fenvevo.Host.Data.HostInfoData
 					adapter.SelectCommand.Connection = conn;
 					adapter.Fill(table);
 				}
+				return true;
 			}
 			catch(Exception e)
 			{
 				this.logger.Error("HostInfoDataSet.GetHostsBySearchCriteria() failed to load host search criteria info data...",
 					e);
+				return false;
 			}
 		}
 
