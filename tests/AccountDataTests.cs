@@ -191,11 +191,16 @@ namespace Fenvevo.Tests
 		{
 			AddDevice("dev-1");
 			AccountInfoMemoryDB.InsertUpdateAccountingEntry("dev-1", AccountingEntry("dev-1", "Normal", 120), true);
+			Assert.NotEqual(0, AccountInfoMemoryDB.GetAccounts().Rows.Count);
+			Assert.NotEqual(0, AccountInfoMemoryDB.GetAccountingDevices().Rows.Count);
 
 			WorkspaceManager.Instance.ClearOut();
 
 			foreach (string table in new string[] { "ACC_DEVICE", "ACC_COUNTERS", "ACC_RESTRICTIONS" })
 				Assert.Equal(0, Query("select * from " + table).Rows.Count);
+			// The lists the account views show are read again.
+			Assert.Equal(0, AccountInfoMemoryDB.GetAccounts().Rows.Count);
+			Assert.Equal(0, AccountInfoMemoryDB.GetAccountingDevices().Rows.Count);
 			Assert.Equal(1, Query("select * from DEV_DEVICE_INFO").Rows.Count);
 		}
 

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
 using System.Data.OleDb;
@@ -44,6 +46,9 @@ namespace Fenvevo.Account.Data.WorkspaceMigration
                 // The whole array goes to RunSQL as one call; whether a failing statement stops
                 // the rest depends on UpdateDatabase.
                 migrateDatabase.RunSQL(sql);
+                // The account lists kept in memory are read again, and the account views are told.
+                AccountInfoMemoryDB.MarkCachesStale();
+                EventManagerFactory.GetEventManager().FireAsynchronizedEvent("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS", this, new GlobalEventArgs("EVENT_ACCOUNTING_DATA_ALL_OPERATIONS"));
             }
             catch (Exception e)
             {

@@ -994,6 +994,16 @@ namespace Fenvevo.Account.Data.AccountInfoData
             isNeedRefreshAccountingDevices = true;
         }
 
+        /// <summary>
+        /// Marks the account and accounting device lists stale, so the next call reads them again
+        /// from the database (after the workspace's account tables were emptied).
+        /// </summary>
+        public static void MarkCachesStale()
+        {
+            isNeedRefreshAccountingDevices = true;
+            isNeedRefreshAccounts = true;
+        }
+
         public static string GetGroupStatusForAccount(string accountId)
         {
             if (accountId == null)
