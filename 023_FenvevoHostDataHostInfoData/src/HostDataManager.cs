@@ -585,8 +585,10 @@ namespace Fenvevo.Host.Data.HostInfoData
 
                     // The rows are marked unchanged only after commit. Doing it earlier would
                     // leave the in-memory tables out of step with the database if the commit
-                    // failed.
-                    hostDataSet.HostDataSet.AcceptChanges();
+                    // failed. Only the three tables written here: the data set also holds the
+                    // join tables the views are bound to, which this polling thread must not touch.
+                    foreach (DataTable table in new DataTable[] { hostDataSet.HostTable, hostDataSet.DriverTable, hostDataSet.QueueTable })
+                        table.AcceptChanges();
                 }
                 catch (Exception e)
                 {
@@ -595,9 +597,10 @@ namespace Fenvevo.Host.Data.HostInfoData
                     {
                         transaction.Rollback();
                     }
-                    // Restores all tables to their last accepted state, so the in-memory rows
-                    // match what the rollback left in the database.
-                    hostDataSet.HostDataSet.RejectChanges();
+                    // Restores the three tables to their last accepted state, so the in-memory
+                    // rows match what the rollback left in the database.
+                    foreach (DataTable table in new DataTable[] { hostDataSet.HostTable, hostDataSet.DriverTable, hostDataSet.QueueTable })
+                        table.RejectChanges();
                 }
                 finally
                 {
