@@ -354,11 +354,13 @@ namespace Fenvevo.Host.Data.HostInfoData {
         /// clear-out); the join tables follow on the next RefreshHostData/Driver/Queue.
         /// </summary>
         public void Refresh() {
-            hostDataSet.QueueTable.Rows.Clear();
-            hostDataSet.DriverTable.Rows.Clear();
-            hostDataSet.HostTable.Rows.Clear();
-            hostDataSet.ExcludedHostTable.Rows.Clear();
-            hostDataSet.InitData();
+            lock (hostDataSet) {
+                hostDataSet.QueueTable.Rows.Clear();
+                hostDataSet.DriverTable.Rows.Clear();
+                hostDataSet.HostTable.Rows.Clear();
+                hostDataSet.ExcludedHostTable.Rows.Clear();
+                hostDataSet.InitData();
+            }
         }
 
         #region Refresh by Searching for Hosts
