@@ -11,7 +11,11 @@ log=bin/test-output.log
 
 run() {
 	: > "$log"
-	setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -parallel none "$@" > "$log" 2>&1 &
+	# Each runner has a home of its own: Mono's file dialog keeps its last folder in ~/.mono/mwf_config
+	# and takes no file once that folder is gone (an earlier class's temporary folder).
+	local home
+	home=$(mktemp -d)
+	setsid env HOME="$home" xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -parallel none "$@" > "$log" 2>&1 &
 	local pid=$!
 	tail -n +1 -f --pid=$pid "$log" &
 	# Mono may hang unloading the tests' AppDomain after the last test (a thread it cannot abort);
@@ -26,6 +30,7 @@ run() {
 	done
 	wait $pid || true
 	sleep 1
+	rm -rf "$home"
 	if [ "$stopped" = timeout ]; then echo "The tests did not finish within 15 minutes."; return 1; fi
 	[ -z "$stopped" ] || echo "The runner did not exit after the tests finished: stopped."
 	# Mono may also end the runner with an error while finalizing the tests' domain after the

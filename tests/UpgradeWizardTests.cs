@@ -147,12 +147,12 @@ namespace Fenvevo.Tests
 				if (forms.Count == 0)
 					return;
 				if (DateTime.Now > end) {
-					// Stuck: every window goes (Mono does not close a disabled form).
+					// Stuck: every window ends its modal loop (Mono does not close a disabled form).
 					timedOut = true;
 					forms.Reverse();
 					foreach (Form form in forms) {
 						form.Enabled = true;
-						form.Dispose();
+						form.DialogResult = DialogResult.Cancel;
 					}
 					return;
 				}
