@@ -54,6 +54,8 @@ namespace Fenvevo.Tests
 		readonly HostInfoManager manager = HostInfoManager.Instance;
 		/// <summary>Cancel the wizard once its INF files are taken (they are expected to be refused).</summary>
 		bool giveUp;
+		/// <summary>Runs on a wizard step as Next is pressed on it.</summary>
+		Action<Control> atNext = delegate { };
 		/// <summary>Texts of the message boxes the wizards showed.</summary>
 		readonly List<string> messages = new List<string>();
 
@@ -203,6 +205,7 @@ namespace Fenvevo.Tests
 					}
 					if (next.Enabled) {
 						done.Add(current);
+						atNext(current);
 						top.BeginInvoke(new MethodInvoker(next.PerformClick));
 					}
 					return;
@@ -382,6 +385,22 @@ namespace Fenvevo.Tests
 			Assert.Equal("5.3.2211.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows NT x86"));
 			Pump(2000);  // the host's refresh the wizard started ends
+		}
+
+		/// <summary>The host's login fails by the time the additional driver is confirmed: Finish shows the error and the wizard closes (Mono closes no disabled form); nothing is installed.</summary>
+		[Fact]
+		public void AdditionalDriverWizardClosesWhenTheHostFailsAtFinish()
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Lab,PRINTSRV2");
+			atNext = step => {
+				if (step.GetType().Name == "QVAddlConfirmSetting")
+					File.WriteAllText(fixture.Hosts, File.ReadAllText(fixture.Hosts).Replace("password=\"Secret\"", "password=\"Changed\""));
+			};
+
+			Drive(Registered("/Fenvevo/QueueInfoList/ContextMenu", "InstallAddlDriver"), null, Path.Combine(HostsData, "jkx64new.inf"));
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
+			Assert.Null(Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 		}
 	}
 }

@@ -87,6 +87,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                             this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                         }
+                        Winform.Enabled = true;
                         Winform.Close();
                         return;
                     }
@@ -113,6 +114,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                     NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                     this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                                 }
+                                Winform.Enabled = true;
                                 Winform.Close();
                                 return;
                             }
@@ -133,6 +135,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                     NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                     this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                                 }
+                                Winform.Enabled = true;
                                 Winform.Close();
                                 return;
                             }
@@ -151,6 +154,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                 this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                             }
+                            Winform.Enabled = true;
                             Winform.Close();
                             return;
                         }

@@ -99,6 +99,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             this.BeginInvoke(method, this, args);
                         }
 
+                        parentForm.Enabled = true;
                         parentForm.Close();
                         return;
                     }
@@ -494,12 +495,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                         MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName,
                                             MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     }
+                                    parent.Enabled = true;
                                     ((BaseDVUpgradeDlg)ParentForm).Close();
                                     return;
                                 }
                                 else if (authorizationprogress.Result != null && (int)authorizationprogress.Result == 3)
                                 {
-                                    parent.Enabled = false;
                                     ((BaseDVUpgradeDlg)ParentForm).Close();
                                     if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                                     {
@@ -651,6 +652,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 Form parent = (BaseDVUpgradeDlg)ParentForm;
                                 parent.Enabled = false;
                                 ShowErrorMessage();
+                                parent.Enabled = true;
                                 parent.Close();
                                 return;
                             }
@@ -662,6 +664,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 Form parent = (BaseDVUpgradeDlg)ParentForm;
                                 parent.Enabled = false;
                                 ShowErrorMessage();
+                                parent.Enabled = true;
                                 parent.Close();
                                 return;
                             }
@@ -674,6 +677,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     Form parent = (BaseDVUpgradeDlg)ParentForm;
                     parent.Enabled = false;
                     ShowErrorMessage();
+                    parent.Enabled = true;
                     parent.Close();
                     return;
                 }
@@ -684,6 +688,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     Form parent = (BaseDVUpgradeDlg)ParentForm;
                     parent.Enabled = false;
                     ShowErrorMessage();
+                    parent.Enabled = true;
                     parent.Close();
                     return;
                 }

@@ -714,12 +714,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                             {
                                 frmHostview.Enabled = false;
                                 MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                frmHostview.Enabled = true;
                                 ((BaseHostUpgradeDlg)this.ParentForm).Close();
                                 return;
                             }
                             if (dlg.Result != null && (int)(dlg.Result) == 3)
                             {
-                                frmHostview.Enabled = false;
                                 ((BaseHostUpgradeDlg)this.ParentForm).Close();
                                     MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                 return;

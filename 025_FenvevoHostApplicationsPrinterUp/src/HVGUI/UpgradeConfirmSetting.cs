@@ -132,6 +132,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });
                             }
 
+                            frm.Enabled = true;
                             frm.Close();
                         }
 
@@ -148,6 +149,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });   
                             }
 
+                            frm.Enabled = true;
                             frm.Close();
                         }
 
@@ -182,6 +184,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });
                             }
 
+                            frm.Enabled = true;
                             frm.Close();
                             return;
                         }
@@ -216,6 +219,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
+                                    frm.Enabled = true;
                                     frm.Close();
                                 }
 
@@ -232,6 +236,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
+                                    frm.Enabled = true;
                                     frm.Close();
                                 }
 
@@ -258,6 +263,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
+                                    frm.Enabled = true;
                                     frm.Close();
                                 }
 
@@ -274,6 +280,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
+                                    frm.Enabled = true;
                                     frm.Close();
                                 }
 
@@ -298,6 +305,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                     this.BeginInvoke(del, new object[] { this, e });
                                 }
 
+                                frm.Enabled = true;
                                 frm.Close();
                             }
 
@@ -314,6 +322,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                     this.BeginInvoke(del, new object[] { this, e });
                                 }
 
+                                frm.Enabled = true;
                                 frm.Close();
                             }
 

@@ -83,6 +83,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             NextClickExecutedDelegate program = new NextClickExecutedDelegate(buttonNextClickExecuted);
                             BeginInvoke(program, this, e);
                         }
+                        form.Enabled = true;
                         form.Close();
                         return;
                     }
@@ -104,6 +105,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                                 NextClickExecutedDelegate program = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 BeginInvoke(program, this, e);
                             }
+                            form.Enabled = true;
                             form.Close();
                             return;
                         }

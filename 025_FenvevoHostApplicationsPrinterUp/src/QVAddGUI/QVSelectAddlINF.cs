@@ -398,12 +398,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                         {
                             View.Enabled = false;
                             MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            View.Enabled = true;
                             ((BaseQVAddlDlg)ParentForm).Close();
                             return;
                         }
                         if (PF.Result != null && (int)PF.Result == 3)
                         {
-                            View.Enabled = false;
                             ((BaseQVAddlDlg)ParentForm).Close();
                             MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

@@ -467,12 +467,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                         System.Windows.Forms.MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                     }
 
+                                    form_queueview_errorMessage.Enabled = true;
                                     this.ParentForm.Close();
                                     return;
                                 }
                                 else if (prog.Result != null && (int)prog.Result == UNAUTHORIZE_ALL)
                                 {
-                                    form_queueview_errorMessage.Enabled = false;
                                     // Here the wizard is closed before the message box is shown.
                                     // In the UNAUTHORIZE_OUTSIDE case the message is shown first.
                                     this.ParentForm.Close();
@@ -652,6 +652,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 form_queueview_errorMessage.Enabled = false;
                                 ShowErrorMessage();
 
+                                form_queueview_errorMessage.Enabled = true;
                                 form_queueview_errorMessage.Close();
                                 return;
                             }
@@ -664,6 +665,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 form_queueview_errorMessage.Enabled = false;
                                 ShowErrorMessage();
 
+                                form_queueview_errorMessage.Enabled = true;
                                 form_queueview_errorMessage.Close();
                                 return;
                             }
@@ -678,6 +680,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                     form_queueview_errorMessage.Enabled = false;
                     ShowErrorMessage();
 
+                    form_queueview_errorMessage.Enabled = true;
                     form_queueview_errorMessage.Close();
                     return;
                 }
@@ -690,6 +693,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                     form_queueview_errorMessage.Enabled = false;
                     ShowErrorMessage();
 
+                    form_queueview_errorMessage.Enabled = true;
                     form_queueview_errorMessage.Close();
                     return;
                 }

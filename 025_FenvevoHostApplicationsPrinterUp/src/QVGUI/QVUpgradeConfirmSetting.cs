@@ -91,6 +91,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                 NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 this.BeginInvoke(de_buttonNext, this, args);
                             }
+                            parent.Enabled = true;
                             parent.Close();
                             return;
                         }
@@ -116,6 +117,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                         NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                         this.BeginInvoke(de_buttonNext, this, args);
                                     }
+                                    parent.Enabled = true;
                                     parent.Close();
                                     return;
                                 }
@@ -133,6 +135,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                         NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                         this.BeginInvoke(de_buttonNext, this, args);
                                     }
+                                    parent.Enabled = true;
                                     parent.Close();
                                     return;
                                 }
@@ -151,6 +154,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                     NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                     this.BeginInvoke(de_buttonNext, this, args);
                                 }
+                                parent.Enabled = true;
                                 parent.Close();
                                 return;
                             }    

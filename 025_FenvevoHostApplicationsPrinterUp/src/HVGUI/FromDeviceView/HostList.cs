@@ -145,6 +145,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                                 NextClickExecutedDelegate d = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 BeginInvoke(d, this, eventArgs);
                             }
+                            frm.Enabled = true;
                             frm.Close();
                             return;
                         }
@@ -715,12 +716,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                         {
                             frm.Enabled = false;
                             MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            frm.Enabled = true;
                             ((BaseDeviceViewUpgrade)this.ParentForm).Close();
                             return;
                         }
                         if (progwin.Result != null && (int)progwin.Result == 3)
                         {
-                            frm.Enabled = false;
                             ((BaseDeviceViewUpgrade)this.ParentForm).Close();
                             MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
