@@ -24,6 +24,9 @@ run() {
 	while kill -0 $pid 2>/dev/null; do
 		[ -n "$finished" ] || ! grep -q '^  Finished: ' "$log" || finished=$SECONDS
 		if [ -n "$finished" ] && [ $((SECONDS - finished)) -gt 60 ]; then stopped=after; fi
+		# Mono may hang in its own report of a native crash: the runner is stopped as soon as the
+		# report shows, and the outcome is read from what it printed before.
+		! grep -q 'Native Crash Reporting' "$log" || stopped=crash
 		if [ $((SECONDS - start)) -gt 900 ]; then stopped=timeout; fi
 		if [ -n "$stopped" ]; then kill -KILL -- -$pid 2>/dev/null || kill -KILL $pid; break; fi
 		sleep 1
@@ -32,7 +35,8 @@ run() {
 	sleep 1
 	rm -rf "$home"
 	if [ "$stopped" = timeout ]; then echo "The tests did not finish within 15 minutes."; return 1; fi
-	[ -z "$stopped" ] || echo "The runner did not exit after the tests finished: stopped."
+	[ "$stopped" != crash ] || echo "Mono crashed natively: stopped."
+	[ "$stopped" != after ] || echo "The runner did not exit after the tests finished: stopped."
 	# Mono may also end the runner with an error while finalizing the tests' domain after the
 	# summary, so the outcome is read from the output: the summary's counts, else the failures.
 	if grep -q '^=== TEST EXECUTION SUMMARY ===' "$log"; then
