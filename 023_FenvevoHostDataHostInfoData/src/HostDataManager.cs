@@ -538,6 +538,8 @@ namespace Fenvevo.Host.Data.HostInfoData
                 hostDataSet.DriverAdapter.DeleteCommand.Connection = con;
 
                 DbTransaction transaction = null;
+                // The tables this method writes.
+                DataTable[] written = { hostDataSet.HostTable, hostDataSet.DriverTable, hostDataSet.QueueTable };
                 try
                 {
                     logger.Debug("HostDataManager.SetHost() openning connection...  ");
@@ -587,7 +589,7 @@ namespace Fenvevo.Host.Data.HostInfoData
                     // leave the in-memory tables out of step with the database if the commit
                     // failed. Only the three tables written here: the data set also holds the
                     // join tables the views are bound to, which this polling thread must not touch.
-                    foreach (DataTable table in new DataTable[] { hostDataSet.HostTable, hostDataSet.DriverTable, hostDataSet.QueueTable })
+                    foreach (DataTable table in written)
                         table.AcceptChanges();
                 }
                 catch (Exception e)
@@ -599,7 +601,7 @@ namespace Fenvevo.Host.Data.HostInfoData
                     }
                     // Restores the three tables to their last accepted state, so the in-memory
                     // rows match what the rollback left in the database.
-                    foreach (DataTable table in new DataTable[] { hostDataSet.HostTable, hostDataSet.DriverTable, hostDataSet.QueueTable })
+                    foreach (DataTable table in written)
                         table.RejectChanges();
                 }
                 finally
