@@ -37,7 +37,10 @@ namespace DeviceStandIn
 			{
 				oidOfKey[entry.GetAttribute("key")] = entry.GetAttribute("oid");
 			}
-			socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+			// Mono sets SO_REUSEADDR on every socket; cleared, so no client socket is given this port.
+			socket = new UdpClient(AddressFamily.InterNetwork);
+			socket.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+			socket.Client.Bind(new IPEndPoint(IPAddress.Loopback, port));
 		}
 
 		public int Port
