@@ -261,7 +261,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                         while (!_streamReader.EndOfStream)
                         {
                             // Reading all the values from a single row into string array
-                            string[] rows = _streamReader.ReadLine().Split(',');
+                            string[] rows = SplitCsvLine(_streamReader.ReadLine());
 
                             SizeProfileObj sizeProfileObj = new SizeProfileObj();
                             sizeProfileObj.SizeProfileAttribute = new SizeProfileAttribute();
@@ -340,7 +340,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                         while (!_streamReader.EndOfStream)
                         {
                             // Reading all the values from a single row into string array
-                            string[] rows = _streamReader.ReadLine().Split(',');
+                            string[] rows = SplitCsvLine(_streamReader.ReadLine());
 
                             MediaProfileObj mediaProfileObj = new MediaProfileObj();
                             for (int i = 0; i < headers.Length; i++)
@@ -733,6 +733,31 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 }
             }
             return h_arr;
+        }
+
+        private static string[] SplitCsvLine(string line)
+        {
+            List<string> fields = new List<string>();
+            StringBuilder field = new StringBuilder();
+            bool inQuotes = false;
+            foreach (char c in line)
+            {
+                if (c == '"')
+                {
+                    inQuotes = !inQuotes;
+                }
+                if (c == ',' && !inQuotes)
+                {
+                    fields.Add(field.ToString());
+                    field.Clear();
+                }
+                else
+                {
+                    field.Append(c);
+                }
+            }
+            fields.Add(field.ToString());
+            return fields.ToArray();
         }
 
         private static string TypedValueToString(object value)
