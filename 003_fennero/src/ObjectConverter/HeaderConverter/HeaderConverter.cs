@@ -125,9 +125,15 @@ namespace ObjectConverter.HeaderConverter
             if (file.isKCFGFormatData(ref kcfg_header))
             {
                 retcode = file.readFile(ref header, file_size - kcfg_header, kcfg_header);
+                if (RETCODE.OK != retcode || header.Count < "WRED;EXIT;".Length)
+                {
+                    ret = HEADER_CONV_RESULT.ERROR_FILE_ACCESS;
+                    Log.e("deserialize error [{0}]", ret);
+                    return ret;
+                }
                 // Example: a 200-byte file with a 17-byte prefix reads 183 bytes and removes the
                 // last 10, leaving 173.
-                header.RemoveRange(file_size - kcfg_header - "WRED;EXIT;".Length, "WRED;EXIT;".Length);
+                header.RemoveRange(header.Count - "WRED;EXIT;".Length, "WRED;EXIT;".Length);
             }
             else
             {
@@ -137,8 +143,7 @@ namespace ObjectConverter.HeaderConverter
 
             if (RETCODE.OK == retcode)
             {
-                // Needs at least 8 bytes; a shorter header throws instead of returning
-                // NOT_SUPPORT.
+                // Needs at least 8 bytes; a shorter header returns NOT_SUPPORT.
                 ver = getHeaderVersion(header);
                 if (HEADER_SUPPORT_VERSION.NOT_SUPPORT == ver)
                 {
@@ -188,6 +193,12 @@ namespace ObjectConverter.HeaderConverter
         {
             HEADER_SUPPORT_VERSION ret = HEADER_SUPPORT_VERSION.NOT_SUPPORT;
             byte[] tmp = new byte[Version_Size_];
+
+            if (bin.Count < Version_Index_ + Version_Size_)
+            {
+                Log.l("Bin Version [{0}]", ret);
+                return ret;
+            }
 
             // バージョン箇所のバイナリを抽出
             for (int i = 0; i < Version_Size_; ++i)
