@@ -115,9 +115,9 @@ namespace ObjectConverter.HeaderConverter
 			bin.Clear();
 			info.header_size = SIZE_HEADER;
 
-			addString(info.public_info.machine_code, ref bin);
-			addString(info.public_info.project_code, ref bin);
-			addString(info.public_info.version, ref bin);
+			addFixedString(info.public_info.machine_code, HEADER_MODEL_NAME_LEN, ref bin);
+			addFixedString(info.public_info.project_code, HEADER_PROJECT_LEN, ref bin);
+			addFixedString(info.public_info.version, HEADER_VERSION_LEN, ref bin);
 			addInteger(SIZE_HEADER, HEADER_SIZE, ref bin);
 			addInteger((int)info.file_format, HEADER_FILE_FORMAT, ref bin);
 			addInteger((int)info.public_info.category_type, HEADER_CATEGORY_TYPE, ref bin);
@@ -146,6 +146,24 @@ namespace ObjectConverter.HeaderConverter
 		private int generateCollationKey()
 		{
 			return 0x01010101;
+		}
+
+		/// <summary>
+		/// Writes a string into a field of fixed width, cutting it or zero-padding it to fit.
+		/// </summary>
+		private void addFixedString(string str, int len, ref List<byte> bin)
+		{
+			int start = bin.Count;
+			addString(str, ref bin);
+			int written = bin.Count - start;
+			if (written > len)
+			{
+				bin.RemoveRange(start + len, written - len);
+			}
+			else if (written < len)
+			{
+				addZeroPadding(len - written, ref bin);
+			}
 		}
 	}
 }
