@@ -794,6 +794,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				}
 				catch(Exception e2)
 				{
+					try
+					{
+						myAccountController.LockSecurity();
+					}
+					catch{}
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 e2.Message,
@@ -824,6 +829,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				}
 				else
 				{
+					try
+					{
+						myAccountController.LockSecurity();
+					}
+					catch{}
 					CoperUtilites.AddExtendedMessage(sender, deviceID, LocalizeManager.GetLocalized("dateWroteToDevice"),
 						                                 LocalizeManager.GetLocalized("Failed"),
 						                                 "UNEXPECTED_RESPONSE",
@@ -1482,7 +1492,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				}
 				sw.Close();
 			}
-			catch (IOException exp)
+			catch (Exception exp)
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + exp.Message);
