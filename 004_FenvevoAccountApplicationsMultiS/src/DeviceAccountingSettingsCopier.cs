@@ -244,6 +244,12 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 accountingDevice = new AccountsDeviceValue();
             }
 
+            if (accountingDevice == null)
+            {
+                CoperUtilites.WriteDebugLog("MultiSet: DeviceAccountingSettingsCopier: ViewAndEdit: no settings loaded");
+                return;
+            }
+
             if (accountingDevice.MediaSize == null)
             {
                 accountingDevice.MediaSize = new List<string>();
@@ -475,6 +481,17 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
         /// </summary>
         public override void Copy()
         {
+            if (accountingDevice == null && string.IsNullOrEmpty(sourceFilePath) && string.IsNullOrEmpty(sourceDeviceID))
+            {
+                accountingDevice = new AccountsDeviceValue();
+            }
+
+            if (accountingDevice == null)
+            {
+                CoperUtilites.WriteDebugLog("MultiSet: DeviceAccountingSettingsCopier: Copy: no settings loaded");
+                return;
+            }
+
             if (accountingDevice.MediaSize == null)
             {
                 accountingDevice.MediaSize = new List<string>();
