@@ -104,7 +104,7 @@ namespace Fenvevo.Host.Services.HostPolling
         public string StartPollingSession()
         {
             // Session IDs are the current tick count as a string. The count starts at 0 and rises
-            // only when a job of the session begins running, not when it is queued.
+            // when a job of the session is queued.
             string session = DateTime.Now.Ticks.ToString();
 
             lock (ongoingTasks)
@@ -138,6 +138,10 @@ namespace Fenvevo.Host.Services.HostPolling
 
         public void StartPolling(PollingParam param)
         {
+            if (param != null && ((param.PollingType == PollingParam.POLLING_TYPE_DISCOVERY) || (param.PollingType == PollingParam.POLLING_TYPE_REFRESH_EXPORT) || (param.PollingType == PollingParam.POLLING_TYPE_REFRESH)))
+            {
+                IncreasePollingCount(param);
+            }
             smartThreadPool.QueueWorkItem(new WorkItemCallback(HandleThreadPoolCallback), param);
         }
 
@@ -163,11 +167,6 @@ namespace Fenvevo.Host.Services.HostPolling
                     logger.Debug("HostPolling " + param.Session + " not exist, will not start");
                 }
                 return "-1";
-            }
-
-            if ((param.PollingType == PollingParam.POLLING_TYPE_DISCOVERY) || (param.PollingType == PollingParam.POLLING_TYPE_REFRESH_EXPORT) || (param.PollingType == PollingParam.POLLING_TYPE_REFRESH))
-            {
-                IncreasePollingCount(param);
             }
 
             PollingResponse response = null;
@@ -501,7 +500,7 @@ namespace Fenvevo.Host.Services.HostPolling
                             }
                             else
                             {
-                                response.HostValue.HostName = param.HostNameOrIP;
+                                hostEntry.HostName = param.HostNameOrIP;
                             }
                         }
 
