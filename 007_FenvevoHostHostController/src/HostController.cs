@@ -1061,7 +1061,7 @@ namespace Fenvevo.Host.HostController
                 System.Collections.ArrayList alList = new System.Collections.ArrayList();
                 ApiKmInst.Result result = core.EnumPrinters(sRemote, "", ref alList);
                 ret.LastErrorCode = result.nErrorCode;
-                if (result.nErrorCode != 0)
+                if (result.nErrorCode == 0)
                 {
                     ret.Status = true;
                 }
@@ -1243,6 +1243,7 @@ namespace Fenvevo.Host.HostController
                     string sMdlModel = "";
                     GetModelFromKxpFile(sUser, sPassword, sDomain, sKxpFile, ref sMdlModel);
                     ApiKmInst.Result result = core.ImportProfile(IntPtr.Zero, false, sRemote, sPrinter, sKxpFile);
+                    ret.Status = false;
                     if ((result.nResult > 0) && (result.nErrorCode == 0))
                     {
                         ret.Status = true;
@@ -1281,6 +1282,7 @@ namespace Fenvevo.Host.HostController
                     string sMdlModel = "";
                     GetModelFromKxpFile(sUser, sPassword, sDomain, sKxpFile, ref sMdlModel);
                     ApiKmInst.Result result = core.SetDefaultProfile(IntPtr.Zero, false, sRemote, sPrinter, sKxpFile, sProfileName, true);
+                    ret.Status = false;
                     if (result.nResult > 0)
                     {
                         // LastErrorCode is updated only when nResult is positive. Otherwise the
@@ -2388,7 +2390,6 @@ namespace Fenvevo.Host.HostController
                 DebugOut.DbgOut(" Somehow the process is not started\n");
             }
 
-            res.Status = true;
             return res;
         }
         /// <summary>
@@ -2439,6 +2440,7 @@ namespace Fenvevo.Host.HostController
                     res.Status = true;
                 }
                 res.LastErrorCode = result.nErrorCode;
+                fi.Refresh();
                 if (fi.Exists)
                 {
                     fi.Delete();
@@ -2449,7 +2451,6 @@ namespace Fenvevo.Host.HostController
                 DebugOut.DbgOut(" Somehow the process is not started\n");
             }
 
-            res.Status = true;
             return res;
         }
         //*********PostInstModelSupport end*****************
