@@ -58,10 +58,11 @@ namespace Fenvevo.Host.HostController
 					for	(int i=0; i < nCount; i++)	
 					{
 						// Each name is a fixed 32-byte slot of UTF-16 text, so 16 characters; any
-						// padding after a shorter name stays in the string.
-						string temp = Encoding.Unicode.GetString(bList,i*32,32);
+						// null padding after a shorter name is trimmed from the string.
+						string temp = Encoding.Unicode.GetString(bList,i*32,32).TrimEnd('\0');
 						alList.Add(temp);
 					}
+					bRet = true;
 				}
 	
 				// Closes with the same model name given to initKxp, and must run before
