@@ -375,8 +375,8 @@ namespace Fenvevo.Host.HostController
 													string id = item2.Attributes[ATTR_ID].Value;
 													string name = item2.Attributes[ATTR_NAME].Value;
 													string val = item2.Attributes[ATTR_VALUE].Value;
-													string confliction = item2.Attributes[ATTR_CONFLICTION].Value;
-													string requirement = item2.Attributes[ATTR_REQUIREMENT].Value;
+													string confliction = item2.Attributes[ATTR_CONFLICTION] != null ? item2.Attributes[ATTR_CONFLICTION].Value : "0";
+													string requirement = item2.Attributes[ATTR_REQUIREMENT] != null ? item2.Attributes[ATTR_REQUIREMENT].Value : "0";
 													
 													DeviceOption di = new DeviceOption ();
 													di.ID   = id;
@@ -1198,9 +1198,7 @@ namespace Fenvevo.Host.HostController
 			writer.WriteAttributeString( ATTR_NAME, Convert.ToString ( KCPD_FID_PS_DEVICE_INFOTABLE  ) );
 			writer.WriteAttributeString( ATTR_VALUE, ""  );
 
-			// Confliction and requirement are not written here, but Load requires both on every
-			// device-info item. A file written here with any device options therefore throws when
-			// it is loaded back.
+			// Confliction and requirement are not written here; Load reads a missing one as 0.
 			foreach (DeviceOption obj in doo.DeviceOptions )
 			{
 				writer.WriteStartElement ( "item" );
