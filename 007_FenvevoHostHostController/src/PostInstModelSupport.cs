@@ -57,7 +57,7 @@ namespace Fenvevo.Host.HostController
 			// A missing file yields null rather than an exception.
 			if (fi.Exists)
 			{
-				FileStream fs = new FileStream(szXMLFile, FileMode.Open);
+				FileStream fs = new FileStream(szXMLFile, FileMode.Open, FileAccess.Read);
 				BinaryReader br = new BinaryReader(fs);
 				buffer = br.ReadBytes((int)fs.Length);
 				br.Close();
