@@ -237,9 +237,9 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             int accountNum = 0;
             string accountCountEntryOid = l[ENTRY_ACCOUNT_NUM_I];
             Log.Debug("GetAccountCount() called...");
-            // The entry count is requested here, before the security-mode check below; the unlock
-            // only affects the requests that come after it.
-            SnmpData data = GetSnmpAdaptor().SendGet(((SnmpTarget)target), accountCountEntryOid);
+            // The entry count is requested after the security-mode check below, so the unlock
+            // applies to it.
+            SnmpData data;
             bool bSetLocked = false;
             try
             {
@@ -255,6 +255,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                     bSetLocked = true;
                     SendSetMessage(SECURITY_LOCK_I, System.Text.Encoding.ASCII.GetBytes(Parent.adaptorParams.AdaptorLoginParams.AccountAdministrationCode));
                 }
+                data = GetSnmpAdaptor().SendGet(((SnmpTarget)target), accountCountEntryOid);
                 if (data.ErrorStatus == 0)
                 {
                     SnmpValue value = data.ToValue(0);
