@@ -917,8 +917,8 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 }
 
                 // Index 0 and any other index both look up Media_Type directly. A device index
-                // past the end of the model's list throws ArgumentOutOfRangeException.
-                if (ret == 0)
+                // past the end of the model's list is shown as entry 0 rather than throwing.
+                if (ret == 0 || ret >= accountModel.Media_Type.Count)
                 {
                     retList.Add(accountModel.Media_Type[0]);
                 }
