@@ -62,7 +62,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     var connectModeDeviceKey = DeviceInfoMemoryDB.GetCorrectModelName(deviceId);
                     if (connectModeDeviceKey == null)
                     {
-                        break;
+                        continue;
                     }
                     
                     AccountModel model = AccountController.GetDeviceModel(connectModeDeviceKey);
