@@ -786,10 +786,10 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
         private void ListViewAddRemAccountsItemCheck(object sender, ItemCheckEventArgs e)
         {
             // prevent checking item when item was clicked directly at checkbox
-            if (this._mouseButtons != MouseButtons.Left)
+            if (this._mouseButtons != MouseButtons.Left && !this._isBeingModified)
             {
                 // A check change is reverted when the last mouse click used a button other than
-                // the left one.
+                // the left one, unless the items are being bulk-checked.
                 e.NewValue = e.CurrentValue;
             }
         }
