@@ -298,6 +298,10 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
         private int GetOperationCount(AccountOperations operation)
         {
             int opCount = 0;
+            if (devContL == null)
+            {
+                return 0;
+            }
             if (operation == AccountOperations.ResetDeviceCountersForAllAccounts)
             {
                 opCount = devContL.Count;
@@ -334,14 +338,13 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
         private void ResetCounters(object obj)
         {
-            // The cast below requires an AccountOperations value. This guard returns only when a
-            // collection is null and the argument is not of that type.
-            if (accContL == null || devContL == null)
+            // The cast below requires an AccountOperations value. This guard returns when the
+            // argument is not of that type, when there are no devices, or when an account reset
+            // has no accounts.
+            if (devContL == null || !(obj is AccountOperations)
+                || (accContL == null && (AccountOperations)obj == AccountOperations.ResetAccountCounters))
             {
-                if (!(obj is AccountOperations))
-                {
-                    return;
-                }
+                return;
             }
 
             string devID = null;
@@ -1180,6 +1183,14 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                     if (sender.IsCanceled)
                     {
+                        try
+                        {
+                            controller.LockSecurity();
+                        }
+                        catch (Exception ex)
+                        {
+                            logger.Error("UIController.DoOperationThread(). (locking controller) Exception catch : ", ex);
+                        }
                         return;
                     }
 
@@ -1651,7 +1662,12 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 foreach (AccountContent accCon in accConLTmp)
                 {                    
-                    accIdForDel.Add(accCon.AccountId);
+                    // Removed on the device are unchecked accounts, or for device operations
+                    // every account of an unchecked device, as in AddRemoveAccounts.
+                    if (IsDeviceOperation(state.Operation) ? !state.DeviceContent.IsChecked : !accCon.IsChecked)
+                    {
+                        accIdForDel.Add(accCon.AccountId);
+                    }
                 }
 
                 AccountInfoMemoryDB.DeleteAccounts(devId, accIdForDel);
