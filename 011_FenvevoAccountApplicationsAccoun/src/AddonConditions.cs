@@ -511,6 +511,12 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 return false;
             }
 
+            if (WorkbenchForm.Instance.ActiveManagerView == null)
+            {
+                condition.Action = ConditionFailedAction.Disable;
+                return false;
+            }
+
             // Every selected id must have an accounting data row; one missing row or an exception
             // while looking it up disables the command. With nothing selected the condition holds.
             foreach (string id in WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds)
