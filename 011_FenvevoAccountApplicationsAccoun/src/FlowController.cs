@@ -486,6 +486,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					catch
 					{
 						CoperUtilites.AddExtendedDeviceMessage(sender, deviceID, succesResult, LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UNEXPECTED_RESPONSE"), ProgressSenderIconList.Warning);
+						wasErrors = true;
 					}
 				}
 
@@ -797,6 +798,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			DataView viewingDevices = new DataView(CurrentTable);
 			viewingDevices.RowFilter = sSearchCriteria;
 			DataTable tempTable = viewingDevices.ToTable(CurrentTable.TableName);
+
+			AddingSortingColumn(tempTable);
 
 			if (tempTable.Rows.Count > 0)
 			{
