@@ -19,6 +19,18 @@ namespace Fenvevo.Account.Applications.AccountInfo
             messagePattern = labelRefreshWS.Text;
             labelRefreshWS.Text = string.Format(messagePattern, 0, devices.Count);
             pbImport.Maximum = devices.Count;
+            backgroundWorker.WorkerSupportsCancellation = true;
+            FormClosing += OnDialogClosing;
+        }
+
+        private void OnDialogClosing(object sender, FormClosingEventArgs e)
+        {
+            // Keep the dialog open until the worker has stopped.
+            if (backgroundWorker.IsBusy)
+            {
+                backgroundWorker.CancelAsync();
+                e.Cancel = true;
+            }
         }
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -26,6 +38,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
             var refreshCount = 0;
             foreach (var device in devices)
             {
+                if (backgroundWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 AccountPolling.RefreshDeviceImmediate(device, AccountPolling.AccountPollingProperties.All);
                 // The count, not a percent, is reported; with Maximum set to the total, 3 of 5
                 // sets Value 3.
@@ -41,7 +58,15 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DialogResult = DialogResult.OK;
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.Abort;
+            }
+            else
+            {
+                DialogResult = e.Cancelled ? DialogResult.Cancel : DialogResult.OK;
+            }
             this.Close();
         }
 
