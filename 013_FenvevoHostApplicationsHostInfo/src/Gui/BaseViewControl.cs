@@ -287,7 +287,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 			List<string> itemIds = GetSelectedItemIds();
             foreach (string id in itemIds)
 			{
-				if (!qv.Properties["Data"].Contains(id))
+				if (!qv.Properties["Data"].Split(';').Contains(id))
 				{
 					sb.Append(";");
 					sb.Append(id);
@@ -746,7 +746,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 				worksheetName = WorkbenchForm.Instance.ApplicationName;
 			}
 
-			sb.Append("<Worksheet ss:Name=\"" + worksheetName + "\">");
+			sb.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(worksheetName) + "\">");
 			sb.Append("<Table>");
 
 			List<int> visibleCols = new List<int>();
@@ -763,7 +763,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 			{
 				visibleCols.Add(dgvListView.Columns[col].Index);
 				sb.Append("<Cell><Data ss:Type=\"String\">");
-				sb.Append(dgvListView.Columns[col].HeaderText);
+				sb.Append(System.Security.SecurityElement.Escape(dgvListView.Columns[col].HeaderText));
 				sb.Append("</Data></Cell>\n");
 			}
 			sb.Append("</Row>\n");
@@ -777,7 +777,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 					if (dgvListView[col, row] != null && dgvListView[col, row].Value != null)
 					{
 						value = dgvListView[col, row].Value.ToString();
-						value = value.Replace("\"", "\\\"");
+						value = System.Security.SecurityElement.Escape(value);
 					}
 					sb.Append("<Cell><Data ss:Type=\"String\">");
 					sb.Append(value);
@@ -836,15 +836,13 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 
 		    // Removes each id together with one adjacent separator. For example, removing b from
 		    // "a;b;c" leaves "a;c". The manual filter is then rebuilt from the new Data.
-		    StringBuilder newViewEntries = new StringBuilder(currentQV.Properties["Data"].ToString());
+		    List<string> newViewEntries = new List<string>(currentQV.Properties["Data"].ToString().Split(';'));
 		    List<string> itemsToRemove = GetSelectedItemIds();
 		    foreach (string id in itemsToRemove)
 		    {
-		        newViewEntries = newViewEntries.Replace(id + ";", "");
-		        newViewEntries = newViewEntries.Replace(";" + id, "");
-		        newViewEntries = newViewEntries.Replace(id, "");
+		        newViewEntries.RemoveAll(entry => entry == id);
 		    }
-		    currentQV.Properties["Data"] = newViewEntries.ToString();
+		    currentQV.Properties["Data"] = ListToString(newViewEntries);
 
 			manualViewCriteria = GenerateManualViewCriteria(currentQV.Properties["Data"]);
 			ResetRowFilter();
