@@ -712,9 +712,12 @@ namespace Fenvevo.Host.Applications.HostInfo
 
 						//Get the IP Address for the targeted Host
 						HostValue hostValue = HostDataManager.Instance.GetHostById(id);
-						// Requires id to be a host already in the data source; its current IP is
+						// When id is a host already in the data source, its current IP is
 						// passed to the poll as the previous address.
-						param.PreviousIPaddress = hostValue.IpAddress;
+						if (hostValue != null)
+						{
+							param.PreviousIPaddress = hostValue.IpAddress;
+						}
 						PollingManager.Instance.StartPolling(param);
 					}
 				}
