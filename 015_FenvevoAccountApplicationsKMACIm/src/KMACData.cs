@@ -566,9 +566,13 @@ namespace Fenvevo.Account.Applications.KMACImport
         {
             AccountingDevice accDev = GetAddAccountingDeviceByID(deviceIntId);
 
-            // Throws FormatException for an address that does not parse, and the caller does not
-            // catch it.
-            IPAddress deviceIpAddress = IPAddress.Parse(accDev.IPAddress);
+            // An address that does not parse is logged and the device is not announced.
+            IPAddress deviceIpAddress;
+            if (!IPAddress.TryParse(accDev.IPAddress, out deviceIpAddress))
+            {
+                logger.InfoFormat("KMACData->AddDeviceInfoToWorkSapce(): Skipping device {0}. Unable to parse IP address.", deviceId);
+                return;
+            }
 
             // get device accounting object
             ObjectE objE = GetDeviceObjectEByDeviceID(deviceId, devicesObjectE);
@@ -604,9 +608,9 @@ namespace Fenvevo.Account.Applications.KMACImport
                 accDev.HostName = deviceElement.Attributes[ATTRIBUTE_Name_Host].Value;
 
                 String serial = deviceElement.Attributes[ATTRIBUTE_Key_Serial].Value;
-                // A fixed MAC placeholder. MakeMOID only uses it when the serial is empty, giving
-                // "PD_000000000000".
-                String mac = "000000000000";
+                // A MAC placeholder built from the DeviceID. MakeMOID only uses it when the serial
+                // is empty, giving "PD_000000000100" for DeviceID 100.
+                String mac = deviceIntegerId.ToString();
 
                 // Example: serial "X1" gives "PD_KYX1", because the vendor code is cut to two
                 // characters. Devices with the same serial get the same id.
