@@ -175,9 +175,13 @@ namespace Fenvevo.Host.Services.HostDiscovery
                 for (int i = 0; i < param.IpRangeList.Count; i += 2)
                 {
                     IPAddress startAddress;
-                    IPAddress.TryParse(param.IpRangeList[i].ToString(), out startAddress);
                     IPAddress endAddress;
-                    IPAddress.TryParse(param.IpRangeList[i + 1].ToString(), out endAddress);
+                    if (!IPAddress.TryParse(param.IpRangeList[i].ToString(), out startAddress)
+                        || !IPAddress.TryParse(param.IpRangeList[i + 1].ToString(), out endAddress))
+                    {
+                        logger.Error("HostDiscovery: invalid ip range entry skipped");
+                        continue;
+                    }
 
                     // Both ends are included; a start above the end yields nothing.
                     foreach(string address in rangeFinder.GetIPRange(startAddress, endAddress))
@@ -194,20 +198,23 @@ namespace Fenvevo.Host.Services.HostDiscovery
 
         private void SearchEntry(DirectoryEntry dEntry, List<string> hostList)
         {
-            DirectorySearcher dSearch = new DirectorySearcher(dEntry);
-
-            dSearch.Filter = "(objectClass=computer)";
-            // A nonzero page size turns on paged search, so FindAll returns every match instead of
-            // stopping at the server's size limit.
-            dSearch.PageSize = 1000;
-
-            SearchResultCollection results = dSearch.FindAll();
-
-            foreach (SearchResult sr in results)
+            using (dEntry)
+            using (DirectorySearcher dSearch = new DirectorySearcher(dEntry))
             {
-                // Only the first value of the name attribute is taken.
-                string hostName = sr.Properties["name"][0].ToString();
-                hostList.Add(hostName);
+                dSearch.Filter = "(objectClass=computer)";
+                // A nonzero page size turns on paged search, so FindAll returns every match instead of
+                // stopping at the server's size limit.
+                dSearch.PageSize = 1000;
+
+                using (SearchResultCollection results = dSearch.FindAll())
+                {
+                    foreach (SearchResult sr in results)
+                    {
+                        // Only the first value of the name attribute is taken.
+                        string hostName = sr.Properties["name"][0].ToString();
+                        hostList.Add(hostName);
+                    }
+                }
             }
         }
 
