@@ -278,6 +278,11 @@ namespace Fenvevo.Account.Applications.CounterReport
 				{
 					var selectedData = retval.Table.Select(myView.Properties["Criteria"]);
 					filterString = GetCriteriaFilter(selectedData);
+					if (selectedData.Length == 0)
+					{
+						// No rows match the criteria, so the filter must match none.
+						filterString = "1 = 0";
+					}
 				}
 
                 // String columns are sorted naturally by copying the rows in order (e.g. "a2"
@@ -378,6 +383,10 @@ namespace Fenvevo.Account.Applications.CounterReport
             NaturalComparer comparer = new NaturalComparer();
             DataTable result = dataTable.Clone();
             result.TableName = dataTable.TableName;
+            if (dataTable.Rows.Count == 0)
+            {
+                return result;
+            }
             return dataTable.AsEnumerable().OrderBy(x => x.Field<string>(sortColumn), comparer).CopyToDataTable();
         }
 
