@@ -276,7 +276,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
             // driver, without duplicate names per model.
             for (int i = 0; i < Alldrivers.Count; i++)
             {
-                string modelname = huc.GetModelFromDriver(Alldrivers[i].DriverName);
+                string modelname = huc.GetModelFromDriver(Alldrivers[i].DriverName).Trim();
                 List<string> tempDrivers;
                 if (driversList == null || !(driversList.ContainsKey(modelname)))
                 {
@@ -531,7 +531,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
             IntPtr hWnd = SendMessage(this.getList.Handle, LVM_GETHEADER, 0, 0);
             // Attaches imageList1 to the header so column images can be shown. Index 0 is the
             // descending arrow and index 1 the ascending arrow, as keyed in InitializeComponent.
-            SendMessage(hWnd, HDM_SETIMAGELIST, 0, (uint)(int)this.imageList1.Handle);
+            SendMessage(hWnd, HDM_SETIMAGELIST, 0, this.imageList1.Handle);
 
             LVCOLUMN lvc = default(LVCOLUMN);
             lvc.mask = LVCF_FMT | LVCF_IMAGE;
@@ -648,6 +648,9 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, uint wParam, IntPtr lParam);
 
         [DllImport("User32", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
         public static extern IntPtr SendMessage(IntPtr hWnd, uint msg, uint wParam, ref LVCOLUMN lParam);
