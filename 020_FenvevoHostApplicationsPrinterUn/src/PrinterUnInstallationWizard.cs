@@ -272,11 +272,18 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.DVGUI
                         }
                     }
                 }
-                // This is reached only when nothing threw; an exception drops this host's whole
-                // log block.
+                // This is reached only when nothing threw; on an exception the block collected so
+                // far is written with the error text appended.
                 LogWriter.WriteLog(file, log);
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                try
+                {
+                    LogWriter.WriteLog(file, log + "\\" + ex.Message);
+                }
+                catch (Exception) { }
+            }
             // This is raised on the pool thread, so handlers must marshal to the UI thread
             // themselves.
             if (CheckThread != null)
