@@ -240,6 +240,14 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         {
             try
             {
+                lock (threadCount_Lock)
+                {
+                    if (this.threadcount < this.parameters.HostPropertyList.Count)
+                    {
+                        return;
+                    }
+                }
+
                 this.smartThreadPool.Shutdown();
             }
             catch (Exception)
