@@ -55,7 +55,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // 5 is WH_CBT. Thread hooks take the OS thread id, so AppDomain.GetCurrentThreadId is
             // used, not the managed id. Call this on the thread that shows the box, before it is
             // shown.
-            modHook.ghHook = modHook.SetWindowsHookEx(5, new HookProc(CBTProc), IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+            myCallbackDelegate = new HookProc(CBTProc);
+            modHook.ghHook = modHook.SetWindowsHookEx(5, myCallbackDelegate, IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
         }
 
         public static void MsgBoxUnHook()
