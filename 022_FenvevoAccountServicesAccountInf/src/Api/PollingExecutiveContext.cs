@@ -87,9 +87,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 }
                 else
                 {
-                    // Integer subtraction clears the finished properties only while they are all
+                    // Bitwise masking clears the finished properties whether or not they are all
                     // still recorded, e.g. recorded 6 (flags 2 and 4), finishing 2 leaves 4.
-                    int cha = (int)currentExecutiveContext[result.DeviceID] - (int)properties;
+                    int cha = (int)currentExecutiveContext[result.DeviceID] & ~(int)properties;
                     if (cha <= 0)
                     {
                         currentExecutiveContext.Remove(result.DeviceID);
