@@ -250,7 +250,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 {
                     try
                     {
-                        if (isCanceled) return;
+                        if (isCanceled) break;
                         accountResult = new AccountPollingResult();
                         accountResult.DeviceID = deviceId;
                         accountResult.AccountID = accountId;
@@ -742,11 +742,10 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                         }
                                     }
 
-                                    // The stored media list is removed here straight away. The
-                                    // replacement ACC_MEDIA_LIST rows are only written with
+                                    // The stored media list is removed just before the
+                                    // replacement ACC_MEDIA_LIST rows are written with
                                     // deviceEntry at the end, under the same success and cancel
                                     // conditions as the accounts.
-                                    AccountInfoMemoryDB.DeleteDeviceMediaList(deviceID);
                                     if (accountingSettings.MediaSizeList != null)
                                     {
                                         for (int i = 0; i < accountingSettings.MediaSizeList.Count; i++)
@@ -812,7 +811,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         }
                         try
                         {
-                            if (isCanceled) return null;
+                            if (isCanceled)
+                            {
+                                try { controller.LockSecurity(); } catch { }
+                                return null;
+                            }
                             if ((properties & AccountPolling.AccountPollingProperties.AccountList) != 0)
                             {
                                 // The extra 1 keeps the divisor above zero when the device reports
@@ -856,7 +859,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                 {
                                     throw new Exception("UNEXPECTED_RESPONSE");
                                 }
-                                if (isCanceled) return null;
+                                if (isCanceled)
+                                {
+                                    try { controller.LockSecurity(); } catch { }
+                                    return null;
+                                }
                                 // The stored accounts are read before DeleteAccounts, so the
                                 // comparison is against what the database held before this poll.
                                 var dataBaseAccounts = AccountInfoMemoryDB.GetDeviceAccountObject(deviceID, false, false).AccountsCounters;
@@ -867,7 +874,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                 Thread.Sleep(TimeSpan.FromSeconds(1));
                                 AccountUtilites.Logger.Debug($"DoPolling(): Point ¹1 before write to DB. isCanceled: {isCanceled.ToString()}");
 
-                                if (isCanceled) return null;
+                                if (isCanceled)
+                                {
+                                    try { controller.LockSecurity(); } catch { }
+                                    return null;
+                                }
                                 // Accounts are deleted from the database here, straight away. The
                                 // fresh counters are only written with deviceEntry at the end, and
                                 // only if Result is still true and the poll was not cancelled.
@@ -875,7 +886,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                                 foreach (AccountsValue value in accountList)
                                 {
-                                    if (isCanceled) return null;
+                                    if (isCanceled)
+                                    {
+                                        try { controller.LockSecurity(); } catch { }
+                                        return null;
+                                    }
                                     this.SaveAccount(deviceEntry, value, isTotal, controllerModel);
                                 }
                             }
@@ -901,6 +916,10 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         DateTime start = System.DateTime.Now;
                         if (!isCanceled && accountPollingResult.Result)
                         {
+                            if ((properties & AccountPolling.AccountPollingProperties.DeviceAccountingSettings) != 0)
+                            {
+                                AccountInfoMemoryDB.DeleteDeviceMediaList(deviceID);
+                            }
                             AccountInfoMemoryDB.InsertUpdateAccountingEntry(deviceID, deviceEntry, true);
                         }
                         // The elapsed ticks are wrapped in a DateTime only to print minutes,
