@@ -684,7 +684,7 @@ namespace Fenvevo.Host.Data.HostInfoData
             DataRow[] selectedByIpRows;
 
             selectedByHostRows = hostDataSet.HostTable.Select(string.Format("HOST_NAME = '{0}'", AddEscape(hostValue.HostName)));
-            selectedByIpRows = hostDataSet.HostTable.Select(string.Format("IP_ADDRESS = '{0}'", AddEscape(hostValue.IpAddress)));
+            selectedByIpRows = hostDataSet.HostTable.Select(string.Format("IP_ADDRESS = '{0}'", AddEscape(GetUniformedIp(hostValue.IpAddress))));
             if (selectedByHostRows.Length < 1 && selectedByIpRows.Length < 1)
             {
                 DataRow newRow = hostDataSet.HostTable.NewRow();
