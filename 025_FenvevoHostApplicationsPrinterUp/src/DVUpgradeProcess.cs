@@ -235,6 +235,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 sf.RestoreDirectory = true;
                 if (sf.ShowDialog() == DialogResult.OK)
                 {
+                    // Every computer has reported, so the shared writer is finished with.
+                    file.Close();
                     System.IO.FileInfo f = new System.IO.FileInfo(savefilepath);
                     // The `true` argument overwrites an existing file at the chosen path.
                     f.CopyTo(sf.FileName, true);
