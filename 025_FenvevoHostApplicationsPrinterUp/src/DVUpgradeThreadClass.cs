@@ -35,8 +35,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
         }
 
         /// <summary>
-        /// Raised once, after the log block has been written and flushed. It is only raised when
-        /// nothing in the upgrade loop throws.
+        /// Raised once, after the log block has been written and flushed. It is also raised when
+        /// the upgrade loop throws, after the entries built so far have been written.
         /// </summary>
         public event EventHandler CheckThread;
 
@@ -47,6 +47,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
         public object PrinterUpgrade(object state)
         {
             string statusLog = "";
+            bool logWritten = false;
+            bool notified = false;
             try
             {
 
@@ -221,14 +223,36 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 // flushed so the temporary file holds it before the save button copies it.
                 file.WriteLine(statusLog);
                 file.Flush();
+                logWritten = true;
                 if (CheckThread != null)
                 {
+                    notified = true;
                     CheckThread(this, EventArgs.Empty);
                 }
             }
             catch (Exception)
             {
-
+                try
+                {
+                    if (!logWritten)
+                    {
+                        file.WriteLine(statusLog);
+                        file.Flush();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    if (!notified && CheckThread != null)
+                    {
+                        CheckThread(this, EventArgs.Empty);
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
             return null;
         }
