@@ -132,8 +132,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 			this.buttonBack.Visible = true;
 			 this.buttonNext.Text = hostStep.NextStepType == null ? StringResources.finish : StringResources.next;
 			this.buttonNext.Enabled = hostStep.NextButtonEnable;
-            // Cancel follows the new step's NextButtonEnable, so it is disabled whenever Next is.
-            this.buttonCancel.Enabled = hostStep.NextButtonEnable;
+            // Cancel stays available on every step, whatever the state of Next.
+            this.buttonCancel.Enabled = true;
 			this.buttonBack.Enabled = hostStep.BackButtonEnable;
 			
 		}
