@@ -135,7 +135,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                         {
 
                             Form frm = (BaseDeviceViewUpgrade)this.ParentForm;
-                            frm.Enabled = false;
+                            frm.Invoke((MethodInvoker)delegate { frm.Enabled = false; });
                             lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
                             ShowErrorMessage();
                             if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
@@ -145,8 +145,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                                 NextClickExecutedDelegate d = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 BeginInvoke(d, this, eventArgs);
                             }
-                            frm.Enabled = true;
-                            frm.Close();
+                            BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                             return;
                         }
                     }
@@ -294,6 +293,20 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
             }
             catch
             {
+                try
+                {
+                    lbMsg.BeginInvoke(new AddLabel(this.HideLabelToUI));
+                    if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
+                    {
+                        NextClickEventArgs eventArgs = new NextClickEventArgs();
+                        eventArgs.AllowProceed = false;
+                        NextClickExecutedDelegate d = new NextClickExecutedDelegate(buttonNextClickExecuted);
+                        BeginInvoke(d, this, eventArgs);
+                    }
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -388,7 +401,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
             // per model and stored under the trimmed model.
             for (int j = 0; j < drivers.Count; j++)
             {
-                string model = puc.GetModelFromDriver(drivers[j].DriverName);
+                string model = puc.GetModelFromDriver(drivers[j].DriverName).Trim();
 
                 List<string> drivernames;
 
