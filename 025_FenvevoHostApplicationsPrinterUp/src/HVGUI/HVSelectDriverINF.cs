@@ -94,6 +94,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 
                 // The wizard form is disabled while the message box is up and enabled again once
                 // it closes.
+                this.Invoke((MethodInvoker)delegate
+                {
                 parentForm.Enabled = false;
                 string st = string.Format(StringResource.StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResource.StringResources.inffile_32bit);
                 // Right-to-left UI cultures need RightAlign and RtlReading for the message text to
@@ -107,6 +109,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     MessageBox.Show(parentForm, st, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 parentForm.Enabled = true;
+                });
 
                   if (((FromDeviceView.BaseDeviceViewUpgrade)ParentForm).NextClickExecuted != null)
                   {
@@ -124,6 +127,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 {
                   Form parentForm = (BaseHostUpgradeDlg)this.ParentForm;
                  
+                  this.Invoke((MethodInvoker)delegate
+                  {
                   parentForm.Enabled = false;
                 string st = string.Format(StringResource.StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResource.StringResources.inffile_32bit);
                 if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft == true)
@@ -135,6 +140,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     MessageBox.Show(parentForm, st, WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 parentForm.Enabled = true;
+                });
 
                   if (((BaseHostUpgradeDlg)ParentForm).NextClickExecuted != null)
                   {
@@ -145,7 +151,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 
                   }
 
-                  parentForm.Focus();
+                  this.Invoke((MethodInvoker)delegate { parentForm.Focus(); });
                 }
                 // Only the first missing file is reported; any others show up on later clicks.
                 return;
@@ -161,6 +167,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 {
                   Form parentForm = (FromDeviceView.BaseDeviceViewUpgrade)this.ParentForm;
                 
+                  this.Invoke((MethodInvoker)delegate
+                  {
                   parentForm.Enabled = false;
                                     string st = string.Format(StringResource.StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResource.StringResources.inffile_64bit);
                 if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft == true)
@@ -173,6 +181,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 }
                 
                   parentForm.Enabled = true;
+                  });
                   if (((FromDeviceView.BaseDeviceViewUpgrade)ParentForm).NextClickExecuted != null)
                   {
                     NextClickEventArgs args = new NextClickEventArgs();
@@ -188,6 +197,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 {
                   Form parentForm = (BaseHostUpgradeDlg)this.ParentForm;
                 
+                this.Invoke((MethodInvoker)delegate
+                {
                 parentForm.Enabled = false;
                 string st = string.Format(StringResource.StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResource.StringResources.inffile_64bit);
                 if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft == true)
@@ -200,6 +211,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 }
                 
                 parentForm.Enabled = true;
+                });
                   if (((BaseHostUpgradeDlg)ParentForm).NextClickExecuted != null)
                   {
                     NextClickEventArgs args = new NextClickEventArgs();
@@ -281,8 +293,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
     /// <summary>
     /// Tree shape: host name, then "DriverName[version]", then a 32-bit or 64-bit label, then the
     /// file path under it. Hosts with a null or empty driver list get no node. The Have Disk
-    /// handler reaches tree nodes with the same indexes as HostPropertyList, so the two line up
-    /// only when no host is skipped.
+    /// handler counts only hosts with drivers to find each host's tree node.
     /// </summary>
     public void DisplayTree()
     {
@@ -433,8 +444,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
           bool check_driverpresent32 = false;
           bool check_driverpresent64 = false;
           HostController.HostController.EEnvironment print_env;
+          // Hosts with no drivers have no tree node, so the tree index is counted separately.
+          int treeIndex = -1;
           for (int i = 0; i < parameters.HostPropertyList.Count; i++)
           {
+            if (parameters.HostPropertyList[i].Printer_DriverParam.Count > 0)
+              treeIndex++;
             for (int j = 0; j < parameters.HostPropertyList[i].Printer_DriverParam.Count; j++)
             {
               string str32 = "", str64= "";
@@ -546,16 +561,16 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     {
 
 
-                        // Tree nodes are reached as Nodes[i].Nodes[j], so the tree must keep the
+                        // Tree nodes are reached as Nodes[treeIndex].Nodes[j], so the tree must keep the
                         // host and driver order of HostPropertyList. A driver node with no
                         // children gets both labels here, 32-bit first, so the path lands under
                         // index 0.
-                        if (treeView_driverlist.Nodes[i].Nodes[j].Nodes.Count == 0)
+                        if (treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Count == 0)
                       {
                           logger.Debug("PrinterUpgrade HV INF file selecteion place 4 32 present=--count 0");
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath);
 
 
                       }
@@ -578,12 +593,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                       // Labels are added 64-bit first here so the path lands under index 0. When
                       // the 32-bit block above already ran in the same pass, the node has children
                       // and FindNode is used instead.
-                      if (treeView_driverlist.Nodes[i].Nodes[j].Nodes.Count == 0)
+                      if (treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Count == 0)
                       {
                           logger.Debug("PrinterUpgrade HV INF file selecteion place 2 64 present--c0unt 0");
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
-                        treeView_driverlist.Nodes[i].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
+                        treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64);
 
 
                       }
@@ -607,10 +622,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                   if (lower_version32 == true)
                   {
 
-                    if (treeView_driverlist.Nodes[i].Nodes[j].Nodes.Count == 0)
+                    if (treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Count == 0)
                     {
-                      treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
-                      treeView_driverlist.Nodes[i].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath);
+                      treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_thirtytwo_bit);
+                      treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath);
 
 
                     }
@@ -633,11 +648,11 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 if (lower_version64 == true)
                 {
 
-                  if (treeView_driverlist.Nodes[i].Nodes[j].Nodes.Count == 0)
+                  if (treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Count == 0)
                   {
 
-                    treeView_driverlist.Nodes[i].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
-                    treeView_driverlist.Nodes[i].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64);
+                    treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes.Add(StringResource.StringResources.x_sixtyfour_bit);
+                    treeView_driverlist.Nodes[treeIndex].Nodes[j].Nodes[0].Nodes.Add(parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64);
 
 
                   }
@@ -655,7 +670,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 }
 
               }
-              if (selected32bit == false && treeView_driverlist.Nodes[i].Nodes[j].Text.Contains(StringResource.StringResources.inf_selected))
+              if (selected32bit == false && treeView_driverlist.Nodes[treeIndex].Nodes[j].Text.Contains(StringResource.StringResources.inf_selected))
                   {
                       bool dummy = parameters.HostPropertyList[i].Printer_DriverParam[j].IsDriverSupported;
  
