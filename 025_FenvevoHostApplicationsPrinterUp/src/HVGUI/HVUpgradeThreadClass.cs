@@ -39,15 +39,16 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 
 		public event System.EventHandler CheckThread;
 		/// <summary>
-		/// Work-item entry point that always returns null. An exception from any step is swallowed,
-		/// so the log write and CheckThread are then skipped.
+		/// Work-item entry point that always returns null. An exception from any step stops the
+		/// upgrade loop; the results gathered so far are logged and CheckThread is still raised.
 		/// </summary>
 		public object PrinterUpgrade(Object state)
 		{
+			string txt_result="";
 			try
 			{
 				
-				string txt_result="";
+				txt_result="";
 				for(int i=0;i<rootnode.Count;i++)
 				{       //To skip additional/custom driver string under main driver string
 					// Tree nodes are matched by text, so this node would otherwise be compared
@@ -200,7 +201,19 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 				
 			}
 			catch(Exception)
-			{}
+			{
+				try
+				{
+					file.WriteLine(txt_result);
+					file.Flush();
+				}
+				catch(Exception)
+				{}
+				if (CheckThread != null)
+				{
+					CheckThread(this, System.EventArgs.Empty);
+				}
+			}
 			return null;
 		}
 		/// <summary>
