@@ -81,6 +81,33 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
             }
         }
         /// <summary>
+        /// Hides lbMsg and posts AllowProceed = false after the check ends with an exception.
+        /// </summary>
+        private void PostValidationRefused()
+        {
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate()
+                {
+                    if (this.ParentForm == null)
+                    {
+                        return;
+                    }
+                    HideLabelToUI();
+                    NextClickEventArgs args = new NextClickEventArgs();
+                    args.AllowProceed = false;
+                    if ((parameters.SourceType == SourceType.DeviceView && ((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
+                        || (parameters.SourceType == SourceType.HostView && ((BaseHostUpgradeDlg)this.ParentForm).NextClickExecuted != null))
+                    {
+                        buttonNextClickExecuted(this, args);
+                    }
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+        /// <summary>
         /// Clears host and driver nodes. Changing Checked in code raises AfterCheck with
         /// TreeViewAction.Unknown, which that handler ignores, so drivercount is not adjusted here.
         /// </summary>
@@ -96,10 +123,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
             }
         }
 		/// <summary>
-		/// Runs on the worker thread. The checks happen in this order: every host has a checked
+		/// Starts on the worker thread and runs the checks on the UI thread through Invoke. The checks happen in this order: every host has a checked
 		/// driver, every host supports remote printer calls, and getCheckedList accepts every
 		/// selection. The first failure posts AllowProceed = false and returns. Only full success
-		/// posts true. An exception ends the check without posting any verdict.
+		/// posts true. An exception ends the check and posts AllowProceed = false.
 		/// </summary>
 		void buttonNextExecute()		
 		{
@@ -108,7 +135,9 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 		    Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;			              
           try
 		    {
-                // Invoke is needed from this thread. Showing lbMsg also disables Next through
+                this.Invoke(new MethodInvoker(delegate()
+                {
+                // The checks run on the UI thread. Showing lbMsg also disables Next through
                 // lbMsg_VisibleChanged while the check runs.
                 this.Invoke(new AddLabel(AddLabelToUI));
                 for (int i = 0; i < treeView_upgrade.Nodes.Count; i++)
@@ -277,19 +306,22 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         this.BeginInvoke(new NextClickExecutedDelegate(buttonNextClickExecuted), new object[] { this, args });
                     }
                 }
+                }));
             }
 			catch (NullReferenceException)
 			{
+                PostValidationRefused();
                 return;
             }
             catch (Exception) 
             { 
+                PostValidationRefused();
                 return; 
             }
         }
 
         /// <summary>
-        /// Validation queries remote hosts, so it runs on its own thread. Both cultures are copied
+        /// Validation queries remote hosts and is started from its own thread. Both cultures are copied
         /// so its messages match the UI language.
         /// </summary>
         void buttonNext_Click(object sender, NextClickEventArgs e)	
@@ -785,6 +817,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
             try
             {
                 this.Invoke(new InvokeProgressDelegate(DisplayTree));
+                this.Invoke(new MethodInvoker(delegate()
+                {
                 for (int i = 0; i < treeView_upgrade.Nodes.Count; i++)
                 {
                     // Pairs tree nodes with host entries by index. A host whose names differ at
@@ -827,12 +861,15 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 
                 }
                 treeView_upgrade.ExpandAll();
+                }));
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new ShowLabel(HideLoading));
                 }
                 // Counted from scratch here. Setting node.Parent.Checked in code does not reach
                 // the AfterCheck counting, so nothing is counted twice.
+                this.Invoke(new MethodInvoker(delegate()
+                {
                 drivercount = 0;
                 Control.ControlCollection Parent = this.ParentForm.Controls;
                 foreach (TreeNode hostnode in treeView_upgrade.Nodes)
@@ -858,6 +895,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     Parent["buttonNext"].Enabled = true;
                     Parent["buttonNext"].Focus();
                 }
+                }));
 
             }
             catch (Exception) 
