@@ -219,6 +219,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                 saveFileDialog1.RestoreDirectory = true;
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
+                    this.file.Close();
                     FileInfo f = new FileInfo(this.savefilepath);
                     // Overwrite is true, so choosing an existing file replaces it.
                     f.CopyTo(saveFileDialog1.FileName, true);
