@@ -631,6 +631,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
             }
             catch (System.Exception ex)
             {
+                if (this.CheckThread != null)
+                {
+                    CheckThread(this, System.EventArgs.Empty);
+                }
             }
             return null;           
         }
