@@ -90,12 +90,15 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             {
                                 lbMsg.Invoke(new HideLabel(HideLabelToUI));
                                 BaseQVAddlDlg dlg = (BaseQVAddlDlg)ParentForm;
+                                var msgboxundo = String.Format(StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResources.inffile_64bit);
                                 // The wizard stays disabled while the message box is open, so it
                                 // cannot be clicked behind the box.
-                                dlg.Enabled = false;
-                                var msgboxundo = String.Format(StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResources.inffile_64bit);
-                                MessageBox.Show(dlg, msgboxundo, StringResources.add_driver_install_msg_title);
-                                dlg.Enabled = true;
+                                Invoke(new MethodInvoker(() =>
+                                {
+                                    dlg.Enabled = false;
+                                    MessageBox.Show(dlg, msgboxundo, StringResources.add_driver_install_msg_title);
+                                    dlg.Enabled = true;
+                                }));
                                 if (((BaseQVAddlDlg)ParentForm).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs arg = new NextClickEventArgs();
@@ -116,10 +119,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             {
                                 lbMsg.Invoke(new HideLabel(HideLabelToUI));
                                 BaseQVAddlDlg dlg = (BaseQVAddlDlg)ParentForm;
-                                dlg.Enabled = false;
                                 var msgboxundo = String.Format(StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, StringResources.inffile_32bit);
-                                MessageBox.Show(dlg, msgboxundo, StringResources.add_driver_install_msg_title);
-                                dlg.Enabled = true;
+                                Invoke(new MethodInvoker(() =>
+                                {
+                                    dlg.Enabled = false;
+                                    MessageBox.Show(dlg, msgboxundo, StringResources.add_driver_install_msg_title);
+                                    dlg.Enabled = true;
+                                }));
                                 if (((BaseQVAddlDlg)ParentForm).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs arg = new NextClickEventArgs();
@@ -499,6 +505,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             }
                             else
                             {
+                                if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
+                                {
+                                    lbMsg.Visible = false;
+                                    ShowNotSupportedErrorMessage();
+                                    ((BaseQVAddlDlg)ParentForm).Close();
+                                    parameters.NotSupported_Driver = true;
+                                    return;
+                                }
                                 int index1 = GetDriverNode(parameters.hostPropertyList[i].Printer_DriverParam[j].DriverName, index);
                                 if (index1 == -1)
                                 {
@@ -610,23 +624,32 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                         if (parameters.HostPropertyList[index].Printer_DriverParam[j].Is32BitDriverPresent == false && parameters.HostPropertyList[index].Printer_DriverParam[j].Is64BitDriverPresent == false)
                         {
                             var msgboxmsg = String.Format(StringResources.no_selected_drivers, parameters.hostPropertyList[index].HostName);
-                            MessageBox.Show(ParentForm, LocalizeManager.GetLocalized("error_case_check"), LocalizeManager.GetLocalized("add_driver_install_msg_title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            ((BaseQVAddlDlg)ParentForm).Close();
+                            Invoke(new MethodInvoker(() =>
+                            {
+                                MessageBox.Show(ParentForm, LocalizeManager.GetLocalized("error_case_check"), LocalizeManager.GetLocalized("add_driver_install_msg_title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                ((BaseQVAddlDlg)ParentForm).Close();
+                            }));
                             return;
                         }
                     }
                 }
                 if (advl_new_lst.Count > 0 && advl_new_lst.Count == temp)
                 {
-                    MessageBox.Show(ParentForm, LocalizeManager.GetLocalized("error_case_check"), LocalizeManager.GetLocalized("add_driver_install_msg_title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    ((BaseQVAddlDlg)ParentForm).Close();
+                    Invoke(new MethodInvoker(() =>
+                    {
+                        MessageBox.Show(ParentForm, LocalizeManager.GetLocalized("error_case_check"), LocalizeManager.GetLocalized("add_driver_install_msg_title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ((BaseQVAddlDlg)ParentForm).Close();
+                    }));
                 }
 
                 if (advl_exist_lst.Count > 0)
                 {
                     BaseQVAddlDlg dlg = (BaseQVAddlDlg)ParentForm;
-                    MessageBox.Show(dlg, StringResources.addl_exists, StringResources.add_driver_install_msg_title);
-                    dlg.Close();
+                    Invoke(new MethodInvoker(() =>
+                    {
+                        MessageBox.Show(dlg, StringResources.addl_exists, StringResources.add_driver_install_msg_title);
+                        dlg.Close();
+                    }));
                 }
                 else
                 {
@@ -641,6 +664,15 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
             }
             catch (Exception re)
             {
+                logger.Error("HM Addiotnal driver installation from queue view driver list load failed", re);
+                if (!IsDisposed)
+                {
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        lbMsg.Visible = false;
+                        MessageBox.Show(ParentForm, LocalizeManager.GetLocalized("error_case_check"), LocalizeManager.GetLocalized("add_driver_install_msg_title"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                }
             }
         }
 
