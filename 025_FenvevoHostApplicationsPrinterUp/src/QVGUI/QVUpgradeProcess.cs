@@ -276,6 +276,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
 				saveFileDialog.RestoreDirectory = true;
 				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
+					file.Flush();
 					FileInfo fileInfo = new FileInfo(savefilepath);
 					fileInfo.CopyTo(saveFileDialog.FileName, true);
 				}
