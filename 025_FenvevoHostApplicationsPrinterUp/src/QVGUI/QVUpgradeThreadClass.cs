@@ -106,8 +106,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
 		/// For each driver entry of this host, every queue whose driver node and host node both
 		/// match is upgraded. A driver listed under several queues is therefore installed once per
 		/// queue. The 32-bit install runs before the 64-bit one, and each install adds one summary
-		/// line and one result node. Any exception skips the log write and CheckThread, and null is
-		/// returned.
+		/// line and one result node. On any exception the partial summary and the error are logged,
+		/// CheckThread is raised if it was not yet, and null is returned.
 		/// </summary>
 		public object PrinterUpgrade(object state)
 		{
@@ -116,6 +116,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
 			// then reads "\t<host>\<bitness>\<driver>\<status>" per line with no leading blank
 			// line.
 			bool first_host=false;
+			bool thread_checked=false;
 			try
 			{
 				for(int k = 0; k < this.parameters.HostPropertyList[this.hostpropertyindex].Printer_DriverParam.Count;k++)
@@ -289,13 +290,29 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                 // empty and a blank line is written.
                 this.file.WriteLine(printers_upgraded);
                 this.file.Flush();
+				thread_checked = true;
 				if(this.CheckThread!=null)
 				{
 					this.CheckThread(this,EventArgs.Empty);
 				}
 			}
-			catch (Exception )
+			catch (Exception ex)
 			{
+				if(!thread_checked)
+				{
+					try
+					{
+						this.file.WriteLine(printers_upgraded + (first_host ? "\n" : "") + "\t" + ex.Message);
+						this.file.Flush();
+					}
+					catch (Exception )
+					{
+					}
+					if(this.CheckThread!=null)
+					{
+						this.CheckThread(this,EventArgs.Empty);
+					}
+				}
 			}
 
 			return null;
