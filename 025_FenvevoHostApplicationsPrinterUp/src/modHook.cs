@@ -57,16 +57,20 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 		/// </summary>
 		public static void MsgBoxHook()
 		{
-			ghHook = SetWindowsHookEx(WH_CBT, new HookProc(CBTProc), IntPtr.Zero, AppDomain.GetCurrentThreadId());
+			myCallbackDelegate = new HookProc(CBTProc);
+			ghHook = SetWindowsHookEx(WH_CBT, myCallbackDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
 		}
 		
 		/// <summary>
-		/// This does not remove a hook. It installs another one-shot hook that sets the Yes button
+		/// This removes any hook still pending, then installs another one-shot hook that sets the Yes button
 		/// of the next activated window to "Yes".
 		/// </summary>
 		public static void MsgBoxUnHook()
 		{
-			ghHook = SetWindowsHookEx(WH_CBT, new HookProc(CBTProcdefault), IntPtr.Zero, AppDomain.GetCurrentThreadId());
+			if (ghHook != 0)
+				UnhookWindowsHookEx(ghHook);
+			myCallbackDelegate = new HookProc(CBTProcdefault);
+			ghHook = SetWindowsHookEx(WH_CBT, myCallbackDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
 		}
 
 		public  static int CBTProcdefault(	int uMsg, int wParam, int lParam)
