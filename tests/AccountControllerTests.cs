@@ -175,6 +175,31 @@ namespace Fenvevo.Tests
 				File.Delete(file);
 			}
 		}
+
+		[Fact]
+		public void SizeProfileNameWithACommaComesBackFromCsv()
+		{
+			SizeProfileListObj list = new SizeProfileListObj();
+			list.SizeProfileListValue = new List<SizeProfileObj>();
+			SizeProfileObj profile = new SizeProfileObj();
+			profile.SizeProfileAttribute = new SizeProfileAttribute();
+			profile.SizeProfileAttribute.SizeProfileName = "Letter, wide";
+			profile.SizeProfileAttribute.SizeProfileDimensionX = 216;
+			list.SizeProfileListValue.Add(profile);
+			string file = Path.GetTempFileName();
+			try
+			{
+				Assert.True(DocumentController.StoreToCSVFile(file, list));
+				SizeProfileListObj read;
+				Assert.True(DocumentController.DeserializeCSV(file, out read));
+				Assert.Equal("Letter, wide", read.SizeProfileListValue[0].SizeProfileAttribute.SizeProfileName);
+				Assert.Equal(216, read.SizeProfileListValue[0].SizeProfileAttribute.SizeProfileDimensionX);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
 	}
 
 	/// <summary>

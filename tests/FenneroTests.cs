@@ -74,6 +74,21 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void ShortMachineCodeKeepsTheHeaderFieldsInPlace()
+		{
+			PersonalAddress book = new PersonalAddress();
+			book.setPersonalAddress(new[] { new pelvavia.PERSONAL_ADDRESS_ENTRY() });
+			HeaderInfo info = new HeaderInfo { machine_code = "12", category_type = CATEGORY_TYPE.ADDRESS, file_type = FILE_TYPE.PERSONAL_ADDRESS, area_code = AREA_CODE.EUROPE };
+			string path = Path.Combine(dir_, "short.u917");
+			Assert.Equal(CONVERT_RESULT.SUCCESS, book.serialize(path, info, new SerializeOption(), "secret"));
+
+			HeaderInfo header = null;
+			Assert.Equal(ANALYZE_RESULT.SUCCESS, new HeaderAnalyzer().analyze(path, ref header));
+			Assert.Equal(FILE_TYPE.PERSONAL_ADDRESS, header.file_type);
+			Assert.Equal(AREA_CODE.EUROPE, header.area_code);
+		}
+
+		[Fact]
 		public void WrongZipPasswordIsReported()
 		{
 			string path = writeAddressBook(1, "secret");

@@ -104,6 +104,21 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void ADeviceWithoutAnIPv4AddressLeavesTheOthersAnnounced()
+		{
+			// Device 1 has no IPv4 address; device 2 is still given its connection.
+			string file = Path.Combine(Path.GetTempPath(), "kmac-noip-" + Guid.NewGuid().ToString("N") + ".xml");
+			System.IO.File.WriteAllText(file, System.IO.File.ReadAllText(File("two-devices.xml"))
+				.Replace("IPAddress=\"127.0.0.1\"", "IPAddress=\"\"").Replace("K1001", "K4001").Replace("K2002", "K4002"));
+			try {
+				Assert.Empty(KMACImportCommand.Import(file));
+				Assert.Equal(new[] { "PD_KYK4002|127.0.0.2" }, Rows("select DEVICE_ID, IP_ADDRESS from DEV_CONNECTION where DEVICE_ID in ('PD_KYK4001', 'PD_KYK4002')"));
+			} finally {
+				System.IO.File.Delete(file);
+			}
+		}
+
+		[Fact]
 		public void AMalformedFileIsReportedAsAnXmlError()
 		{
 			Assert.Throws<XmlException>(() => KMACImportCommand.Import(File("malformed.xml")));
