@@ -1409,7 +1409,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				sender.Result = false;
 				return;
 			}
-			catch (IOException exp)
+			catch (Exception exp)
 			{
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
 				CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + exp.Message);

@@ -1162,7 +1162,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 ps.Result = false;
                 return;
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
                 CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + ex.Message);
