@@ -108,6 +108,17 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void MediaTypeMissingFromTheModelListDoesNotStopTheSettingsRead()
+		{
+			StandInDevice device = Start("snmp-device.xml");
+			IAccountController controller = AccountController.GetController(Params(device, "Admin"), device.State.Model, "dev-1");
+			List<string> types = controller.GetModelInfo().Media_Type;
+			device.State.SnmpValues["kmGroupMediaTypeIndex.1"] = (long)types.Count;
+			Assert.True(controller.UnlockSecurity());
+			Assert.Equal(types[0], controller.GetDeviceAccountSettings().MediaType[0]);
+		}
+
+		[Fact]
 		public void WrongLoginIsRefused()
 		{
 			// SOAP: the controller logs in when it is made, and the refusal ends there.

@@ -220,5 +220,19 @@ namespace Fenvevo.Tests
 			Assert.Contains("<BalancePattern value=\"0\" />", File.ReadAllText(file));
 			Assert.Equal("split", fixture.Soap.State.Configuration["print_counter_mode"]);
 		}
+
+		[Fact]
+		public void NewlyCreatedDeviceAccountingSettingsAreWrittenToAFile()
+		{
+			string file = Path.Combine(fixture.Data, "new-settings.xml");
+			List<string> messages = new List<string>();
+			using (MultiSetWizard wizard = new MultiSetWizard()) {
+				wizard.ChooseCopier("DeviceAccountingSettings");
+				((RadioButton)typeof(MultiSetWizard).GetField("rbSourceNone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard)).Checked = true;
+				wizard.ChooseDestinationFile(file);
+				Assert.True(Copy(wizard, messages), string.Join("; ", messages));
+			}
+			Assert.Contains("<BalancePattern ", File.ReadAllText(file));
+		}
 	}
 }
