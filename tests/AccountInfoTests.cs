@@ -204,6 +204,16 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void AccountIdCheckerRefusesAnIdHeldByADeviceListedAfterOneWithoutModel()
+		{
+			Type type = typeof(AccountInfo).Assembly.GetType("Fenvevo.Account.Applications.AccountInfo.AccountIdTextBoxValueChecker");
+			TextBoxValueChecker checker = (TextBoxValueChecker)System.Activator.CreateInstance(type, new List<string> { "no-such-device", fixture.SoapId });
+
+			Assert.False(checker.CheckValue("1001"));
+			Assert.Equal(LocalizeManager.GetLocalized("account_already_exists_on_selected_devices"), checker.ValueDescription);
+		}
+
+		[Fact]
 		public void AccountingDevicesViewListsTheManagedDevices()
 		{
 			List<string> ids = ViewIds(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);

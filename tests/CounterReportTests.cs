@@ -353,6 +353,26 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void AViewWhoseCriteriaMatchNoAccountReportsNoAccount()
+		{
+			TreeNode own = fixture.Workbench.SelectedQVNode;
+			try {
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTS);
+				TestProgram.AdvancedSearch("ACCOUNT_ID = '9999'");
+				fixture.Workbench.AddQuickView(ViewType.Dynamic);
+				QuickView view = fixture.Workbench.SelectedQuickView;
+				ReportSettingsValue report = new ReportSettingsValue(view.ViewID, "None", DateTime.Now.AddDays(1), CounterReportMode.Daily, DateTime.Now, DayOfWeek.Sunday, 1, "a@example.com", FileFormat.CSV, "s", false, 1);
+
+				System.Data.DataTable data = new ReportHelper(report).GetDataForReport();
+
+				Assert.NotNull(data);
+				Assert.Empty(data.Rows);
+			} finally {
+				own.TreeView.SelectedNode = own;
+			}
+		}
+
+		[Fact]
 		public void DeletingTheViewDropsItsReportAndSchedule()
 		{
 			Properties properties = new Properties();
