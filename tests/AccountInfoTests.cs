@@ -178,6 +178,25 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void DeviceRemovedFromAnAccountWithoutRefreshLeavesTheStore()
+		{
+			fixture.Soap.State.AddAccount("8118", "Desk", "desk");
+			Refresh(fixture.SoapId);
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "8118"));
+			UIController controller = new UIController(new List<AccountContent> { new AccountContent(true, "8118", "Desk", "desk") },
+				new List<DeviceContent> { new DeviceContent(false, fixture.SoapId, "TestMFP-45", null, null) });
+			AccountInfo.RefreshFromDevice = false;
+			try {
+				Modal(() => controller.DoOperation(UIController.AccountOperations.RemoveDevice));
+			} finally {
+				AccountInfo.RefreshFromDevice = true;
+			}
+
+			Assert.DoesNotContain("8118", DeviceAccounts(fixture.Soap));
+			Assert.False(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "8118"));
+		}
+
+		[Fact]
 		public void EmptyAccountIdIsRefusedByItsChecker()
 		{
 			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
