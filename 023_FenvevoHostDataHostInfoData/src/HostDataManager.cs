@@ -714,7 +714,7 @@ namespace Fenvevo.Host.Data.HostInfoData
                 }
                 return true;
             }
-            else if (hostValue.IpAddress.Equals(selectedByHostRows[0]["IP_ADDRESS"])
+            else if (GetUniformedIp(hostValue.IpAddress).Equals(selectedByHostRows[0]["IP_ADDRESS"])
                 && hostValue.OsInfo.Equals(selectedByHostRows[0]["OS_INFO"])
                 && hostValue.BitType.Equals(selectedByHostRows[0]["BIT_TYPE"])
                 && hostValue.MacAddress.Equals(selectedByHostRows[0]["MAC_ADDRESS"])
