@@ -148,5 +148,12 @@ namespace Fenvevo.Tests
 			Assert.Equal("5.3.2211.0", installed.Version);
 			Assert.Equal(DriverObject.EDriverCategory.eKX, installed.DriverCategory);
 		}
+
+		[Fact]
+		public void EnumeratingPrintersReportsSuccess()
+		{
+			PrinterList list = new PrinterList();
+			Assert.True(hc.EnumPrinters(Host, User, Password, "", ref list).Status);
+		}
 	}
 }

@@ -19,6 +19,7 @@ using Fenvevo.Host.Applications.HostInfo;
 using Fenvevo.Host.Data.HostInfoData;
 using Fenvevo.Host.HostController;
 using Fenvevo.Host.Services.HostDiscovery;
+using Fenvevo.Host.Services.HostPolling;
 using DirectoryStandIn;
 using Quartz;
 using Xunit;
@@ -191,6 +192,28 @@ namespace Fenvevo.Tests
 			WaitFor(() => Status("PRINTSRV1") == "Connected" && Status("PRINTSRV2") == "Connected" && manager.GetQueueViewData().Rows.Count == 3);
 			Assert.Equal("127.0.0.2", manager.GetHostViewData().Select("HOST_NAME = 'PRINTSRV1'")[0]["IP_ADDRESS"]);
 			Assert.Equal(2, fixture.Workbench.ActiveManagerView.DisplayItemTotalCount);
+		}
+
+		[Fact]
+		public void QueuedPollIsOngoingBeforeItRuns()
+		{
+			string session = PollingManager.Instance.StartPollingSession();
+			PollingParam param = new PollingParam();
+			param.HostNameOrIP = "127.0.0.2";
+			param.UserName = Admin.UserName;
+			param.Password = Admin.Password;
+			param.Domain = Admin.Domain;
+			param.PollingType = PollingParam.POLLING_TYPE_DISCOVERY;
+			param.Session = session;
+			// Holding the session table keeps the queued poll from reaching its own count first.
+			System.Collections.Hashtable tasks = (System.Collections.Hashtable)typeof(PollingManager).GetField("ongoingTasks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PollingManager.Instance);
+			bool ongoing;
+			lock (tasks) {
+				PollingManager.Instance.StartPolling(param);
+				ongoing = PollingManager.Instance.HasOngoingPolling(session);
+			}
+			Assert.True(ongoing);
+			WaitFor(() => !PollingManager.Instance.HasOngoingPolling(session));
 		}
 
 		[Fact]
