@@ -229,7 +229,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                     return; //cannot get Lock securety
                 }
-                if (isCanceled) return;
+                if (isCanceled)
+                {
+                    try { controller.LockSecurity(); } catch { }
+                    return;
+                }
                 var isTotal = false;
                 var accountingSettings = controller.GetDeviceAccountSettings();
                 if (accountingSettings != null)
@@ -627,7 +631,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                         try
                         {
-                            if (isCanceled) return null;
+                            if (isCanceled)
+                            {
+                                try { controller.LockSecurity(); } catch { }
+                                return null;
+                            }
                             ObjectE mediaEntry;
                             // Here isMfp is true only for an SF-generation MFP, while
                             // SaveAccount uses IsMFP alone.
