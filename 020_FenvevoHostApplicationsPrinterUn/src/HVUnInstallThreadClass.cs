@@ -50,8 +50,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         #region PrinterUnInstall
         /// <summary>
         /// The object(object) signature suits a thread-pool work item. state is ignored and the
-        /// method always returns null. Any exception is swallowed, and the log write and
-        /// CheckThread are then skipped.
+        /// method always returns null. Any exception is swallowed; CheckThread is raised either way.
         /// </summary>
         public object PrinterUnInstall(Object state)
         {
@@ -214,19 +213,22 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                         }
                     }
                 }
-                // Written once per host, after all root nodes are processed. It is not reached if
-                // an exception occurred earlier.
+                // Written once per host, after all root nodes are processed. On an exception the
+                // text collected so far is written with the error text appended.
                 LogWriter.WriteLog(file, appendtext);
-
-                // Raised on the worker thread once the log has been written.
-                if (CheckThread != null)
-                {
-                    CheckThread(this, EventArgs.Empty);
-                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
- 
+                try
+                {
+                    LogWriter.WriteLog(file, appendtext + "\\" + ex.Message);
+                }
+                catch (Exception) { }
+            }
+            // Raised on the worker thread once the log has been written.
+            if (CheckThread != null)
+            {
+                CheckThread(this, EventArgs.Empty);
             }
             return null;
            
