@@ -27,6 +27,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
         private static HookProc myCallbackDelegate;
 
+        private static HookProc myDefaultDelegate;
+
         public delegate int HookProc(int uMsg, int wParam, int lParam);
 
         [DllImport("user32.dll", EntryPoint = "SetWindowsHookEx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
@@ -63,7 +65,8 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         {
             // Installs CBTProcdefault, whose body matches CBTProc. ghHook is overwritten with the
             // new handle.
-            modHook.ghHook = SetWindowsHookEx(5, new HookProc(CBTProcdefault), IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+            myDefaultDelegate = new HookProc(CBTProcdefault);
+            modHook.ghHook = SetWindowsHookEx(5, myDefaultDelegate, IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
         }
 
         public static int CBTProcdefault(int uMsg, int wParam, int lParam)
