@@ -330,6 +330,55 @@ namespace Fenvevo.Tests
 			Assert.Empty(StoredAccounts(deviceId));
 		}
 
+		[Fact]
+		public void RefreshCancelledWhileTheAccountsArriveClosesItsDeviceSession()
+		{
+			StandInDevice device;
+			string deviceId = Add("soap-device.xml", out device);
+			int sessions = device.State.Sessions.Count;
+			// The cancel is sent when the device has listed its first account.
+			bool sent = false;
+			GlobalEventHandler listener = delegate(object sender, GlobalEventArgs e) {
+				if (sent)
+					return;
+				sent = true;
+				GlobalEventArgs cancel = new GlobalEventArgs("ACCOUNT_POLLING_DEVICE_CANCEL");
+				cancel["ACCOUNT_POLLING_DEVICE_CANCEL"] = deviceId;
+				EventManagerFactory.GetEventManager().FireEvent("ACCOUNT_POLLING_DEVICE_CANCEL", deviceId, cancel);
+			};
+			EventManagerFactory.GetEventManager().AddHandler("ACCOUNT_CONTROLLER_RESULT", listener);
+			try
+			{
+				AccountPolling.RefreshDeviceImmediate(deviceId, AccountPolling.AccountPollingProperties.AccountList);
+			}
+			finally
+			{
+				EventManagerFactory.GetEventManager().RemoveHandler("ACCOUNT_CONTROLLER_RESULT", listener);
+			}
+			Assert.True(sent);
+			Assert.Equal(sessions, device.State.Sessions.Count);
+		}
+
+		[Fact]
+		public void DeviceStaysInFlightUntilItsLastFetchEnds()
+		{
+			// Fetches of the account list with the device (6), of the list with the settings (3),
+			// then of the settings alone (1) once the second has ended.
+			Type type = typeof(AccountPolling).Assembly.GetType("Fenvevo.Account.Services.AccountInfoPolling.Api.PollingExecutiveContext");
+			object context = type.GetProperty("Instance").GetValue(null, null);
+			Func<int, bool> isExecute = p => (bool)type.GetMethod("IsExecute").Invoke(context, new object[] { "dev-inflight", (AccountPolling.AccountPollingProperties)p });
+			Action<int> finish = p => type.GetMethod("Finishid").Invoke(context, new object[] { new AccountPollingResult { DeviceID = "dev-inflight", Result = true }, (AccountPolling.AccountPollingProperties)p });
+			Assert.False(isExecute(6));
+			Assert.False(isExecute(3));
+			finish(3);
+			Assert.False(isExecute(1));
+			finish(6);
+
+			// The settings fetch still runs, so a request for the settings starts nothing new.
+			Assert.True(isExecute(1));
+			finish(1);
+		}
+
 		[Theory]
 		[InlineData(AccountPollingRecord.WarningLevels.Warm80, 3500, AccountDBStatus.OK)]
 		[InlineData(AccountPollingRecord.WarningLevels.Warm60, 3500, AccountDBStatus.Warn)]
