@@ -85,8 +85,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     if (!puc.IsRPCsupported(parameters.HostPropertyList[i].HostName))
                     {
                         BaseDVUpgradeDlg parentForm = (BaseDVUpgradeDlg)ParentForm;
-                        ShowErrorMessage();
-                        parentForm.Enabled = false;
+                        this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parentForm.Enabled = false; });
 
                         if (((BaseDVUpgradeDlg)ParentForm).NextClickExecuted != null)
                         {
@@ -99,8 +98,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             this.BeginInvoke(method, this, args);
                         }
 
-                        parentForm.Enabled = true;
-                        parentForm.Close();
+                        this.BeginInvoke((MethodInvoker)delegate { parentForm.Enabled = true; parentForm.Close(); });
                         return;
                     }
 
@@ -116,6 +114,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 (parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath == ""))
                             {
                                 Form parentForm = (BaseDVUpgradeDlg)ParentForm;
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 parentForm.Enabled = false;
 
                                 string message = string.Format(
@@ -138,6 +138,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 }
 
                                 parentForm.Enabled = true;
+                                });
 
                                 if (((BaseDVUpgradeDlg)ParentForm).NextClickExecuted != null)
                                 {
@@ -158,6 +159,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 (parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64 == ""))
                             {
                                 Form parentForm = (BaseDVUpgradeDlg)ParentForm;
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 parentForm.Enabled = false;
 
                                 string message = string.Format(
@@ -178,6 +181,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 }
 
                                 parentForm.Enabled = true;
+                                });
 
                                 if (((BaseDVUpgradeDlg)ParentForm).NextClickExecuted != null)
                                 {

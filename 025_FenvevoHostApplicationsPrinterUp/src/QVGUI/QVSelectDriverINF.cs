@@ -108,6 +108,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 this.lbMsg.Invoke(new AddLabel(HideLabelToUI));
                                 Form form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
                                 // The wizard stays disabled while the message box is open.
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 form_queueview_errorMessage.Enabled = false;
                                 string qv_message20 = String.Format(StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[host_count].Printer_DriverParam[driver_count].DriverName, StringResources.inffile_32bit);
                                 if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
@@ -120,6 +122,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 }
 
                                 form_queueview_errorMessage.Enabled = true;
+                                });
                                 // With no handler attached, the parent gets no result and the step
                                 // simply returns.
                                 if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null)
@@ -139,6 +142,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                             {
                                 this.lbMsg.Invoke(new AddLabel(HideLabelToUI));
                                 BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 form_queueview_errorMessage.Enabled = false;
                                 String qv_message20 = String.Format(StringResources.select_inffile_fo_all_drivers, parameters.HostPropertyList[host_count].Printer_DriverParam[driver_count].DriverName, StringResources.inffile_64bit);
                                 if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
@@ -151,6 +156,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 }
 
                                 form_queueview_errorMessage.Enabled = true;
+                                });
 
                                 if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                                 {
