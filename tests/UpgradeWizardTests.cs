@@ -402,5 +402,23 @@ namespace Fenvevo.Tests
 			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
 			Assert.Null(Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 		}
+
+		/// <summary>One queue name on both hosts, the second host's driver not supported (no model data file): the additional-driver wizard refuses it, though the queue's node is already in its tree.</summary>
+		[Fact]
+		public void AdditionalDriverWizardRefusesAnUnsupportedDriverUnderAQueueNameAlreadyShown()
+		{
+			File.WriteAllText(fixture.Hosts, File.ReadAllText(fixture.Hosts)
+				.Replace("<printer name=\"Office\"", "<printer name=\"Shared\" driver=\"Jalrovik FS-4020DN KX\" port=\"LPT1:\" /><printer name=\"Office\"")
+				.Replace("<printer name=\"Lab\"", "<driver name=\"Jalrovik Classic\" env=\"Windows NT x86\" version=\"1.0.0.0\" manufacturer=\"Jalrovik\" dataFile=\"JKCL.DLL\" /><printer name=\"Shared\" driver=\"Jalrovik Classic\" port=\"LPT1:\" /><printer name=\"Lab\""));
+			TestProgram.Poll(manager.DomainLogin, 40, "127.0.0.2", "127.0.0.3");
+			WaitFor(() => manager.GetQueueViewData().Rows.Count == 6);
+			Pump(2000);  // the hosts' refresh the polling started ends
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, "Shared,PRINTSRV1", "Shared,PRINTSRV2");
+
+			giveUp = true;
+			Drive(Registered("/Fenvevo/QueueInfoList/ContextMenu", "InstallAddlDriver"), null);
+
+			Assert.Equal(new[] { "Upgrading this printer driver is not supported." }, messages);
+		}
 	}
 }
