@@ -35,11 +35,11 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
             sb.Append(" ");
             // DiscoveryMode 1 is domain, 2 directory folder, 3 address ranges; any other value is
             // listed as single addresses.
-            if (param.DiscoveryMode == 1)
+            if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_CURRENT_DOMAIN)
             {
                 sb.Append(ResourceService.GetString("mode_domain"));
             }
-            else if (param.DiscoveryMode == 2)
+            else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY)
             {
                 sb.Append(ResourceService.GetString("mode_ad"));
                 sb.Append(Environment.NewLine);
@@ -56,7 +56,7 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
                     sb.Append(param.SelectedAdGroup);
                 }
             }
-            else if (param.DiscoveryMode == 3)
+            else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_IP_RANGE)
             {
                 sb.Append(ResourceService.GetString("mode_ip_range"));
                 sb.Append(Environment.NewLine);

@@ -18,11 +18,11 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
 		public void SetData(DiscoveryParam param)
 		{
 			// Mode codes: 1 rdbDomain, 2 rdbAd, 3 rdbIpRange. Any other value selects rdbIpAddr.
-			if (param.DiscoveryMode == 1) {
+			if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_CURRENT_DOMAIN) {
 				rdbDomain.Checked = true;
-			} else if (param.DiscoveryMode == 2) {
+			} else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY) {
 				rdbAd.Checked = true;
-			} else if (param.DiscoveryMode == 3) {
+			} else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_IP_RANGE) {
 				rdbIpRange.Checked = true;
 			} else {
 				rdbIpAddr.Checked = true;
@@ -59,16 +59,16 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
 		public int GetSelectedMode()
 		{
 			if (rdbDomain.Checked) {
-				return 1;
+				return DiscoveryManager.DISCOVERY_MODE_CURRENT_DOMAIN;
 			}
 			if (rdbAd.Checked) {
-				return 2;
+				return DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY;
 			}
 			if (rdbIpRange.Checked) {
-				return 3;
+				return DiscoveryManager.DISCOVERY_MODE_IP_RANGE;
 			}
 			
-			return 4;
+			return DiscoveryManager.DISCOVERY_MODE_IP_ADDRESS;
 		}
 		
 		/// <summary>

@@ -140,13 +140,13 @@ public partial class DiscoveryWizard : Form
                 // to the confirm step.
                 switch (modeControl.GetSelectedMode())
                 {
-                    case 1:
+                    case DiscoveryManager.DISCOVERY_MODE_CURRENT_DOMAIN:
                         return scheduleControl;
-                    case 2:
+                    case DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY:
                         return adGroupControl;
-                    case 3:
+                    case DiscoveryManager.DISCOVERY_MODE_IP_RANGE:
                         return ipRangeControl;
-                    case 4:
+                    case DiscoveryManager.DISCOVERY_MODE_IP_ADDRESS:
                         return ipAddrControl;
                 }
             }
@@ -176,11 +176,11 @@ public partial class DiscoveryWizard : Form
                 // selection. Mode 1 or any other value leads back to the mode step.
                 switch (param.DiscoveryMode)
                 {
-                    case 2:
+                    case DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY:
                         return adGroupControl;
-                    case 4:
+                    case DiscoveryManager.DISCOVERY_MODE_IP_ADDRESS:
                         return ipAddrControl;
-                    case 3:
+                    case DiscoveryManager.DISCOVERY_MODE_IP_RANGE:
                         return ipRangeControl;
                 }
             }

@@ -645,17 +645,17 @@ namespace Fenvevo.Host.Applications.HostDiscoveryApp.Gui
                     string schedule = "";
                     // Mode 1 is domain, 2 is directory group and 3 is address range. Every other
                     // value is shown as single addresses.
-                    if (param.DiscoveryMode == 1)
+                    if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_CURRENT_DOMAIN)
                     {
                         discoveryMode = ResourceService.GetString("mode_domain");
                     }
-                    else if (param.DiscoveryMode == 2)
+                    else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_ACTIVE_DIRECTORY)
                     {
                         discoveryMode = ResourceService.GetString("mode_ad");
                         // An empty group name means the root group.
                         details = string.IsNullOrEmpty(param.SelectedAdGroup) ? ResourceService.GetString("root_group") : param.SelectedAdGroup;
                     }
-                    else if (param.DiscoveryMode == 3)
+                    else if (param.DiscoveryMode == DiscoveryManager.DISCOVERY_MODE_IP_RANGE)
                     {
                         discoveryMode = ResourceService.GetString("mode_ip_range");
                         StringBuilder sb1 = new StringBuilder();
