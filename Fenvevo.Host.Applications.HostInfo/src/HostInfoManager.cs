@@ -704,7 +704,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 					{
 						PollingParam param = new PollingParam();
 						param.HostNameOrIP = id;
-						param.PollingType = 2;
+						param.PollingType = PollingParam.POLLING_TYPE_REFRESH;
 						param.UserName = hostLoginInfo.UserName;
 						param.Password = hostLoginInfo.Password;
 						param.Domain = hostLoginInfo.Domain;
