@@ -659,7 +659,7 @@ namespace Fenvevo.Host.HostController
             {
                 // A COMException is reported as 1722, the Win32 code for an unavailable RPC
                 // server.
-                ret.LastErrorCode = 1722;
+                ret.LastErrorCode = HostResult.RPC_NOTSUPPORTED;
 
                 DebugOut.DbgOut(exc3.ToString());
                 Log.Error("HostController.GetSystemInfo(): Exception caught:", exc3);
@@ -780,7 +780,7 @@ namespace Fenvevo.Host.HostController
                 catch (COMException exc)
                 {
                     ret.Status = false;
-                    ret.LastErrorCode = 1722;
+                    ret.LastErrorCode = HostResult.RPC_NOTSUPPORTED;
                     DebugOut.DbgOut(exc.ToString());
                 }
                 catch (UnauthorizedAccessException exc)
@@ -793,7 +793,7 @@ namespace Fenvevo.Host.HostController
                 catch (Exception exc)
                 {
                     ret.Status = false;
-                    ret.LastErrorCode = 1722;
+                    ret.LastErrorCode = HostResult.RPC_NOTSUPPORTED;
                     DebugOut.DbgOut(exc.ToString());
                     Log.Error("HostController.IsServerSupportRPC(): Exception caught:", exc);
                 }
