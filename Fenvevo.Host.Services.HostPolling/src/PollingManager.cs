@@ -554,7 +554,7 @@ namespace Fenvevo.Host.Services.HostPolling
         {
             foreach (DriverValue driver in drivers)
             {
-                if (driver.DriverName == checkedDriverName && driver.Category == 0)
+                if (driver.DriverName == checkedDriverName && driver.Category == (int)DriverObject.EDriverCategory.eKX)
                 {
                     return true;
                 }
