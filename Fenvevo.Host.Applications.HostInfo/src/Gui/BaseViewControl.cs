@@ -229,7 +229,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 		{
 			Properties qvProperties = new Properties();
 			
-			qvProperties["Type"] = ((int)nQVType).ToString();
+			qvProperties["Type"] = nQVType.ToString();
 
 			if (nQVType == (int)QuickViewMetaInfo.HostView.QuickViewViewType.MANUAL_VIEW)
 			{

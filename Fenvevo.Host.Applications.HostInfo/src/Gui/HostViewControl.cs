@@ -26,7 +26,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         //-------------------------------------------------------------
         public HostViewControl()        
         {            
-            ((DataGridView)dgvListView).DataSource = HostInfoManager.Instance.GetHostViewData();
+            dgvListView.DataSource = HostInfoManager.Instance.GetHostViewData();
             // The context menu is set before the columns so later column setup does not depend on
             // it; SetupColumns must run before RestoreDefaultColumns because the status image
             // column only exists once SetupColumns adds it.
@@ -43,16 +43,16 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         //-------------------------------------------------------------
         private void SetupColumns()
         {
-            ((DataGridView)dgvListView).Columns["HOST_NAME"].HeaderText = ResourceService.GetString("host_name");            
-            ((DataGridView)dgvListView).Columns["IP_ADDRESS_FOR_SORT"].HeaderText = ResourceService.GetString("ip_address");
-            ((DataGridView)dgvListView).Columns["IP_ADDRESS"].HeaderText = ResourceService.GetString("ip_address");
-            ((DataGridView)dgvListView).Columns["OS_INFO"].HeaderText = ResourceService.GetString("os_info");
-            ((DataGridView)dgvListView).Columns["BIT_TYPE"].HeaderText = ResourceService.GetString("bit_type");
-            ((DataGridView)dgvListView).Columns["MAC_ADDRESS"].HeaderText = ResourceService.GetString("mac_address");
-            ((DataGridView)dgvListView).Columns["MEMORY"].HeaderText = ResourceService.GetString("memory_header");
+            dgvListView.Columns["HOST_NAME"].HeaderText = ResourceService.GetString("host_name");            
+            dgvListView.Columns["IP_ADDRESS_FOR_SORT"].HeaderText = ResourceService.GetString("ip_address");
+            dgvListView.Columns["IP_ADDRESS"].HeaderText = ResourceService.GetString("ip_address");
+            dgvListView.Columns["OS_INFO"].HeaderText = ResourceService.GetString("os_info");
+            dgvListView.Columns["BIT_TYPE"].HeaderText = ResourceService.GetString("bit_type");
+            dgvListView.Columns["MAC_ADDRESS"].HeaderText = ResourceService.GetString("mac_address");
+            dgvListView.Columns["MEMORY"].HeaderText = ResourceService.GetString("memory_header");
 
-            ((DataGridView)dgvListView).Columns["STATUS"].HeaderText = "";
-            ((DataGridView)dgvListView).Columns["STATUS"].Visible = false;
+            dgvListView.Columns["STATUS"].HeaderText = "";
+            dgvListView.Columns["STATUS"].Visible = false;
 
             // The status icon column is added here rather than coming from the data source, so it
             // has no bound value and its image is supplied in dgvListView_CellFormatting from the
@@ -61,7 +61,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
             column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             column.ImageLayout = DataGridViewImageCellLayout.Normal;
             column.Name = COL_STATUS_IMAGE;
-            ((DataGridView)dgvListView).Columns.Add(column);
+            dgvListView.Columns.Add(column);
             // DisplayIndex is set after the column is added to the grid; it places the icon first
             // on screen whatever its position in the Columns collection.
             column.DisplayIndex = 0;
@@ -70,7 +70,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
             column.HeaderText = "";
 
             // Runs after the image column is added so that it also gets the header menu.
-            foreach (DataGridViewColumn dgvc in ((DataGridView)dgvListView).Columns)
+            foreach (DataGridViewColumn dgvc in dgvListView.Columns)
             {
                 dgvc.HeaderCell.ContextMenuStrip = cmsHeader;
             }
@@ -159,7 +159,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         {
             ContextMenuStrip m = MenuService.CreateContextMenu(this, "/Fenvevo/HostInfoList/ContextMenu");
             m.BackColor = Color.White;
-            ((DataGridView)dgvListView).ContextMenuStrip = m;
+            dgvListView.ContextMenuStrip = m;
         }        
 
         //-------------------------------------------------------------
@@ -178,11 +178,11 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
             // gets a non-empty tooltip.
             string status = string.Empty;
 			try {
-	            if (((DataGridView)dgvListView).Columns[e.ColumnIndex].Name == COL_STATUS_IMAGE)
+	            if (dgvListView.Columns[e.ColumnIndex].Name == COL_STATUS_IMAGE)
 	            {
 	                // A null STATUS value throws here and is swallowed by the catch, leaving the
 	                // icon cell unset.
-	                object value = ((DataGridView)dgvListView).Rows[e.RowIndex].Cells["STATUS"].Value;
+	                object value = dgvListView.Rows[e.RowIndex].Cells["STATUS"].Value;
 	                status = value.ToString();
 	                // The match is exact and case-sensitive; any other status, including an empty
 	                // one, shows the not-on-network icon.
@@ -194,13 +194,13 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
 	                {
 	                    e.Value = ImageResource.StatusNotOnNetwork;
 	                }
-	            } else if (((DataGridView)dgvListView).Columns[e.ColumnIndex].Name == "IP_ADDRESS_FOR_SORT") {
+	            } else if (dgvListView.Columns[e.ColumnIndex].Name == "IP_ADDRESS_FOR_SORT") {
 	                    // IP_ADDRESS_FOR_SORT holds a sortable form of the address; the column
 	                    // shows the plain IP_ADDRESS text so sorting and display differ.
-	                    e.Value = ((DataGridView)dgvListView).Rows[e.RowIndex].Cells["IP_ADDRESS"].Value;
+	                    e.Value = dgvListView.Rows[e.RowIndex].Cells["IP_ADDRESS"].Value;
 	            }
 	
-	            ((DataGridView)dgvListView).Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = LocalizeManager.Instance.getLocalized(status);
+	            dgvListView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = LocalizeManager.Instance.getLocalized(status);
 			}catch(Exception) {
 			}
         }
@@ -216,7 +216,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         public override List<string> GetSelectedItemIds()
         {
             List<string> ids = new List<string>();
-            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).SelectedRows)
+            foreach (DataGridViewRow dgvr in dgvListView.SelectedRows)
             {
                 // The host name is the row id used by SetSelectedItems; a null host name throws
                 // here.
@@ -239,7 +239,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
             }
 
             try{
-	            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).Rows)
+	            foreach (DataGridViewRow dgvr in dgvListView.Rows)
 	            {
 	                // Rows whose host name is not yet set keep their current selection instead of
 	                // being deselected.
@@ -262,7 +262,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         public override List<string> GetAllItemIds()
         {
             List<string> ids = new List<string>();
-            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).Rows)
+            foreach (DataGridViewRow dgvr in dgvListView.Rows)
             {
                 // Unlike SetSelectedItems, a row with a null host name throws here.
                 ids.Add(dgvr.Cells["HOST_NAME"].Value.ToString());

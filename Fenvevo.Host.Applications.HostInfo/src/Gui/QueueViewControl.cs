@@ -24,7 +24,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         //-------------------------------------------------------------
         public QueueViewControl()        
         {            
-            ((DataGridView)dgvListView).DataSource = HostInfoManager.Instance.GetQueueViewData();
+            dgvListView.DataSource = HostInfoManager.Instance.GetQueueViewData();
             // SetupColumns must run before RestoreDefaultColumns so header text and header menus
             // exist when default columns are applied.
             SetupContextMenus();
@@ -40,14 +40,14 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         //-------------------------------------------------------------
         private void SetupColumns()
         {
-            ((DataGridView)dgvListView).Columns["QUEUE_NAME"].HeaderText = ResourceService.GetString("queue_name");            
-            ((DataGridView)dgvListView).Columns["SHARE_NAME"].HeaderText = ResourceService.GetString("share_name");
-            ((DataGridView)dgvListView).Columns["DRIVER_NAME"].HeaderText = ResourceService.GetString("driver_name");
-            ((DataGridView)dgvListView).Columns["HOST_NAME"].HeaderText = ResourceService.GetString("host_name");            
-            ((DataGridView)dgvListView).Columns["OS_INFO"].HeaderText = ResourceService.GetString("os_info");
-            ((DataGridView)dgvListView).Columns["BIT_TYPE"].HeaderText = ResourceService.GetString("bit_type");
+            dgvListView.Columns["QUEUE_NAME"].HeaderText = ResourceService.GetString("queue_name");            
+            dgvListView.Columns["SHARE_NAME"].HeaderText = ResourceService.GetString("share_name");
+            dgvListView.Columns["DRIVER_NAME"].HeaderText = ResourceService.GetString("driver_name");
+            dgvListView.Columns["HOST_NAME"].HeaderText = ResourceService.GetString("host_name");            
+            dgvListView.Columns["OS_INFO"].HeaderText = ResourceService.GetString("os_info");
+            dgvListView.Columns["BIT_TYPE"].HeaderText = ResourceService.GetString("bit_type");
             
-            foreach (DataGridViewColumn dgvc in ((DataGridView)dgvListView).Columns)
+            foreach (DataGridViewColumn dgvc in dgvListView.Columns)
             {
                 dgvc.HeaderCell.ContextMenuStrip = cmsHeader;
             }
@@ -103,8 +103,8 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         //-------------------------------------------------------------
         private void SetupContextMenus()
         {
-            ((DataGridView)dgvListView).ContextMenuStrip = MenuService.CreateContextMenu(this, "/Fenvevo/QueueInfoList/ContextMenu");
-            ((DataGridView)dgvListView).ContextMenuStrip.BackColor = Color.White;
+            dgvListView.ContextMenuStrip = MenuService.CreateContextMenu(this, "/Fenvevo/QueueInfoList/ContextMenu");
+            dgvListView.ContextMenuStrip.BackColor = Color.White;
         }                
 
         #region ViewBuilder helper methods & variables
@@ -118,7 +118,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         public override List<string> GetSelectedItemIds()
         {
             List<string> ids = new List<string>();
-            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).SelectedRows)
+            foreach (DataGridViewRow dgvr in dgvListView.SelectedRows)
             {
                 // A queue row is identified by "queue,host", since the same queue name can appear
                 // on several hosts. A null in either cell throws here.
@@ -136,7 +136,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
         public override List<string> GetAllItemIds()
         {
             List<string> ids = new List<string>();
-            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).Rows)
+            foreach (DataGridViewRow dgvr in dgvListView.Rows)
             {
                 // Same "queue,host" id format as GetSelectedItemIds and SetSelectedItems; these
                 // must stay in step.
@@ -159,7 +159,7 @@ namespace Fenvevo.Host.Applications.HostInfo.Gui
             }
 
             try{            
-	            foreach (DataGridViewRow dgvr in ((DataGridView)dgvListView).Rows)
+	            foreach (DataGridViewRow dgvr in dgvListView.Rows)
 	            {
 	                // Rows missing either part of the id keep their current selection.
 	                if (dgvr.Cells["QUEUE_NAME"].Value != null && dgvr.Cells["HOST_NAME"].Value != null)
