@@ -400,7 +400,7 @@ namespace Fenvevo.Host.Services.HostPolling
                     for (int i = 0; i < printerList.Count; i++)
                     {
                         QueueValue queueValue = new QueueValue();
-                        queueValue.DriverName = ((DriverObject)printerList[i]).DriverName;
+                        queueValue.DriverName = printerList[i].DriverName;
                         queueValue.HostName = osInfo.sHostName;
                         queueValue.QueueName = printerList[i].PrinterName;
 
@@ -415,21 +415,21 @@ namespace Fenvevo.Host.Services.HostPolling
                         // A queue may use a driver that is absent from the enumeration above. Such
                         // a driver is added with name and version only, and no Category is set for
                         // it here.
-                        if (!driverListFound.Contains(((DriverObject)printerList[i]).DriverName))
+                        if (!driverListFound.Contains(printerList[i].DriverName))
                         {
                             DriverValue driverValue = new DriverValue();
-                            driverValue.DriverName = ((DriverObject)printerList[i]).DriverName;
-                            driverValue.DriverVersion = ((DriverObject)printerList[i]).DisplayVersion;
+                            driverValue.DriverName = printerList[i].DriverName;
+                            driverValue.DriverVersion = printerList[i].DisplayVersion;
                             driverValue.HostName = osInfo.sHostName;
                             response.DriverList.Add(driverValue);
-                            driverListFound.Add(((DriverObject)printerList[i]).DriverName);
+                            driverListFound.Add(printerList[i].DriverName);
                         }
                         try
                         {
                             // Add-on states are queried only for queues whose driver appears in
                             // the collected list with category 0. If a query throws, the flags
                             // already set are kept and the queue is still added below.
-                            if (IsKxDriver(response.DriverList, ((DriverObject)printerList[i]).DriverName))
+                            if (IsKxDriver(response.DriverList, printerList[i].DriverName))
                             {
                                 if (rh.IsPlugInOn(param.HostNameOrIP, param.UserName, param.Password, param.Domain, printerList[i].PrinterName, HostController.HostController.EPLUGIN.OUTPUT_TO_PDF).Status)
                                 {
