@@ -171,7 +171,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 		public void HandleUpdateDriver(Object sender, GlobalEventArgs args)
 		{
 			// should use delegate.  because refresh data is from worker thread
-			((Control)WorkbenchForm.Instance).Invoke(new updateViewDelegate(UpdateDriverCallback));
+			WorkbenchForm.Instance.Invoke(new updateViewDelegate(UpdateDriverCallback));
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 		public void HandleUpdateHost(Object sender, GlobalEventArgs args)
 		{
 			// should use delegate.  because refresh data is from worker thread
-			((Control)WorkbenchForm.Instance).Invoke(new updateHostViewDelegate(UpdateHostCallback), new object[] { AdvancedSearchCriteria });
+			WorkbenchForm.Instance.Invoke(new updateHostViewDelegate(UpdateHostCallback), new object[] { AdvancedSearchCriteria });
 		}
 
 		/// <summary>
@@ -240,7 +240,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 		public void HandleUpdateQueue(Object sender, GlobalEventArgs args)
 		{
 			// should use delegate.  because refresh data is from worker thread
-			((Control)WorkbenchForm.Instance).Invoke(new updateViewDelegate(UpdateQueueCallback));
+			WorkbenchForm.Instance.Invoke(new updateViewDelegate(UpdateQueueCallback));
 		}
 
 		/// <summary>
@@ -588,7 +588,7 @@ namespace Fenvevo.Host.Applications.HostInfo
 
 				// start a new dialog
 				dlgProgress = new Fenvevo.Host.Applications.HostInfo.Gui.RefreshProgressDialog();
-				dlgProgress.Show((System.Windows.Forms.IWin32Window)WorkbenchForm.Instance);
+				dlgProgress.Show(WorkbenchForm.Instance);
 
 			}
 			catch (Exception ex)
