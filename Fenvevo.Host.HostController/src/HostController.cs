@@ -462,13 +462,13 @@ namespace Fenvevo.Host.HostController
         public HostResult GetSystemInfo(string sRemote, string sUser, string sPassword, string sDomain, OSINFO osinfo)
         {
             Log.Debug("HostController.GetSystemInfo(): Started");
-            string osinfoport = null;
+            string preferredIpAddress = null;
             // The caller's ipAddress is captured here because the adapter query below overwrites
             // osinfo.ipAddress. It is used later as the preferred address if DNS returns it. Every
             // later step writes into osinfo, so the caller must pass a non-null instance for
             // anything to be filled.
             if (osinfo != null) {
-                osinfoport = osinfo.ipAddress;
+                preferredIpAddress = osinfo.ipAddress;
             }
             
             HostResult ret = new HostResult();
@@ -605,15 +605,15 @@ namespace Fenvevo.Host.HostController
                     // If the address the caller passed in is among the resolved addresses, it is
                     // kept. This way a machine with several addresses keeps the one the caller
                     // already chose.
-                    if (!string.IsNullOrEmpty(osinfoport))
+                    if (!string.IsNullOrEmpty(preferredIpAddress))
                     {
-                        if(IPAddress.TryParse(osinfoport,out selectedIpAddress))
+                        if(IPAddress.TryParse(preferredIpAddress,out selectedIpAddress))
                         {
                             foreach (IPAddress address in heserver.AddressList)
                             {
                                 if (address.Equals(selectedIpAddress))
                                 {
-                                    osinfo.ipAddress = osinfoport;
+                                    osinfo.ipAddress = preferredIpAddress;
                                     foundingiven = true;
                                     break;
                                 }
