@@ -2284,19 +2284,19 @@ namespace Fenvevo.Host.HostController
             StringBuilder sb = new StringBuilder();
 
             // Words found in the OEM string list are dropped, ignoring case, and the rest are
-            // joined with spaces. bNotFound is true when a word is found in that list. For
+            // joined with spaces. bFound is true when a word is found in that list. For
             // example, if "Xyz" is an OEM string, "Xyz Model 100" gives "Model 100".
             foreach (string sTmp in sModelName.Split(new char[] { ' ' }))
             {
-                bool bNotFound = false;
-                foreach (string emulation in alOemStrings)
+                bool bFound = false;
+                foreach (string sOem in alOemStrings)
                 {
-                    if (sTmp.ToLower() == emulation.ToLower())
+                    if (sTmp.ToLower() == sOem.ToLower())
                     {
-                        bNotFound = true;
+                        bFound = true;
                     }
                 }
-                if (!bNotFound)
+                if (!bFound)
                 {
                     sb.Append(sTmp);
                     sb.Append(" ");
