@@ -58,7 +58,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // used, not the managed id. Call this on the thread that shows the box, before it is
             // shown.
             myCallbackDelegate = new HookProc(CBTProc);
-            modHook.ghHook = modHook.SetWindowsHookEx(5, myCallbackDelegate, IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+            modHook.ghHook = modHook.SetWindowsHookEx(5, myCallbackDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
         }
 
         public static void MsgBoxUnHook()
@@ -66,7 +66,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // Installs CBTProcdefault, whose body matches CBTProc. ghHook is overwritten with the
             // new handle.
             myDefaultDelegate = new HookProc(CBTProcdefault);
-            modHook.ghHook = SetWindowsHookEx(5, myDefaultDelegate, IntPtr.Zero, (int)AppDomain.GetCurrentThreadId());
+            modHook.ghHook = SetWindowsHookEx(5, myDefaultDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
         }
 
         public static int CBTProcdefault(int uMsg, int wParam, int lParam)

@@ -437,15 +437,15 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 if (FindHostProperties(driverlist[index].DriverName, HostPropertyIndex) == -1)
                                 {
                                     PrinterDriverParam driverinfo = new PrinterDriverParam();
-                                    driverinfo.DriverName = (string)driverlist[index].DriverName;
+                                    driverinfo.DriverName = driverlist[index].DriverName;
                                     driverinfo.DriverCategory = (HostController.EDriverCategory)driverlist[index].Category;
-                                    driverinfo.Driver_Version = (string)driverlist[index].DriverVersion;
+                                    driverinfo.Driver_Version = driverlist[index].DriverVersion;
 
                                     logger.Debug("HM printerupgrade from host view orinter driver values" + driverinfo.DriverName + " " + driverinfo.DriverCategory.ToString() + driverinfo.Driver_Version);
                                     parameters.HostPropertyList[HostPropertyIndex].Printer_DriverParam.Add(driverinfo);
                                     // A driver with category value 10 stops the wizard with the
                                     // not-supported message before the authorization check.
-                                    if ((int)driverlist[index].Category == 10)
+                                    if (driverlist[index].Category == 10)
                                     {
                                         lbMsg.Visible = false;
                                         ShowNotSupportedErrorMessage();

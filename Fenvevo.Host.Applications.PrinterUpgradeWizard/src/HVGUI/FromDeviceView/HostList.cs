@@ -109,7 +109,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                 if (getList.CheckedItems.Count == 0)
                 {
                     lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
-                    MessageBox.Show(((Form)this.ParentForm), StringResources.select_a_host, WorkspaceManager.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this.ParentForm, StringResources.select_a_host, WorkspaceManager.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
                     {
                         NextClickEventArgs eventArgs = new NextClickEventArgs();
@@ -816,7 +816,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
         private void getList_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
         {
             sortingSkip = true;
-            int ClickedCol = (int)e.Column;
+            int ClickedCol = e.Column;
             if (e.Column != sortColumn)
             {
                 sortColumn = e.Column;
