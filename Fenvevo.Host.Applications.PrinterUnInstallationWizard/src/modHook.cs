@@ -54,11 +54,10 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
         public static void MsgBoxHook()
         {
-            // 5 is WH_CBT. Thread hooks take the OS thread id, so AppDomain.GetCurrentThreadId is
-            // used, not the managed id. Call this on the thread that shows the box, before it is
-            // shown.
+            // Thread hooks take the OS thread id, so AppDomain.GetCurrentThreadId is used, not the
+            // managed id. Call this on the thread that shows the box, before it is shown.
             myCallbackDelegate = new HookProc(CBTProc);
-            modHook.ghHook = modHook.SetWindowsHookEx(5, myCallbackDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
+            modHook.ghHook = modHook.SetWindowsHookEx(WH_CBT, myCallbackDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
         }
 
         public static void MsgBoxUnHook()
@@ -66,14 +65,14 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             // Installs CBTProcdefault, whose body matches CBTProc. ghHook is overwritten with the
             // new handle.
             myDefaultDelegate = new HookProc(CBTProcdefault);
-            modHook.ghHook = SetWindowsHookEx(5, myDefaultDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
+            modHook.ghHook = SetWindowsHookEx(WH_CBT, myDefaultDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
         }
 
         public static int CBTProcdefault(int uMsg, int wParam, int lParam)
         {
-            if (uMsg == 5)
+            if (uMsg == HCBT_ACTIVATE)
             {
-                SetDlgItemText(wParam, 2, StringResources.export_accessdenied_host);
+                SetDlgItemText(wParam, IDCANCEL, StringResources.export_accessdenied_host);
                 UnhookWindowsHookEx(ghHook);
             }
 
@@ -82,12 +81,11 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
         public static int CBTProc(int uMsg, int wParam, int lParam)
         {
-            // 5 is HCBT_ACTIVATE, where wParam is the window being activated. Item 2 has the same
-            // value as IDCANCEL. Unhooking here limits the change to the first activation, and
-            // returning 0 lets the activation go ahead.
-            if (uMsg == 5)
+            // On HCBT_ACTIVATE, wParam is the window being activated. Unhooking here limits the
+            // change to the first activation, and returning 0 lets the activation go ahead.
+            if (uMsg == HCBT_ACTIVATE)
             {
-                SetDlgItemText(wParam, 2, StringResources.export_accessdenied_host);
+                SetDlgItemText(wParam, IDCANCEL, StringResources.export_accessdenied_host);
                 UnhookWindowsHookEx(ghHook);
             }
 

@@ -443,9 +443,9 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 
                                     logger.Debug("HM printerupgrade from host view orinter driver values" + driverinfo.DriverName + " " + driverinfo.DriverCategory.ToString() + driverinfo.Driver_Version);
                                     parameters.HostPropertyList[HostPropertyIndex].Printer_DriverParam.Add(driverinfo);
-                                    // A driver with category value 10 stops the wizard with the
+                                    // A driver of category eOTHER stops the wizard with the
                                     // not-supported message before the authorization check.
-                                    if (driverlist[index].Category == 10)
+                                    if (driverlist[index].Category == (int)HostController.EDriverCategory.eOTHER)
                                     {
                                         lbMsg.Visible = false;
                                         ShowNotSupportedErrorMessage();

@@ -25,8 +25,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 		//cbt message constants
 		private const short HCBT_CREATEWND = 3;
 		/// <summary>
-		/// The callbacks test uMsg == 5, which is this code. For it, wParam holds the handle of the
-		/// window being activated.
+		/// The callbacks test uMsg against this code. For it, wParam holds the handle of the window
+		/// being activated.
 		/// </summary>
 		private const short HCBT_ACTIVATE = 5;
 		
@@ -75,7 +75,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 
 		public  static int CBTProcdefault(	int uMsg, int wParam, int lParam)
 		{
-			if  ((uMsg == 5))
+			if  ((uMsg == HCBT_ACTIVATE))
 			{
 				//--- set Yes button caption to "Yes"
 				SetDlgItemText(wParam, IDYES, "Yes");
@@ -88,7 +88,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 
 		public static int CBTProc(	int uMsg, int wParam, int lParam)
 		{
-			if  ((uMsg == 5))
+			if  ((uMsg == HCBT_ACTIVATE))
 			{
 				SetDlgItemText(wParam, IDCANCEL, StringResources.excluded_host);
 				// One-shot, as in CBTProcdefault.
