@@ -96,9 +96,9 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             logger.Debug("Delete Queue: HandlePollingResponse called.");
             string response = args["session"] as string;
             _progress.SetHeaderText("Refreshing host queue view");
-            for (int a = 0; a < sessions.Count; a++)
+            for (int i = 0; i < sessions.Count; i++)
             {
-                if (response == sessions[a])
+                if (response == sessions[i])
                 {
                     count++;
                 }

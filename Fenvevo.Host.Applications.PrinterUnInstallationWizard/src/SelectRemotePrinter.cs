@@ -371,7 +371,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
             try
             {
 
-                bool printerdrivercount = false;
+                bool hostRemoved = false;
                 for (int hostcount = 0; hostcount < parameters.HostPropertyList.Count; hostcount++)
                 {
                     // Bitness is read first because both driver queries take it; it is also stored
@@ -394,7 +394,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                         // Steps back after the removal so the host that slid into this index is
                         // not skipped.
                         hostcount--;
-                        printerdrivercount = true;
+                        hostRemoved = true;
                     }
                     else
                     {
@@ -486,7 +486,7 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                 }
                 else
                 {
-                    if (printerdrivercount)
+                    if (hostRemoved)
                     {
                         MessageBox.Show(LocalizeManager.GetLocalized("no_printers_for_some_host"), WorkbenchForm.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

@@ -88,18 +88,18 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         /// </summary>
         private DriverObject CheckDriverPackedStillInstalled(int i, int j)
         {
-            DriverObject temp = new DriverObject();
+            DriverObject installedDriver = new DriverObject();
 
             if (this.parameters.HostPropertyList[i].Bit_Type)
             {
-                temp = this.huc.IsDriverInstalled(this.parameters.HostPropertyList[i].HostName, this.parameters.HostPropertyList[i].PrinterDriverProperties[j].DriverName, true);
+                installedDriver = this.huc.IsDriverInstalled(this.parameters.HostPropertyList[i].HostName, this.parameters.HostPropertyList[i].PrinterDriverProperties[j].DriverName, true);
             }
             else
             {
-                temp = this.huc.IsDriverInstalled(this.parameters.HostPropertyList[i].HostName, this.parameters.HostPropertyList[i].PrinterDriverProperties[j].DriverName, false);
+                installedDriver = this.huc.IsDriverInstalled(this.parameters.HostPropertyList[i].HostName, this.parameters.HostPropertyList[i].PrinterDriverProperties[j].DriverName, false);
             }
 
-            return temp;
+            return installedDriver;
         }
 
         /// <summary>
@@ -110,26 +110,26 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
         private bool CheckPrinterStillExists(int i, int j)
         {
             PrinterList pl = this.huc.PrinterDriverList(this.parameters.HostPropertyList[i].HostName);
-            bool flag = false;
+            bool printerFound = false;
             foreach (string PrinterName in this.parameters.HostPropertyList[i].PrinterDriverProperties[j].PrinterNames)
             {
-                flag = false;
+                printerFound = false;
                 for (int k = 0; k < pl.Count; k++)
                 {
                     if (PrinterName.Equals(pl[k].PrinterName))
                     {
-                        flag = true;
+                        printerFound = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!printerFound)
                 {
                     break;
                 }
             }
 
-            return flag;
+            return printerFound;
         }        
 
         /// <summary>

@@ -264,21 +264,21 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
                 {
                     if ((this.imageList1 != null) && (e.Node.ImageIndex >= this.imageList1.Images.Count))
                     {
-                        int num = this.imageList1.ImageSize.Width;
-                        int num2 = this.imageList1.ImageSize.Height;
+                        int imageWidth = this.imageList1.ImageSize.Width;
+                        int imageHeight = this.imageList1.ImageSize.Height;
                         // Example with a 16-pixel image: x = Left - 3 - 8 = Left - 11. The
                         // horizontal dots then run from Left - 19 to Left - 3 at the node's
                         // vertical middle, and an expanded node gets 8 pixels of vertical dots
                         // down from x.
-                        int x = (e.Node.Bounds.Left - 3) - (num / 2);
+                        int x = (e.Node.Bounds.Left - 3) - (imageWidth / 2);
                         int y = (e.Node.Bounds.Top + e.Node.Bounds.Bottom) / 2;
                         using (Pen pen = new Pen(this.treeViewProcess.LineColor, 1f))
                         {
                             pen.DashStyle = DashStyle.Dot;
-                            e.Graphics.DrawLine(pen, x - (num / 2), y, x + (num / 2), y);
+                            e.Graphics.DrawLine(pen, x - (imageWidth / 2), y, x + (imageWidth / 2), y);
                             if (!this.treeViewProcess.CheckBoxes && e.Node.IsExpanded)
                             {
-                                e.Graphics.DrawLine(pen, x, y, x, y + (num / 2));
+                                e.Graphics.DrawLine(pen, x, y, x, y + (imageWidth / 2));
                             }
                         }
                     }

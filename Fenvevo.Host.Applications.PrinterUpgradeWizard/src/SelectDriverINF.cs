@@ -573,7 +573,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             try
             {
                 // Set when any host is dropped for having no driver in its own architecture.
-                bool flag = false;
+                bool hostRemoved = false;
                 for (int index = 0; index < parameters.HostPropertyList.Count; index++)
                 {
                     DriverList driverlist32 = puc.DriverList(parameters.HostPropertyList[index].HostName, StringResources.x_thirtytwo_bit);
@@ -586,7 +586,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     {
                         if (driverlist32.Count == 0)
                         {
-                            flag = true;
+                            hostRemoved = true;
                             // The host is removed in place and the index is stepped back, so the
                             // host that moves into this slot is not skipped.
                             parameters.hostPropertyList.Remove(parameters.hostPropertyList[index]);
@@ -598,7 +598,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     {
                         if (driverlist64.Count == 0)
                         {
-                            flag = true;
+                            hostRemoved = true;
                             parameters.hostPropertyList.Remove(parameters.hostPropertyList[index]);
                             index--;
                             continue;
@@ -687,7 +687,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 }
                 // A single host removed for lacking a driver of its own architecture ends the
                 // wizard, even if other hosts remain.
-                if (flag)
+                if (hostRemoved)
                 {
                     Form parent = (BaseDVUpgradeDlg)ParentForm;
                     parent.Enabled = false;
@@ -831,14 +831,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             try
             {
                 HaveDiskDlg browse_havedisk = new HaveDiskDlg();
-                bool flag = false;
+                bool fileAccepted = false;
                 if (browse_havedisk.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
 
-                // One file can satisfy many host and driver pairs at once. flag records whether
-                // any pair accepted it.
+                // One file can satisfy many host and driver pairs at once. fileAccepted records
+                // whether any pair accepted it.
                 for (int hostcount = 0; hostcount < parameters.HostPropertyList.Count; hostcount++)
                 {
                     for (int drivercount = 0; drivercount < parameters.HostPropertyList[hostcount].Printer_DriverParam.Count; drivercount++)
@@ -906,7 +906,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             {
                                 if (check1 == true)
                                 {
-                                    flag = true;
+                                    fileAccepted = true;
                                     int Driver_Nodeindex = GetDriverNodeIndex(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverName, parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Version);
                                     if (Driver_Nodeindex != -1)
                                     {
@@ -937,7 +937,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 {
                                     if (check2 == true)
                                     {
-                                        flag = true;
+                                        fileAccepted = true;
                                         int Driver_Nodeindex = GetDriverNodeIndex(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverName, parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Version);
                                         if (Driver_Nodeindex != -1)
                                         {
@@ -968,7 +968,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             {
                                 if (check1 == true)
                                 {
-                                    flag = true;
+                                    fileAccepted = true;
                                     int Driver_Nodeindex = GetDriverNodeIndex(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverName, parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Version);
                                     if (Driver_Nodeindex != -1)
                                     {
@@ -994,7 +994,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                         {
                             if (check2 == true)
                             {
-                                flag = true;
+                                fileAccepted = true;
                                 int Driver_Nodeindex = GetDriverNodeIndex(parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].DriverName, parameters.HostPropertyList[hostcount].Printer_DriverParam[drivercount].Driver_Version);
                                 if (Driver_Nodeindex != -1)
                                 {
@@ -1020,7 +1020,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 }
                 // No pair accepted the file, so the stored paths are unchanged and the
                 // lower-version message is shown.
-                if (flag == false)
+                if (fileAccepted == false)
                 {
 
                     if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)

@@ -213,8 +213,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                 FormClosing += new System.Windows.Forms.FormClosingEventHandler(IFormClosing);
                 button1.Enabled = false;
                 System.IntPtr m_pSysMenu = PrinterUpgradeControl.GetSystemMenu (this.Handle, false);
-	        int gg = PrinterUpgradeControl.GetMenuItemCount (m_pSysMenu);
-	        PrinterUpgradeControl.RemoveMenu (m_pSysMenu, gg - 1, 1024);
+	        int menuItemCount = PrinterUpgradeControl.GetMenuItemCount (m_pSysMenu);
+	        PrinterUpgradeControl.RemoveMenu (m_pSysMenu, menuItemCount - 1, 1024);
                 // Overwrites the temp file made in the constructor. Every work item shares this
                 // writer and serializes on its lock.
                 file = new System.IO.StreamWriter(savefilepath);

@@ -198,16 +198,16 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard.HVGUI.FromDevice
         public void HostAuthorizationProcess(IProgressSender progress)
         {
             GlobalEventArgs globalEventArgs = new GlobalEventArgs("MyEvent");
-            string logMessage = GetHostStatus();
-            long logCompuationTime = 0;
+            string session = GetHostStatus();
+            long waitedMs = 0;
             // Waits for the refresh started by GetHostStatus to finish, checking once a second.
             // The wait gives up after 600000 ms (600 checks, 10 minutes), and the routine then
             // continues with whatever host data is present.
-            while (Host.Services.HostPolling.PollingManager.Instance.HasOngoingPolling(logMessage))
+            while (Host.Services.HostPolling.PollingManager.Instance.HasOngoingPolling(session))
             {
                 Thread.Sleep(1000);
-                logCompuationTime += 1000;
-                if (logCompuationTime > 600000)
+                waitedMs += 1000;
+                if (waitedMs > 600000)
                 {
                     break;
                 }

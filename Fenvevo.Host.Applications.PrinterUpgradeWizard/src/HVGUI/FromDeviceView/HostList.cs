@@ -163,7 +163,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                 for (int i = 0; i < parameters.HostPropertyList.Count && parameters.HostPropertyList.Count > 0; i++)
                 {
 
-                    bool flag = false;
+                    bool hostChecked = false;
 
 
                     foreach (ListViewItem listItem in clistitems)
@@ -171,13 +171,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 
                         if (listItem.Text == parameters.HostPropertyList[i].HostName)
                         {
-                            flag = true;
+                            hostChecked = true;
                             break;
                         }
 
                     }
 
-                    if (flag == false)
+                    if (hostChecked == false)
                     {
 
                         parameters.HostPropertyList.Remove(parameters.HostPropertyList[i]);
@@ -441,7 +441,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                         // same host name.
                         if (modelwiseDriver.ContainsValue(drivernames) && drivernames.Contains(drivers[j].DriverName))
                         {
-                            bool flag = false;
+                            bool hostFound = false;
 
                             for (int i = 0; i < parameters.AvailableHosts.Count; i++)
                             {
@@ -449,7 +449,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
 
                                 if (parameters.AvailableHosts[i].HostName == drivers[j].HostName)
                                 {
-                                    flag = true;
+                                    hostFound = true;
                                     PrinterDriverParam driverlist = new PrinterDriverParam();
                                     driverlist.DriverName = drivers[j].DriverName;
                                     driverlist.Driver_Version = drivers[j].DriverVersion;
@@ -460,7 +460,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                             }
                             // First driver for this host: the entry is appended, and the loop
                             // below finds it and attaches the driver.
-                            if (flag == false)
+                            if (hostFound == false)
                             {
                                 parameters.AvailableHosts.Add(new HostProperties(drivers[j].HostName));
 
@@ -503,12 +503,12 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
         {
             // Starts a refresh of the connected hosts. The returned value identifies the polling
             // to wait on.
-            string flag = GetHostStatus();
+            string session = GetHostStatus();
             long count = 0;
             // Waits for the host refresh to finish, polling once a second. count grows by 1000
             // after each sleep and the loop stops once it passes 600000, so it stops after at most
             // 601 sleeps, about ten minutes.
-            while (Fenvevo.Host.Services.HostPolling.PollingManager.Instance.HasOngoingPolling(flag))
+            while (Fenvevo.Host.Services.HostPolling.PollingManager.Instance.HasOngoingPolling(session))
             {
                 Thread.Sleep(1000);
                 count += 1000;
