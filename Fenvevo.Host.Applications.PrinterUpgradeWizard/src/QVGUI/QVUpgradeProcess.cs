@@ -120,8 +120,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
 				}
 				if (button2.InvokeRequired)
 				{
-					SetButtonText Step10 = new SetButtonText(SetButtonValue);
-					button2.Invoke(Step10);
+					SetButtonText setButtonOk = new SetButtonText(SetButtonValue);
+					button2.Invoke(setButtonOk);
 				}
 				// Hosts are refreshed on the reporting thread, after the UI updates have been
 				// marshalled.
