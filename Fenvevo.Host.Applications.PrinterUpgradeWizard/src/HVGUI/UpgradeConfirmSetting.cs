@@ -164,8 +164,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         // printer using the driver is enough.
                         for (int j = 0; j < printerListKind.Count; j++)
                         {
-                            PrinterObject printerRemote = printerListKind[j];
-                            if (driverParam.DriverName == printerRemote.DriverName)
+                            if (driverParam.DriverName == printerListKind[j].DriverName)
                             {
                                 isExist = true;
                             }

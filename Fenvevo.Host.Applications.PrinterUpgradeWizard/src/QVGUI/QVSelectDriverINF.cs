@@ -463,8 +463,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                 else if (prog.Result != null && (int)prog.Result == UNAUTHORIZE_OUTSIDE)
                                 {
                                     form_queueview_errorMessage.Enabled = false;
-                                    CultureInfo MessageCultureInfo = CultureInfo.CurrentUICulture;
-                                    if (MessageCultureInfo.TextInfo.IsRightToLeft)
+                                    if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                                     {
                                         System.Windows.Forms.MessageBox.Show(LocalizeManager.GetLocalized("acess_denied"), WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     }
@@ -482,8 +481,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                                     // Here the wizard is closed before the message box is shown.
                                     // In the UNAUTHORIZE_OUTSIDE case the message is shown first.
                                     this.ParentForm.Close();
-                                    CultureInfo MessageCultureInfo = CultureInfo.CurrentUICulture;
-                                    if (MessageCultureInfo.TextInfo.IsRightToLeft)
+                                    if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                                     {
                                         System.Windows.Forms.MessageBox.Show(StringResources.access_denied_to_all, WorkbenchForm.Instance.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     }
@@ -1118,8 +1116,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
             // the loop before any acceptance.
             if (!treeview)
             {
-                CultureInfo MessageCultureInfo = CultureInfo.CurrentUICulture;
-                if (MessageCultureInfo.TextInfo.IsRightToLeft)
+                if (CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
                 {
                     System.Windows.Forms.MessageBox.Show(StringResources.inf_lowerversion_compared_prev_file, StringResources.driver_upgrade_msg_title, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
