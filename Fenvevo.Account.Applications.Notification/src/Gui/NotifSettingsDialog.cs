@@ -70,9 +70,9 @@ namespace Fenvevo.Account.Applications.Notification.Gui
             // monitored errors on.
             if (settings.Length > 0)
             {
-                email = ((settings[0].NotificationType & 2) > 0);
-                popup = ((settings[0].NotificationType & 1) > 0);
-                eventlog = ((settings[0].NotificationType & 4) > 0);
+                email = ((settings[0].NotificationType & NotificationMethod.EMAIL) > 0);
+                popup = ((settings[0].NotificationType & NotificationMethod.POPUP) > 0);
+                eventlog = ((settings[0].NotificationType & NotificationMethod.EVENT_LOG) > 0);
                 emailAddress = settings[0].Email1;
 
                 // Email2 and Email3 are appended only when non-empty. Email1 is taken as-is, so
@@ -81,21 +81,21 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                     emailAddress = emailAddress + "," + settings[0].Email2;
                 if (settings[0].Email3 != null && settings[0].Email3.Length > 0)
                     emailAddress = emailAddress + "," + settings[0].Email3;
-                warningLevel = ((settings[0].MonitoredErrors & 1) > 0);
-                counterLimit1 = ((settings[0].MonitoredErrors & 2) > 0);
+                warningLevel = ((settings[0].MonitoredErrors & NotifConst.STATUS_EXCEEDS_WARNING_LEVEL) > 0);
+                counterLimit1 = ((settings[0].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0);
             }
             // Each device is compared with the first one. A flag, once set, is not checked again.
             for (int i = 1; i < settings.Length; i++)
             {
-                if (!hasDifferentEmail && email != ((settings[i].NotificationType & 2) > 0))
+                if (!hasDifferentEmail && email != ((settings[i].NotificationType & NotificationMethod.EMAIL) > 0))
                 {
                     hasDifferentEmail = true;
                 }
-                if (!hasDifferentPopup && popup != ((settings[i].NotificationType & 1) > 0))
+                if (!hasDifferentPopup && popup != ((settings[i].NotificationType & NotificationMethod.POPUP) > 0))
                 {
                     hasDifferentPopup = true;
                 }
-                if (!hasDifferentEventLog && eventlog != ((settings[i].NotificationType & 4) > 0))
+                if (!hasDifferentEventLog && eventlog != ((settings[i].NotificationType & NotificationMethod.EVENT_LOG) > 0))
                 {
                     hasDifferentEventLog = true;
                 }
@@ -111,11 +111,11 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                     if (!String.Equals(emailAddress, ea))
                         hasDifferentEmailAddress = true;
                 }
-                if (!hasDifferentWarningLevel && warningLevel != ((settings[i].MonitoredErrors & 1) > 0))
+                if (!hasDifferentWarningLevel && warningLevel != ((settings[i].MonitoredErrors & NotifConst.STATUS_EXCEEDS_WARNING_LEVEL) > 0))
                 {
                     hasDifferentWarningLevel = true;
                 }
-                if (!hasDifferentCounterLimit && counterLimit1 != ((settings[i].MonitoredErrors & 2) > 0))
+                if (!hasDifferentCounterLimit && counterLimit1 != ((settings[i].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0))
                 {
                     hasDifferentCounterLimit = true;
                 }
@@ -267,7 +267,7 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                 if (ckxEmail.CheckState != CheckState.Indeterminate)
                 {
                     if (ckxEmail.Checked == true)
-                        updatedInfos[i].NotificationType |= 2;
+                        updatedInfos[i].NotificationType |= NotificationMethod.EMAIL;
                     else
                     {
                         // NotificationType bits are 1 popup, 2 e-mail and 4 event log. Masking
@@ -281,14 +281,14 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                 if (ckxPopup.CheckState != CheckState.Indeterminate)
                 {
                     if (ckxPopup.Checked == true)
-                        updatedInfos[i].NotificationType |= 1;
+                        updatedInfos[i].NotificationType |= NotificationMethod.POPUP;
                     else
                         updatedInfos[i].NotificationType &= 6;
                 }
                 if (ckxEventLog.CheckState != CheckState.Indeterminate)
                 {
                     if (ckxEventLog.Checked == true)
-                        updatedInfos[i].NotificationType |= 4;
+                        updatedInfos[i].NotificationType |= NotificationMethod.EVENT_LOG;
                     else
                         updatedInfos[i].NotificationType &= 3;
                 }
@@ -304,14 +304,14 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                 if (ckxWarningLevel.CheckState != CheckState.Indeterminate)
                 {
                     if (ckxWarningLevel.Checked == true)
-                        updatedInfos[i].MonitoredErrors |= 1;
+                        updatedInfos[i].MonitoredErrors |= NotifConst.STATUS_EXCEEDS_WARNING_LEVEL;
                     else
                         updatedInfos[i].MonitoredErrors &= 2;
                 }
                 if (ckxCounterLimit.CheckState != CheckState.Indeterminate)
                 {
                     if (ckxCounterLimit.Checked == true)
-                        updatedInfos[i].MonitoredErrors |= 2;
+                        updatedInfos[i].MonitoredErrors |= NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT;
                     else
                         updatedInfos[i].MonitoredErrors &= 1;
                 }
