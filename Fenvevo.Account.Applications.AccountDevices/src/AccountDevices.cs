@@ -1251,8 +1251,7 @@ namespace Fenvevo.Account.Applications.AccountDevices.Gui
 
                 // The reset runs on its own UIController holding only this account and the
                 // selected devices, not on the form's controller.
-                AccountContent newIdItem4 = new AccountContent( true, this.accountId, null, null );
-                accListL.Add( newIdItem4 );
+                accListL.Add( new AccountContent( true, this.accountId, null, null ) );
 
                 List<DeviceContent> deviceListL = new List<DeviceContent>();
 

@@ -108,9 +108,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 // Single device edit: one id and multiSet false.
                 DeviceAccountingSettingsForm propertyForm = new DeviceAccountingSettingsForm(propertyController, new string[]{ deviceId }, false);
                 // Nothing is saved unless the dialog returns OK.
-                DialogResult entryPropForm = propertyForm.ShowDialog();
-
-                if (entryPropForm == DialogResult.OK)
+                if (propertyForm.ShowDialog() == DialogResult.OK)
                 {
                     LoadingWindow loadingWindow = new LoadingWindow();
                     loadingWindow.SetWindowCaption(propertyForm.Text);

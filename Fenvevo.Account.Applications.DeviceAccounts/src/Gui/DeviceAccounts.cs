@@ -198,8 +198,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 {
                     try
                     {
-                        int nIdx = row.Index;
-                        DataRow dr = GetCompleteDataRowByIndex(nIdx);
+                        DataRow dr = GetCompleteDataRowByIndex(row.Index);
                         // The totals row is excluded so that it never counts toward enabling
                         // property, remove or export actions.
                         if (dr != null && dr["ACCOUNT_ID"] != null && dr["ACCOUNT_ID"].ToString() != "Total")
@@ -2250,8 +2249,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 }
                 return null;
             }
-            DataRowView byIndex = ((DataRowView)this.deviceAccountsBS.List[nIdx]);
-            return byIndex.Row;
+            return ((DataRowView)this.deviceAccountsBS.List[nIdx]).Row;
 
         }
         #endregion
