@@ -121,7 +121,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				{
 					// Stays true unless a known row has MANAGE equal to zero, so a selection of
 					// only unknown ids still enables.
-					bool flag=true;
+					bool allManaged=true;
 					foreach (string key in WorkbenchForm.Instance.ActiveManagerView.SelectedItemIds)
 					{
 						System.Data.DataRow selectedItem=AccountInfo.Instance.GetDataRow(key);
@@ -129,12 +129,12 @@ namespace Fenvevo.Account.Applications.AccountInfo
 						// disables the item.
 						if(selectedItem!=null && (int)selectedItem["MANAGE"]==0)
 						{
-							flag=false;
+							allManaged=false;
 							break;
 						}
 					}
 					
-					if(flag)
+					if(allManaged)
 					{
 						condition.Action=ConditionFailedAction.Exclude;
 						return true;

@@ -59,8 +59,8 @@ namespace Fenvevo.Account.Applications.CounterReport
 				rh.ResultMessage.AppendLine(record.ReportName);
 				// On export failure the mail is still sent, without attachment, and the result
 				// message records the error.
-				bool flag = ExportData.PrepareAttachment(rh.PrepareDataToReport(false), record, tempPath);
-				if (!flag)
+				bool attachmentPrepared = ExportData.PrepareAttachment(rh.PrepareDataToReport(false), record, tempPath);
+				if (!attachmentPrepared)
 				{
 					if (!rh.IsErrors)
 					{
@@ -108,7 +108,7 @@ namespace Fenvevo.Account.Applications.CounterReport
 					MailSender mailSender = new MailSender(message, mailSettings["Server"], Int32.Parse(mailSettings["Port"]));
 
 					// Add attachment
-					if (flag)
+					if (attachmentPrepared)
 					{
 						mailSender.Attach(tempPath);
 					}

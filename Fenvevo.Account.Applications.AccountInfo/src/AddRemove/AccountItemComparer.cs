@@ -39,36 +39,36 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                 // this pair.
                 if (_column.Name == "ACCOUNT_ID")
                 {
-                    var xy1 = long.Parse(x);
-                    var xy2 = long.Parse(y);
+                    var xNumber = long.Parse(x);
+                    var yNumber = long.Parse(y);
 
-                    int xLength = 0;
+                    int xLeadingZeros = 0;
                     string xs = string.Copy(x);
 
                     // Counts leading zeros: "007" gives 2, "70" gives 0.
                     while (xs.StartsWith("0"))
                     {
-                        xLength++;
+                        xLeadingZeros++;
                         xs = xs.Remove(0, 1);
                     }
 
-                    int yLength = 0;
+                    int yLeadingZeros = 0;
                     string ys = string.Copy(y);
 
                     while (ys.StartsWith("0"))
                     {
-                        yLength++;
+                        yLeadingZeros++;
                         ys = ys.Remove(0, 1);
                     }
 
 
                     // More leading zeros sort first, so "007" precedes "70" and "07"; only with
                     // equal zero counts does the numeric value decide, e.g. "05" before "09".
-                    ret = yLength.CompareTo(xLength);
+                    ret = yLeadingZeros.CompareTo(xLeadingZeros);
 
                     if (ret == 0)
                     {
-                        ret = xy1.CompareTo(xy2);
+                        ret = xNumber.CompareTo(yNumber);
                     }
                 }
                 else if (_column.Name == "IP_ADDRESS")

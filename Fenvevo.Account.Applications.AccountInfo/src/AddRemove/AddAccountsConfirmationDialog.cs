@@ -50,8 +50,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
             foreach (var ac in accounts)
             {
-                var sss = new List<string>() { ac.AccountId, ac.AccountName };
-                var lvItem = new ListViewItem(sss.ToArray());
+                var subItems = new List<string>() { ac.AccountId, ac.AccountName };
+                var lvItem = new ListViewItem(subItems.ToArray());
                 listViewDetails.Items.Add(lvItem);
             }
 

@@ -2062,17 +2062,17 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                 isMfp = this.model.IsMFP;
                 isFaxSupport = false;
                 isScanSupport = false;
-                object obRes = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_FAX");
-                object obRes2 = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_SCANNER");
+                object objSupportFax = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_FAX");
+                object objSupportScanner = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_SCANNER");
 
                 // The device properties are compared case-insensitively against "yes". Any other
                 // value or a missing property means the feature is unsupported.
-                if(obRes != null && obRes.ToString().ToLower() == "yes")
+                if(objSupportFax != null && objSupportFax.ToString().ToLower() == "yes")
                 {
                     isFaxSupport = true;
                 }
 
-                if (obRes2 != null && obRes2.ToString().ToLower() == "yes")
+                if (objSupportScanner != null && objSupportScanner.ToString().ToLower() == "yes")
                 {
                     isScanSupport = true;
                 }

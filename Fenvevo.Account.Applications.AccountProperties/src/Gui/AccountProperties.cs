@@ -208,9 +208,9 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
                 
                 model = ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(baseModelName);
 
-                object str = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_FAX");
-                object obj2 = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_SCANNER");
-                AccountPropertyController flowController = new AccountPropertyController(model, accObj, false, (str != null) && str.ToString().ToLower().Equals("yes"), (obj2 != null) && obj2.ToString().ToLower().Equals("yes"), defVal);
+                object objSupportFax = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_FAX");
+                object objSupportScanner = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_SCANNER");
+                AccountPropertyController flowController = new AccountPropertyController(model, accObj, false, (objSupportFax != null) && objSupportFax.ToString().ToLower().Equals("yes"), (objSupportScanner != null) && objSupportScanner.ToString().ToLower().Equals("yes"), defVal);
 
                 string caption = modelName + " (" + ipAddress + ")";
                 if (!showCaption)

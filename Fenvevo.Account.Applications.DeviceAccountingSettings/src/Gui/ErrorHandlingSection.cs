@@ -111,12 +111,12 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
             if ((int) DeviceAccountingSettingsPropertyController.PropId.ERROR_REP_ON_OFF == property.PropertyID || 
                 (int) DeviceAccountingSettingsPropertyController.PropId.ERROR_REP_LIMIT_ON_OFF == property.PropertyID)
             {
-                bool aFlag = this.localDeviceGeneration ==
+                bool isSfMfp = this.localDeviceGeneration ==
                             DeviceAccountingSettingsPropertyController.LocalDeviceGeneration.SF_MFP;
                 // In multi-set mode on SF_MFP only the error report group has to be answered,
                 // because the limit report is taken from it. In every other case both groups need
                 // a checked button.
-                if (this.MultiSetStyle && aFlag)
+                if (this.MultiSetStyle && isSfMfp)
                 {
                     if (!this.rbtRepErrOn.Checked && !rbtRepErrOff.Checked)
                     {
@@ -131,7 +131,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
                 String aLimRepErrString = this.rbnRepLimOn.Checked ? "ON" : "OFF";
                 // On SF_MFP generation the limit report always follows the error report setting,
                 // so only the first radio group decides the value.
-                if (aFlag)
+                if (isSfMfp)
                 {
                     aLimRepErrString = aRepErrString;
                 }

@@ -63,7 +63,7 @@ namespace Fenvevo.Account.Applications.Notification.Gui
             bool popup = false;
             bool eventlog = false;
             bool warningLevel = true;
-            bool counterLimit1 = true;
+            bool counterLimit = true;
             string emailAddress = null;
 
             // With no settings the dialog shows e-mail, popup and event log off, and both
@@ -82,7 +82,7 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                 if (settings[0].Email3 != null && settings[0].Email3.Length > 0)
                     emailAddress = emailAddress + "," + settings[0].Email3;
                 warningLevel = ((settings[0].MonitoredErrors & NotifConst.STATUS_EXCEEDS_WARNING_LEVEL) > 0);
-                counterLimit1 = ((settings[0].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0);
+                counterLimit = ((settings[0].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0);
             }
             // Each device is compared with the first one. A flag, once set, is not checked again.
             for (int i = 1; i < settings.Length; i++)
@@ -115,7 +115,7 @@ namespace Fenvevo.Account.Applications.Notification.Gui
                 {
                     hasDifferentWarningLevel = true;
                 }
-                if (!hasDifferentCounterLimit && counterLimit1 != ((settings[i].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0))
+                if (!hasDifferentCounterLimit && counterLimit != ((settings[i].MonitoredErrors & NotifConst.STATUS_EXCEEDS_COUNTER_LIMIT) > 0))
                 {
                     hasDifferentCounterLimit = true;
                 }
@@ -168,7 +168,7 @@ namespace Fenvevo.Account.Applications.Notification.Gui
             }
             else
             {
-                ckxCounterLimit.Checked = counterLimit1;
+                ckxCounterLimit.Checked = counterLimit;
             }
 
             // Without a ready mail server, the e-mail controls are disabled, and an overlay shows
