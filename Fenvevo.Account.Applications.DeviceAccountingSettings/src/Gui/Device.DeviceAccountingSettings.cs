@@ -548,7 +548,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 		private void btReset_Click(object sender, EventArgs e)
 		{
 			// The owner is taken to be the settings form, which gives only the dialog caption.
-			DeviceAccountingSettingsForm mainForm = (DeviceAccountingSettingsForm)(object)this.Owner;
+			DeviceAccountingSettingsForm mainForm = (DeviceAccountingSettingsForm)this.Owner;
 			// Right-to-left cultures need the RTL reading and right alignment options on the
 			// confirmation box.
 			if (System.Globalization.CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft)
