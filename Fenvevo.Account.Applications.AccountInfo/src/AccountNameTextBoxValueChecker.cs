@@ -67,11 +67,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 // list was given.
                 foreach (DataRow dr in this.accountsTable.Rows)
                 {
-                    object deviceId1 = dr["ACCOUNT_NAME"];
-                    if (deviceId1 != null)
+                    object accountName = dr["ACCOUNT_NAME"];
+                    if (accountName != null)
                     {
                         // Both sides are trimmed and compared case-sensitively and ordinally.
-                        if (deviceId1.ToString().Trim().Equals(s.Trim()))
+                        if (accountName.ToString().Trim().Equals(s.Trim()))
                         {
                             accountNameAlreadyExists = true;
                             break;

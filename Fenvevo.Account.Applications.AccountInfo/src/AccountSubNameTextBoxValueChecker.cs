@@ -60,10 +60,10 @@ namespace Fenvevo.Account.Applications.AccountInfo
             {
                 foreach (DataRow dr in this.accountsTable.Rows)
                 {
-                    object deviceId1 = dr["ACCOUNT_SUBNAME"];
-                    if (deviceId1 != null)
+                    object accountSubName = dr["ACCOUNT_SUBNAME"];
+                    if (accountSubName != null)
                     {
-                        if (deviceId1.ToString().Trim().Equals(s.Trim()))
+                        if (accountSubName.ToString().Trim().Equals(s.Trim()))
                         {
                             accountSubNameAlreadyExists = true;
                             break;

@@ -363,7 +363,7 @@ public class NotifSettingsDataSet
     /// </summary>
     public NotifSettingsDetail[] FindSettings(string[] deviceIds)
     {
-        List<NotifSettingsDetail> l = new();
+        List<NotifSettingsDetail> details = new();
 
         InitData();
 
@@ -380,7 +380,7 @@ public class NotifSettingsDataSet
                     NotifSettingsDetail n = FindSettingOp(deviceIds[i]);
                     if (n != null)
                     {
-                        l.Add(n);
+                        details.Add(n);
                     }
                 }
             }
@@ -396,7 +396,7 @@ public class NotifSettingsDataSet
             }
         }
 
-        return l.ToArray();
+        return details.ToArray();
     }
 
     /// <summary>
