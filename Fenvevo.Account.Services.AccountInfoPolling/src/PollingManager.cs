@@ -1033,11 +1033,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             // The default record is read from the property service on every call, so it is read
             // again for each saved account.
             var record = GetDefaulAccountPollingRecord();
-            // Warning levels map to fractions of the limit: 0 gives 0.6, Warm80 gives 0.8, and
+            // Warning levels map to fractions of the limit: Warm60 gives 0.6, Warm80 gives 0.8, and
             // anything else 1.0. At 1.0 the warn threshold equals the limit, so only OK or Over
             // can result.
             decimal warming = new decimal(1.0);
-            if ((int)record.WarningLevel == 0)
+            if (record.WarningLevel == AccountPollingRecord.WarningLevels.Warm60)
             {
                 warming = new decimal(0.6);
             }

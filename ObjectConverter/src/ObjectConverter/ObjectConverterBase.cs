@@ -330,7 +330,7 @@ namespace ObjectConverter
                     // bad file format.
                     switch (result)
                     {
-                        case 1: conv_ret = CONVERT_RESULT.ERROR_BADPASSWORD;
+                        case Common.ZipUtility.RESULT_BAD_PASSWORD: conv_ret = CONVERT_RESULT.ERROR_BADPASSWORD;
                             break;
                         default: conv_ret = CONVERT_RESULT.ERROR_FILE_FORMAT;
                             break;
