@@ -1036,14 +1036,14 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             // Warning levels map to fractions of the limit: Warm60 gives 0.6, Warm80 gives 0.8, and
             // anything else 1.0. At 1.0 the warn threshold equals the limit, so only OK or Over
             // can result.
-            decimal warming = new decimal(1.0);
+            decimal warningLevel = new decimal(1.0);
             if (record.WarningLevel == AccountPollingRecord.WarningLevels.Warm60)
             {
-                warming = new decimal(0.6);
+                warningLevel = new decimal(0.6);
             }
             else if (record.WarningLevel == AccountPollingRecord.WarningLevels.Warm80)
             {
-                warming = new decimal(0.8);
+                warningLevel = new decimal(0.8);
             }
             else
             {
@@ -1059,17 +1059,17 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 // Each call passes the account's counter, the BalItem value used as its limit, and
                 // the on/off restriction. The statuses of all eleven counters are merged into one
                 // value with bitwise OR.
-                result |= GetCounterStatus(account.Count_PrinterTotal, accountsCounters.BalItem_PrinterTotal, accountsLimits.BalLim_PrinterTotal, warming);
-                result |= GetCounterStatus(account.Count_TotalPrint, accountsCounters.BalItem_TotalPrint, accountsLimits.BalLim_TotalPrint, warming);
-                result |= GetCounterStatus(account.Count_PrinterFullColor, accountsCounters.BalItem_PrinterColor, accountsLimits.BalLim_PrinterFullColor, warming);
-                result |= GetCounterStatus(account.Count_TotalFullColorPrint, accountsCounters.BalItem_TotalFullColorPrint, accountsLimits.BalLim_TotalFullColorPrint, warming);
-                result |= GetCounterStatus(account.Count_TotalMonoColorPrint, accountsCounters.BalItem_TotalMonoColorPrint, accountsLimits.BalLim_TotalMonoColorPrint, warming);
-                result |= GetCounterStatus(account.Count_CopyTotal, accountsCounters.BalItem_CopyTotal, accountsLimits.BalLim_CopyTotal, warming);
-                result |= GetCounterStatus(account.Count_CopyFullColor, accountsCounters.BalItem_CopyFullColor, accountsLimits.BalLim_CopyFullColor, warming);
-                result |= GetCounterStatus(account.Count_CopyMonoColor, accountsCounters.BalItem_CopyMonoColor, accountsLimits.BalLim_CopyMonoColor, warming);
-                result |= GetCounterStatus(account.Count_ScanTotal, accountsCounters.BalItem_ScanTotal, accountsLimits.BalLim_ScanTotal, warming);
-                result |= GetCounterStatus(account.Count_ScanOther, accountsCounters.BalItem_ScanOther, accountsLimits.BalLim_ScanOther, warming);
-                result |= GetCounterStatus(account.Count_FaxSend, accountsCounters.BalItem_FaxSend, accountsLimits.BalLim_FaxSend, warming);
+                result |= GetCounterStatus(account.Count_PrinterTotal, accountsCounters.BalItem_PrinterTotal, accountsLimits.BalLim_PrinterTotal, warningLevel);
+                result |= GetCounterStatus(account.Count_TotalPrint, accountsCounters.BalItem_TotalPrint, accountsLimits.BalLim_TotalPrint, warningLevel);
+                result |= GetCounterStatus(account.Count_PrinterFullColor, accountsCounters.BalItem_PrinterColor, accountsLimits.BalLim_PrinterFullColor, warningLevel);
+                result |= GetCounterStatus(account.Count_TotalFullColorPrint, accountsCounters.BalItem_TotalFullColorPrint, accountsLimits.BalLim_TotalFullColorPrint, warningLevel);
+                result |= GetCounterStatus(account.Count_TotalMonoColorPrint, accountsCounters.BalItem_TotalMonoColorPrint, accountsLimits.BalLim_TotalMonoColorPrint, warningLevel);
+                result |= GetCounterStatus(account.Count_CopyTotal, accountsCounters.BalItem_CopyTotal, accountsLimits.BalLim_CopyTotal, warningLevel);
+                result |= GetCounterStatus(account.Count_CopyFullColor, accountsCounters.BalItem_CopyFullColor, accountsLimits.BalLim_CopyFullColor, warningLevel);
+                result |= GetCounterStatus(account.Count_CopyMonoColor, accountsCounters.BalItem_CopyMonoColor, accountsLimits.BalLim_CopyMonoColor, warningLevel);
+                result |= GetCounterStatus(account.Count_ScanTotal, accountsCounters.BalItem_ScanTotal, accountsLimits.BalLim_ScanTotal, warningLevel);
+                result |= GetCounterStatus(account.Count_ScanOther, accountsCounters.BalItem_ScanOther, accountsLimits.BalLim_ScanOther, warningLevel);
+                result |= GetCounterStatus(account.Count_FaxSend, accountsCounters.BalItem_FaxSend, accountsLimits.BalLim_FaxSend, warningLevel);
             }
             return result;
         }

@@ -89,8 +89,8 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 {
                     // Bitwise masking clears the finished properties whether or not they are all
                     // still recorded, e.g. recorded 6 (flags 2 and 4), finishing 2 leaves 4.
-                    int cha = (int)currentExecutiveContext[result.DeviceID] & ~(int)properties;
-                    if (cha <= 0)
+                    int remaining = (int)currentExecutiveContext[result.DeviceID] & ~(int)properties;
+                    if (remaining <= 0)
                     {
                         currentExecutiveContext.Remove(result.DeviceID);
                         if (DeviceHasRefreshed != null)
@@ -100,7 +100,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                     }
                     else
                     {
-                        currentExecutiveContext[result.DeviceID] = (AccountPolling.AccountPollingProperties)cha;
+                        currentExecutiveContext[result.DeviceID] = (AccountPolling.AccountPollingProperties)remaining;
                     }
                 }
             }

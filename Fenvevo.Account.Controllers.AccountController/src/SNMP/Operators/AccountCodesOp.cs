@@ -2182,8 +2182,8 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 String buftmp = GetSectionCode(AccNum + 1);
                 // Restriction is written before balance; each write gets one retry after a 10 s
                 // wait and then throws.
-                bool tPF = SendSetBitsMessage(ACCOUNT_RESTRICTION_ARRAY, tmp, value.AccountIndex);
-                if (!tPF)
+                bool sent = SendSetBitsMessage(ACCOUNT_RESTRICTION_ARRAY, tmp, value.AccountIndex);
+                if (!sent)
                 {
                     buftmp = GetSectionCode(AccNum + 1);
                     System.Threading.Thread.Sleep(waitForAWhileConst);
@@ -2194,8 +2194,8 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                     }
                 }
                 buftmp = GetSectionCode(AccNum + 1);
-                tPF = SendSetBitsMessage(ACCOUNT_BALANCE_LIMIT_ARRAY, tmp1, value.AccountIndex);
-                if (!tPF)
+                sent = SendSetBitsMessage(ACCOUNT_BALANCE_LIMIT_ARRAY, tmp1, value.AccountIndex);
+                if (!sent)
                 {
                     buftmp = GetSectionCode(AccNum + 1);
                     System.Threading.Thread.Sleep(waitForAWhileConst);
