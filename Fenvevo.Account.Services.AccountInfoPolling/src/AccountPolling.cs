@@ -621,7 +621,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             foreach (DataRow drDevice in acDevices.Rows)
             {
                 // Only managed devices are refreshed, and only their account list.
-                if ((int)drDevice["MANAGE"] == (int)1)
+                if ((int)drDevice["MANAGE"] == 1)
                 {
                     deviceList.Add((string)drDevice["DEVICE_ID"]);
                 }
