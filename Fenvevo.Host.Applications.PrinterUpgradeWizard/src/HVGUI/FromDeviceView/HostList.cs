@@ -31,6 +31,9 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
 
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, uint wParam, IntPtr lParam);
+
         /// <summary>
         /// Passed by ref to SendMessage, so field order and types must match the native list-view
         /// column structure.
@@ -831,7 +834,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
             // The header gets imageList1 so the arrow images can be shown. Index 0 is the
             // descending arrow and index 1 the ascending one.
             IntPtr hHeader = SendMessage(getList.Handle, LVM_GETHEADER, 0, 0);
-            SendMessage(hHeader, HDM_SETIMAGELIST, (uint)0, (uint)imageList1.Handle);
+            SendMessage(hHeader, HDM_SETIMAGELIST, 0, imageList1.Handle);
 
             LVCOLUMN lvColumn = new LVCOLUMN();
             lvColumn.mask = LVCF_FMT | LVCF_IMAGE;
