@@ -477,6 +477,17 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                     {
                         for (int l = 0; l < parameters.HostPropertyList[i].Printer_DriverParam[j].QueueList.Count; l++)
                         {
+                            // Drivers in the eOTHER category are not handled, under a new or an existing
+                            // queue node. The wizard closes, and NotSupported_Driver is set for the
+                            // check in the load handler.
+                            if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
+                            {
+                                lbMsg.Visible = false;
+                                ShowNotSupportedErrorMessage();
+                                ((BaseQVAddlDlg)ParentForm).Close();
+                                parameters.NotSupported_Driver = true;
+                                return;
+                            }
                             int index = GetQueueNode(parameters.HostPropertyList[i].Printer_DriverParam[j].QueueList[l]);
                             if (index == -1)
                             {
@@ -484,17 +495,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                                 treeView_qv_addl.Nodes.Add(Queue_node);
                                 TreeNode Driver_node = new TreeNode(parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName);
                                 Queue_node.Nodes.Add(Driver_node);
-                                // Drivers in the eOTHER category are not
-                                // handled. The wizard closes, and NotSupported_Driver is set for
-                                // the check in the load handler.
-                                if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
-                                {
-                                    lbMsg.Visible = false;
-                                    ShowNotSupportedErrorMessage();
-                                    ((BaseQVAddlDlg)ParentForm).Close();
-                                    parameters.NotSupported_Driver = true;
-                                    return;
-                                }
                                 TreeNode temp_node = new TreeNode(parameters.hostPropertyList[i].HostName);
                                 Driver_node.Nodes.Add(temp_node);
                                 if (parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath != null)
@@ -505,14 +505,6 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             }
                             else
                             {
-                                if (parameters.HostPropertyList[i].Printer_DriverParam[j].DriverCategory == HostController.HostController.EDriverCategory.eOTHER)
-                                {
-                                    lbMsg.Visible = false;
-                                    ShowNotSupportedErrorMessage();
-                                    ((BaseQVAddlDlg)ParentForm).Close();
-                                    parameters.NotSupported_Driver = true;
-                                    return;
-                                }
                                 int index1 = GetDriverNode(parameters.hostPropertyList[i].Printer_DriverParam[j].DriverName, index);
                                 if (index1 == -1)
                                 {
