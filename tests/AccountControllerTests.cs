@@ -211,6 +211,32 @@ namespace Fenvevo.Tests
 				File.Delete(file);
 			}
 		}
+
+		[Fact]
+		public void SizeProfileDimensionsFromXmlKeepTheirDecimalsUnderACommaCulture()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			string file = Path.GetTempFileName();
+			try
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+				File.WriteAllText(file, "<size-profile><size-profile SizeProfileName=\"A\" SizeProfileDimensionX=\"210.5\" SizeProfileDimensionY=\"297.25\" SizeProfileDimensionUnit=\"MILLI\" /></size-profile>");
+				SizeProfileListObj read;
+				Assert.True(DocumentController.DeserializeXML(file, out read));
+				Assert.Equal(210.5, read.SizeProfileListValue[0].SizeProfileAttribute.SizeProfileDimensionX);
+				Assert.Equal(297.25, read.SizeProfileListValue[0].SizeProfileAttribute.SizeProfileDimensionY);
+
+				// Written back under the same culture, the file reads the same again.
+				Assert.True(DocumentController.StoreToXMLFile(file, read, "size-profile"));
+				Assert.True(DocumentController.DeserializeXML(file, out read));
+				Assert.Equal(210.5, read.SizeProfileListValue[0].SizeProfileAttribute.SizeProfileDimensionX);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+				File.Delete(file);
+			}
+		}
 	}
 
 	/// <summary>

@@ -47,14 +47,14 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
         }
 
         /// <summary>
-        /// Needs SizeProfileAttribute to be set. The dimensions are written with the current
-        /// culture's ToString, so they read back the same only under a matching culture.
+        /// Needs SizeProfileAttribute to be set. The dimensions are written with a dot decimal
+        /// separator whatever the current culture, as Deserialize reads them.
         /// </summary>
         public void Serialize(System.Xml.XmlNode node)
         {
             SetXmlAttributeValue(node, SizeProfileName, sizeProfileAttribute.SizeProfileName);
-            SetXmlAttributeValue(node, SizeProfileDimensionX, sizeProfileAttribute.SizeProfileDimensionX.ToString());
-            SetXmlAttributeValue(node, SizeProfileDimensionY, sizeProfileAttribute.SizeProfileDimensionY.ToString());
+            SetXmlAttributeValue(node, SizeProfileDimensionX, sizeProfileAttribute.SizeProfileDimensionX.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SetXmlAttributeValue(node, SizeProfileDimensionY, sizeProfileAttribute.SizeProfileDimensionY.ToString(System.Globalization.CultureInfo.InvariantCulture));
             SetXmlAttributeValue(node, SizeProfileDimensionUnit, sizeProfileAttribute.SizeProfileDimensionUnit.ToString());
         }
 
@@ -225,10 +225,9 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                     sizeProfileObj.SizeProfileAttribute = new SizeProfileAttribute();
 
                     sizeProfileObj.SizeProfileAttribute.SizeProfileName = pageListChildNode.Attributes[SizeProfileName].Value;
-                    // Double.Parse uses the current culture. Under a culture with a comma decimal
-                    // separator, "210.5" is read as 2105 instead of 210.5.
-                    sizeProfileObj.SizeProfileAttribute.SizeProfileDimensionX = Double.Parse(pageListChildNode.Attributes[SizeProfileDimensionX].Value);
-                    sizeProfileObj.SizeProfileAttribute.SizeProfileDimensionY = Double.Parse(pageListChildNode.Attributes[SizeProfileDimensionY].Value);
+                    // The dimensions are read with a dot decimal separator whatever the current culture.
+                    sizeProfileObj.SizeProfileAttribute.SizeProfileDimensionX = Double.Parse(pageListChildNode.Attributes[SizeProfileDimensionX].Value, System.Globalization.CultureInfo.InvariantCulture);
+                    sizeProfileObj.SizeProfileAttribute.SizeProfileDimensionY = Double.Parse(pageListChildNode.Attributes[SizeProfileDimensionY].Value, System.Globalization.CultureInfo.InvariantCulture);
                     sizeProfileObj.SizeProfileAttribute.SizeProfileDimensionUnit = (MEDIA_PROFILE_DIMENSION_UNIT_TYPE)Enum.Parse(typeof(MEDIA_PROFILE_DIMENSION_UNIT_TYPE), pageListChildNode.Attributes[SizeProfileDimensionUnit].Value, true);
 
                     SizeProfileListValue.Add(sizeProfileObj);
