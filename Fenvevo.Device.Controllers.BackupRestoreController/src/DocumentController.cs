@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Xml;
@@ -217,6 +218,7 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 using (FileStream stream = new FileStream(FileName, FileMode.Open))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new DataTypeBinder(typeof(T));
                     ClassData = (T)formatter.Deserialize(stream);
                 }
                 result = true;
@@ -227,6 +229,57 @@ namespace Fenvevo.Device.Controllers.BackupRestoreController
                 return false;
             }
             return result;
+        }
+
+        /// <summary>
+        /// Admits only the type LoadData reads and the types its serialized fields declare, so a
+        /// file naming any other type fails to load instead of creating it.
+        /// </summary>
+        private class DataTypeBinder : SerializationBinder
+        {
+            private readonly List<Type> admitted = new List<Type>();
+
+            public DataTypeBinder(Type type)
+            {
+                Admit(type);
+            }
+
+            private void Admit(Type type)
+            {
+                if (admitted.Contains(type))
+                {
+                    return;
+                }
+                admitted.Add(type);
+                if (type.HasElementType)
+                {
+                    Admit(type.GetElementType());
+                }
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    Admit(argument);
+                }
+                for (Type declaring = type; declaring != null; declaring = declaring.BaseType)
+                {
+                    foreach (FieldInfo field in declaring.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        if (!field.IsNotSerialized)
+                        {
+                            Admit(field.FieldType);
+                        }
+                    }
+                }
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !admitted.Contains(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
         }
         
 
