@@ -119,6 +119,19 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void SoapAccountSentWithoutItsLimitBlockIsListedAndLookedUp()
+		{
+			StandInDevice device = Start("soap-device.xml");
+			device.State.Find("1002").FaxPort = null;
+			IAccountController controller = AccountController.GetController(Params(device, "Admin"), device.State.Model, "dev-1");
+			Assert.True(controller.UnlockSecurity());
+			Assert.Equal(new[] { "1001", "1002", "OTHER" }, Codes(controller));
+			AccountsValue bare = controller.GetAccount("1002");
+			Assert.Equal("Engineering", bare.AccountName);
+			Assert.Equal(faxPortRestrictions.Unknouwn, bare.FaxPortRestriction);
+		}
+
+		[Fact]
 		public void WrongLoginIsRefused()
 		{
 			// SOAP: the controller logs in when it is made, and the refusal ends there.

@@ -1511,10 +1511,11 @@ namespace Fenvevo.Account.Controllers.AccountController.BRAVALIA
             }
 
             // The balance holders are recreated, so limits from a previous fill do not remain.
-            // Only kinds present in limit_setting are set.
+            // Only kinds present in limit_setting are set; an entry without a limit block or
+            // without settings leaves them all unset.
             accountsValue.BalItemValue = new AccountsBalanceItemValue(accountsValue.AccountIndex);
             accountsValue.BalLimitValue = new AccountsBalanceLimitValue(accountsValue.AccountIndex);
-            foreach (RESTRICTION_SETTING_ENTRY limitSetting in response.limit.limit_setting)
+            foreach (RESTRICTION_SETTING_ENTRY limitSetting in response.limit?.limit_setting ?? new RESTRICTION_SETTING_ENTRY[0])
             {
                 switch (limitSetting.kind)
                 {

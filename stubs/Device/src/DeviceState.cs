@@ -20,6 +20,7 @@ namespace DeviceStandIn
 		public string Code;
 		public string Name;
 		public string Furigana;
+		/// <summary>null: no fax port setting, and SOAP sends the account without its limit block.</summary>
 		public string FaxPort = "off";
 		public readonly Dictionary<string, long> Counters = new Dictionary<string, long>();
 		public readonly Dictionary<string, Limit> Limits = new Dictionary<string, Limit>();

@@ -281,12 +281,17 @@ namespace DeviceStandIn
 		{
 			answer.Open(element);
 			answer.Open("group").Value("code", account.Code).Value("name", account.Name).Value("furigana", account.Furigana).Close();
-			answer.Open("limit").Value("limit_fax_port", account.FaxPort);
-			foreach (KeyValuePair<string, Limit> limit in account.Limits)
+			// An account without a fax port setting is sent without its limit block.
+			if (account.FaxPort != null)
 			{
-				answer.Open("limit_setting").Value("kind", limit.Key).Value("mode", limit.Value.Mode).Value("count", limit.Value.Count.ToString()).Close();
+				answer.Open("limit").Value("limit_fax_port", account.FaxPort);
+				foreach (KeyValuePair<string, Limit> limit in account.Limits)
+				{
+					answer.Open("limit_setting").Value("kind", limit.Key).Value("mode", limit.Value.Mode).Value("count", limit.Value.Count.ToString()).Close();
+				}
+				answer.Close();
 			}
-			answer.Close().Close();
+			answer.Close();
 		}
 
 		private string AddAccounts(List<XmlElement> entries)
