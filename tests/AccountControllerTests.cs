@@ -131,6 +131,29 @@ namespace Fenvevo.Tests
 			Assert.Equal(faxPortRestrictions.Unknouwn, bare.FaxPortRestriction);
 		}
 
+		/// <summary>The model file's loader, reading the given model entries instead of Conf/AccountModelGroup.xml.</summary>
+		private class ModelFile : Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModelGroupHandler
+		{
+			public ModelFile(string models)
+			{
+				document = new System.Xml.XmlDocument();
+				document.LoadXml("<model-list>" + models + "</model-list>");
+			}
+		}
+
+		[Fact]
+		public void ModelEntryWithoutMfpColorAndMediaTakesNothingFromTheModelLoadedBefore()
+		{
+			ModelFile models = new ModelFile(
+				"<model name='Full' modeltype='WC3' MFP='true' color='true' mediatype='9' mediasize='1' />" +
+				"<model name='Bare' modeltype='WC3' />");
+			Assert.NotEmpty(models.GetAcconutModel("Full").Media_Type);
+			Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel bare = models.GetAcconutModel("Bare");
+			Assert.Equal(new[] { "PrinterTotal" }, bare.Supportlist_balance);
+			Assert.Empty(bare.Media_Type);
+			Assert.Empty(bare.Media_Size);
+		}
+
 		[Fact]
 		public void WrongLoginIsRefused()
 		{

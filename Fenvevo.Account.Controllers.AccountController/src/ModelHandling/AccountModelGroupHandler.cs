@@ -376,6 +376,10 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
                 // object carrying the requested name.
                 result = new AccountModel();
                 result.ModelName = modeName;
+                // An entry without the MFP, color, mediatype or mediasize attribute takes these
+                // defaults, not the value of the model loaded before.
+                IsMFP = IsColor = false;
+                mediatype = mediasize = 0;
                 foreach (XmlNode child in nd.ChildNodes)
                 {
                     // Every child of model-list must carry a name attribute. A child without one
