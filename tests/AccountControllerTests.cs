@@ -131,6 +131,20 @@ namespace Fenvevo.Tests
 			Assert.Equal(faxPortRestrictions.Unknouwn, bare.FaxPortRestriction);
 		}
 
+		[Fact]
+		public void SnmpBalanceOfTheLastCounterItemIsWritten()
+		{
+			StandInDevice device = Start("snmp-device.xml");
+			// A colour printer's counter item table: the print and printer counters, printer colour last.
+			device.State.SnmpItemCount = 5;
+			IAccountController controller = AccountController.GetController(Params(device, "Admin"), device.State.Model, "dev-1");
+			Assert.True(controller.UnlockSecurity());
+			AccountsValue account = controller.GetAccount("1001");
+			account.BalItemValue.BalItem_PrinterColor = 700;
+			controller.EditAccount(account);
+			Assert.Equal(700, controller.GetAccount("1001").BalItemValue.BalItem_PrinterColor);
+		}
+
 		/// <summary>The model file's loader, reading the given model entries instead of Conf/AccountModelGroup.xml.</summary>
 		private class ModelFile : Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModelGroupHandler
 		{

@@ -89,6 +89,9 @@ namespace DeviceStandIn
 
 		public readonly object Sync = new object();
 
+		/// <summary>How many of SnmpItems, from the first, the device's SNMP counter tables hold (a model with fewer counters has a shorter table).</summary>
+		public int SnmpItemCount = SnmpItems.Length;
+
 		public string Model, Serial, Generation, SystemVersion;
 		public string AdminLogin, AdminPassword, AdminCode;
 		public string Community = "public";

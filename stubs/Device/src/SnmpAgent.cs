@@ -226,10 +226,10 @@ namespace DeviceStandIn
 				Put(mib, "kmGroupSubCaption." + slot, Octets(other ? "Other" : account.Furigana));
 				Put(mib, "kmGroupFaxPortRestriction." + slot, Integer(Array.IndexOf(FaxPorts, account.FaxPort)));
 				Put(mib, "kmGroupFAXSendTime." + slot, Integer(account.Counters["fax_send_time"]));
-				Put(mib, "kmCounterItemRefArray." + slot, Octets(DeviceState.SnmpItems.Select(item => (long)(uint)item[0])));
-				Put(mib, "kmCounterItemArray." + slot, Octets(DeviceState.SnmpItems.Select(item => account.Counters[(string)item[1]])));
-				Put(mib, "kmAccountbalanceItemArray." + slot, Octets(DeviceState.SnmpItems.Select(item => item[2] == null ? 0 : account.GetLimit((string)item[2]).Count)));
-				Put(mib, "kmGroupAccountbalanceLimitArray." + slot, Octets(DeviceState.SnmpItems.Select(item => item[2] == null ? 0L : Array.IndexOf(LimitModes, account.GetLimit((string)item[2]).Mode))));
+				Put(mib, "kmCounterItemRefArray." + slot, Octets(DeviceState.SnmpItems.Take(state.SnmpItemCount).Select(item => (long)(uint)item[0])));
+				Put(mib, "kmCounterItemArray." + slot, Octets(DeviceState.SnmpItems.Take(state.SnmpItemCount).Select(item => account.Counters[(string)item[1]])));
+				Put(mib, "kmAccountbalanceItemArray." + slot, Octets(DeviceState.SnmpItems.Take(state.SnmpItemCount).Select(item => item[2] == null ? 0 : account.GetLimit((string)item[2]).Count)));
+				Put(mib, "kmGroupAccountbalanceLimitArray." + slot, Octets(DeviceState.SnmpItems.Take(state.SnmpItemCount).Select(item => item[2] == null ? 0L : Array.IndexOf(LimitModes, account.GetLimit((string)item[2]).Mode))));
 			}
 			return mib;
 		}
@@ -391,7 +391,7 @@ namespace DeviceStandIn
 					break;
 				default:
 					// One 32-bit big-endian number per counter item; -1 leaves that item as it is.
-					for (int i = 0; i < DeviceState.SnmpItems.Length && i * 4 + 4 <= value.Length; i++)
+					for (int i = 0; i < state.SnmpItemCount && i * 4 + 4 <= value.Length; i++)
 					{
 						int item = (value[i * 4] << 24) | (value[i * 4 + 1] << 16) | (value[i * 4 + 2] << 8) | value[i * 4 + 3];
 						string kind = (string)DeviceState.SnmpItems[i][2];

@@ -2722,9 +2722,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                     }
 
                     uint outID;
-                    // This loop stops one slot short of IDnum, so the last ID in the table is
-                    // never filled and keeps its -1 default. The set-limit loop covers every slot.
-                    for (int i = 0; i < IDnum - 1; i++)
+                    for (int i = 0; i < IDnum; i++)
                     {
                         outID = 0;
                         outID = BitConverter.ToUInt32(IDdata, i * 4);
