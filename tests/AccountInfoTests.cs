@@ -197,6 +197,20 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void RefreshOfADeviceListReadsEachDeviceAndLeavesTheCallersList()
+		{
+			fixture.Soap.State.AddAccount("8228", "Hall", "hall");
+			fixture.Snmp.State.AddAccount("8228", "Hall", "hall");
+			List<string> ids = new List<string> { fixture.SoapId, fixture.SnmpId };
+
+			AccountPolling.RefreshDevices(ids, AccountPolling.AccountPollingProperties.AccountList);
+
+			Assert.Equal(new[] { fixture.SoapId, fixture.SnmpId }, ids);
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "8228"));
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SnmpId, "8228"));
+		}
+
+		[Fact]
 		public void EmptyAccountIdIsRefusedByItsChecker()
 		{
 			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);

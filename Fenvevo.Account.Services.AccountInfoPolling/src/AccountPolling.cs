@@ -414,9 +414,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             };
             eventManager.AddHandler("ACCOUNT_POLLING_CANCLE_EVENT", cancelEventHandler);
 
-            // This is the caller's own list, not a copy, so finished devices are removed from
-            // deviceIDs as well.
-            List<string> notFinished = deviceIDs;
+            // A copy: the handlers remove finished devices from it while the jobs are still being
+            // scheduled from deviceIDs, and the caller's list stays as it was.
+            List<string> notFinished = new List<string>(deviceIDs);
 
             DeviceHasRefreshedHandler handler = delegate(AccountPollingResult eventResult)
             {
@@ -510,7 +510,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                                 // Every device still unfinished gets its own cancel event before
                                 // returning; the finally block detaches both handlers.
-                                foreach (string deviceID in notFinished)
+                                foreach (string deviceID in notFinished.ToArray())
                                 {
                                     GlobalEventArgs gea = new GlobalEventArgs("ACCOUNT_POLLING_DEVICE_CANCEL");
                                     gea.GetProperties()["ACCOUNT_POLLING_DEVICE_CANCEL"] = deviceID;
@@ -535,7 +535,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                  {
                                     logger.Debug("The Refresh device for account management was cancelled:canceledRefresh" + canceledRefresh.ToString());
 
-                                    foreach (string deviceID in notFinished)
+                                    foreach (string deviceID in notFinished.ToArray())
                                     {
                                         GlobalEventArgs gea = new GlobalEventArgs("ACCOUNT_POLLING_DEVICE_CANCEL");
                                         gea.GetProperties()["ACCOUNT_POLLING_DEVICE_CANCEL"] = deviceID;
@@ -571,7 +571,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         {
                             logger.Debug("The Refresh device for account management was cancelled:isCanceled:" + isCanceled.ToString());
 
-                            foreach (string deviceID in notFinished)
+                            foreach (string deviceID in notFinished.ToArray())
                             {
                                 GlobalEventArgs gea = new GlobalEventArgs("ACCOUNT_POLLING_DEVICE_CANCEL");
                                 gea.GetProperties()["ACCOUNT_POLLING_DEVICE_CANCEL"] = deviceID;
