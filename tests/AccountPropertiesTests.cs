@@ -149,6 +149,21 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void ASaveCancelledAfterTheUnlockLocksTheDeviceAgainAndChangesNothing()
+		{
+			int sessions = fixture.Device.State.Sessions.Count;
+			string name = fixture.Device.State.Find("1002").Name;
+			Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue value = new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("1002");
+			value.AccountName = "Renamed";
+			MethodInfo save = typeof(AccountProperties).GetMethod("SaveAccountProperties", BindingFlags.NonPublic | BindingFlags.Static);
+
+			save.Invoke(null, new object[] { new RecordingSender { Canceled = true }, new object[] { value, null, fixture.DeviceId, false } });
+
+			Assert.Equal(name, fixture.Device.State.Find("1002").Name);
+			Assert.Equal(sessions, fixture.Device.State.Sessions.Count);
+		}
+
+		[Fact]
 		public void CatchAllAccountOffersNoRestriction()
 		{
 			SelectAccount("Other");

@@ -310,7 +310,8 @@ namespace Fenvevo.Tests
 	class RecordingSender : IProgressSender
 	{
 		public readonly List<KeyValuePair<string[], ProgressSenderIconList>> Rows = new List<KeyValuePair<string[], ProgressSenderIconList>>();
-		public bool IsCanceled { get { return false; } }
+		public bool Canceled;
+		public bool IsCanceled { get { return Canceled; } }
 		public object Result { get; set; }
 		public void CloseProgress() { }
 		public void ThreadFinished() { }

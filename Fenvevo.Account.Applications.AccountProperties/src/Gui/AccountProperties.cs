@@ -368,11 +368,11 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
                         {
                             AccountUtilites.AddLogForAccountsValue(deviceId, accValue);
 
-                            // A cancel seen after unlocking returns before the edit; the enclosing
-                            // finally still relocks because this return is inside the try that
-                            // guards EditAccount.
+                            // A cancel seen after unlocking returns before the edit, so it
+                            // relocks here: the finally that relocks guards only EditAccount.
                             if (progSender.IsCanceled)
                             {
+                                try { accController.LockSecurity(); } catch { }
                                 return;
                             }
 
