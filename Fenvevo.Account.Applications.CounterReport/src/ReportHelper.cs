@@ -527,6 +527,17 @@ namespace Fenvevo.Account.Applications.CounterReport
                 {
                     logger.Error("ReportHelper.RefreshItems: Caught exception.", ex);
                 }
+                // The refresh did not complete: the run fails, and no device of the report is
+                // reset, since its counters may not have been read.
+                if (!IsErrors)
+                {
+                    ResultMessage.AppendLine(LocalizeManager.GetLocalized("Failed"));
+                }
+                IsErrors = true;
+                foreach (string devId in (dbConstId == "DEVICE_ID") ? devices : new List<string>(accountsOnDevices.Keys))
+                {
+                    deviceErrors[devId] = ex.Message;
+                }
             }
 		}
 
