@@ -62,8 +62,10 @@ namespace Fenvevo.Host.Applications.PrinterUnInstallationWizard
 
         public static void MsgBoxUnHook()
         {
-            // Installs CBTProcdefault, whose body matches CBTProc. ghHook is overwritten with the
-            // new handle.
+            // Removes the hook MsgBoxHook left pending, then installs CBTProcdefault, whose body
+            // matches CBTProc. ghHook is overwritten with the new handle.
+            if (modHook.ghHook != 0)
+                UnhookWindowsHookEx(modHook.ghHook);
             myDefaultDelegate = new HookProc(CBTProcdefault);
             modHook.ghHook = SetWindowsHookEx(WH_CBT, myDefaultDelegate, IntPtr.Zero, AppDomain.GetCurrentThreadId());
         }
