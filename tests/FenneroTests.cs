@@ -3,6 +3,7 @@ using System.IO;
 using ObjectConverter;
 using ObjectConverter.AddressBook;
 using ObjectConverter.JobAccount;
+using ObjectConverter.User;
 using Xunit;
 
 namespace Fenvevo.Tests
@@ -86,6 +87,29 @@ namespace Fenvevo.Tests
 			Assert.Equal(ANALYZE_RESULT.SUCCESS, new HeaderAnalyzer().analyze(path, ref header));
 			Assert.Equal(FILE_TYPE.PERSONAL_ADDRESS, header.file_type);
 			Assert.Equal(AREA_CODE.EUROPE, header.area_code);
+		}
+
+		[Fact]
+		public void EmptyUserListsRoundTrip()
+		{
+			// Both converters write their list to one file even when it is empty.
+			GroupAuthorizationInformation groups = new GroupAuthorizationInformation();
+			groups.setGroupAuthorizationProperty(new galsabex.GROUP_AUTHORIZATION_PROPERTY_ENTRY[0]);
+			string path = Path.Combine(dir_, "groups.u917");
+			Assert.Equal(CONVERT_RESULT.SUCCESS, groups.serialize(path, new HeaderInfo { category_type = CATEGORY_TYPE.USER, file_type = FILE_TYPE.GROUP_AUTHORIZATION_INFORMATION }, new SerializeOption(), "secret"));
+			GroupAuthorizationInformation loadedGroups = new GroupAuthorizationInformation();
+			HeaderInfo info = null;
+			Assert.Equal(CONVERT_RESULT.SUCCESS, loadedGroups.deserialize(path, ref info, "secret"));
+			Assert.Empty(loadedGroups.getGroupAuthorizationProperty());
+
+			SimpleLoginInformation logins = new SimpleLoginInformation();
+			logins.setSimpleLoginInformation(new galsabex.SIMPLE_LOGIN_INFORMATION_ENTRY[0]);
+			path = Path.Combine(dir_, "logins.u917");
+			Assert.Equal(CONVERT_RESULT.SUCCESS, logins.serialize(path, new HeaderInfo { category_type = CATEGORY_TYPE.USER, file_type = FILE_TYPE.SIMPLE_LOGIN_INFORMATION }, new SerializeOption(), "secret"));
+			SimpleLoginInformation loadedLogins = new SimpleLoginInformation();
+			info = null;
+			Assert.Equal(CONVERT_RESULT.SUCCESS, loadedLogins.deserialize(path, ref info, "secret"));
+			Assert.Empty(loadedLogins.getSimpleLoginInformation());
 		}
 
 		[Fact]

@@ -90,8 +90,8 @@ namespace ObjectConverter.User
 			{
 				galsabex.add_group_authorization_informationRequest request = (galsabex.add_group_authorization_informationRequest)obj;
 
-				// An XML entry with no information elements returns ERR, so an empty saved list
-				// does not load back as success.
+				// An XML entry with no information elements is the empty list that serialization
+				// writes, so it loads as an empty list.
 				if (request.information != null)
 				{
 					foreach (var auth in request.information)
@@ -99,8 +99,8 @@ namespace ObjectConverter.User
 						// Entries are appended, so several matching files add up into one list.
 						group_auth_.Add(auth);
 					}
-					ret = Common.RETCODE.OK;
 				}
+				ret = Common.RETCODE.OK;
 			}
 			else
 			{
@@ -116,8 +116,7 @@ namespace ObjectConverter.User
             galsabex.add_group_authorization_informationRequest add_users =
                 new galsabex.add_group_authorization_informationRequest();
 
-            // An empty list gives a zero-length array; load then reports it as an error, as noted
-            // above.
+            // An empty list gives a zero-length array, written as no information elements.
             add_users.information = new galsabex.GROUP_AUTHORIZATION_PROPERTY_ENTRY[group_auth_.Count];
             //--- コピー
             group_auth_.CopyTo(add_users.information);

@@ -73,7 +73,8 @@ namespace ObjectConverter.User {
 
 		/// <summary>
 		/// Entries are appended, so several matching files add up to one list in the order the
-		/// files were given. A file with no information element returns ERR and adds nothing.
+		/// files were given. A file with no information element, as an empty list is written,
+		/// adds nothing.
 		/// </summary>
 		protected override RETCODE act_notifyDeserializedObject(object obj, DeserializeInfo info) {
 			RETCODE ret = RETCODE.ERR;
@@ -83,9 +84,9 @@ namespace ObjectConverter.User {
 					foreach( var tmp in a.information ) {
 						simple_login_.Add(tmp);
 					}
-
-					ret = RETCODE.OK;
 				}
+
+				ret = RETCODE.OK;
 			} else {
 				Log.w("unknown root type [{0}]", info.xml_root_type);
 			}
