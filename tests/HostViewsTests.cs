@@ -240,6 +240,18 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void AdvancedSearchOnADriverOrQueueColumnTakesSpacesAroundTheOperator()
+		{
+			LoginAndRefresh();
+
+			TestProgram.AdvancedSearch("DRIVER_NAME = 'Jalrovik FS-1020D KX'");
+			WaitFor(() => manager.GetHostViewData().Rows.Count == 1);
+			Assert.NotNull(Row(manager.GetHostViewData(), "HOST_NAME = 'PRINTSRV2'"));
+			TestProgram.AdvancedSearch("");
+			WaitFor(() => manager.GetHostViewData().Rows.Count == 2);
+		}
+
+		[Fact]
 		public void WorkspaceExportThenImportRestoresTheHostInfo()
 		{
 			LoginAndRefresh();

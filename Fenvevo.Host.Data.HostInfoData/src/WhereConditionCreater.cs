@@ -156,8 +156,8 @@ WHERE ({0}))
 
                 if (!string.IsNullOrEmpty(fieldName)) {
 
-                    // Gets the table based on the field name
-                    string tableName = GetTableName(fieldName);
+                    // Gets the table based on the field name, without the spaces before the condition
+                    string tableName = GetTableName(fieldName.Trim());
 
                     // Query driver and queues
                     if (string.IsNullOrEmpty(tableName)) {
