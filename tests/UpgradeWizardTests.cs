@@ -403,6 +403,33 @@ namespace Fenvevo.Tests
 			Assert.Null(Installed("PRINTSRV2", "Jalrovik FS-1020D KX", "Windows x64"));
 		}
 
+		/// <summary>The host's login fails by the time the upgrade or the additional driver is confirmed, with the UI thread checks on as a debugger has them: Finish shows the error and the wizard closes; nothing is installed.</summary>
+		[Theory]
+		[InlineData("HostInfo_MV_Drivers", "UpgradeDriver", "Jalrovik FS-2000D KX,PRINTSRV1", "DVUpgradeConfirmSetting", "jkx86.inf", "jkx64new.inf")]
+		[InlineData("HostInfo_MV_Queues", "UpgradeDriver", "Office,PRINTSRV1", "QVUpgradeConfirmSetting", "jkx86.inf", "jkx64new.inf")]
+		[InlineData("HostInfo_MV_Queues", "InstallAddlDriver", "Lab,PRINTSRV2", "QVAddlConfirmSetting", "jkx64new.inf")]
+		public void WizardClosesWhenTheHostFailsAtFinishWithTheUIThreadChecked(string view, string command, string item, string confirmStep, params string[] infs)
+		{
+			Select(view, () => view == "HostInfo_MV_Drivers" ? manager.GetSelectedDrivers().Count : manager.GetSelectedQueues().Count, item);
+			Func<string> drivers = () => string.Join("\n", XDocument.Load(fixture.Hosts).Descendants("driver").Select(d => d.ToString()));
+			string before = drivers();
+			atNext = step => {
+				if (step.GetType().Name == confirmStep) {
+					File.WriteAllText(fixture.Hosts, File.ReadAllText(fixture.Hosts).Replace("password=\"Secret\"", "password=\"Changed\""));
+					Control.CheckForIllegalCrossThreadCalls = true;
+				}
+			};
+
+			try {
+				Drive(Registered(view == "HostInfo_MV_Drivers" ? "/Fenvevo/DriverInfoList/ContextMenu" : "/Fenvevo/QueueInfoList/ContextMenu", command), null, infs.Select(inf => Path.Combine(HostsData, inf)).ToArray());
+			} finally {
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
+			Assert.Equal(before, drivers());
+		}
+
 		/// <summary>One queue name on both hosts, the second host's driver not supported (no model data file): the additional-driver wizard refuses it, though the queue's node is already in its tree.</summary>
 		[Fact]
 		public void AdditionalDriverWizardRefusesAnUnsupportedDriverUnderAQueueNameAlreadyShown()

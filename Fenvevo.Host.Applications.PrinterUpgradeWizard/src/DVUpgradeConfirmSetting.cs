@@ -78,8 +78,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     if (!this.puc.IsRPCsupported(this.parameters.HostPropertyList[i].HostName))
                     {
                         Form Winform = ((BaseDVUpgradeDlg)this.ParentForm);
-                        ShowErrorMessage();
-                        Winform.Enabled = false;
+                        this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); Winform.Enabled = false; });
                         if (((BaseDVUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                         {
                             NextClickEventArgs args = new NextClickEventArgs();
@@ -87,8 +86,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                             this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                         }
-                        Winform.Enabled = true;
-                        Winform.Close();
+                        this.BeginInvoke((MethodInvoker)delegate { Winform.Enabled = true; Winform.Close(); });
                         return;
                     }
 
@@ -105,8 +103,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             if (!new FileInfo(this.parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath).Exists)
                             {
                                 Form Winform = ((BaseDVUpgradeDlg)this.ParentForm);
-                                Winform.Enabled = false;
-                                ShowErrorMessage();
+                                this.Invoke((MethodInvoker)delegate { Winform.Enabled = false; ShowErrorMessage(); });
                                 if (((BaseDVUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs args = new NextClickEventArgs();
@@ -114,8 +111,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                     NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                     this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                                 }
-                                Winform.Enabled = true;
-                                Winform.Close();
+                                this.BeginInvoke((MethodInvoker)delegate { Winform.Enabled = true; Winform.Close(); });
                                 return;
                             }
                         }
@@ -126,8 +122,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             if (!new FileInfo(this.parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64).Exists)
                             {
                                 Form Winform = ((BaseDVUpgradeDlg)this.ParentForm);
-                                Winform.Enabled = false;
-                                ShowErrorMessage();
+                                this.Invoke((MethodInvoker)delegate { Winform.Enabled = false; ShowErrorMessage(); });
                                 if (((BaseDVUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs args = new NextClickEventArgs();
@@ -135,8 +130,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                     NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                     this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                                 }
-                                Winform.Enabled = true;
-                                Winform.Close();
+                                this.BeginInvoke((MethodInvoker)delegate { Winform.Enabled = true; Winform.Close(); });
                                 return;
                             }
                         }
@@ -145,8 +139,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                         if (driverObject == null)
                         {
                             Form Winform = ((BaseDVUpgradeDlg)this.ParentForm);
-                            Winform.Enabled = false;
-                            ShowErrorMessage();
+                            this.Invoke((MethodInvoker)delegate { Winform.Enabled = false; ShowErrorMessage(); });
                             if (((BaseDVUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                             {
                                 NextClickEventArgs args = new NextClickEventArgs();
@@ -154,8 +147,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                                 NextClickExecutedDelegate nextClickExecutedDelegate = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
                                 this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                             }
-                            Winform.Enabled = true;
-                            Winform.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { Winform.Enabled = true; Winform.Close(); });
                             return;
                         }
                     }

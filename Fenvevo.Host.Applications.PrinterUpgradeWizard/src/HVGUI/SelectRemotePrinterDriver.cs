@@ -221,30 +221,26 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 						    if (parameters.SourceType == SourceType.DeviceView)
 						    {
 							    BaseDeviceViewUpgrade frmDeviceview = (BaseDeviceViewUpgrade)this.ParentForm;
-                                frmDeviceview.Enabled = false;                              
-							    ShowErrorMessage();
-							    frmDeviceview.Enabled = true;
+                                this.Invoke((MethodInvoker)delegate { frmDeviceview.Enabled = false; ShowErrorMessage(); frmDeviceview.Enabled = true; });
 							    if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
                                 {									
 						            NextClickEventArgs args = new NextClickEventArgs(  );
 					                args.AllowProceed = false;
 					                this.BeginInvoke(new NextClickExecutedDelegate(buttonNextClickExecuted), new object[] { this, args });
 								}								
-							    frmDeviceview.Close();
+							    this.BeginInvoke((MethodInvoker)delegate { frmDeviceview.Close(); });
 						    } 
                             if (parameters.SourceType == SourceType.HostView)
 						    {
 							    BaseHostUpgradeDlg frmHostview = (BaseHostUpgradeDlg)this.ParentForm;
-                                frmHostview.Enabled = false;                               
-							    ShowErrorMessage();
-							    frmHostview.Enabled = true;
+                                this.Invoke((MethodInvoker)delegate { frmHostview.Enabled = false; ShowErrorMessage(); frmHostview.Enabled = true; });
 							    if (((BaseHostUpgradeDlg)this.ParentForm).NextClickExecuted != null)
                                 {									
 						            NextClickEventArgs args = new NextClickEventArgs(  );
 					                args.AllowProceed = false;
 					                this.BeginInvoke(new NextClickExecutedDelegate(buttonNextClickExecuted), new object[] { this, args });
 								}							
-							    frmHostview.Close();
+							    this.BeginInvoke((MethodInvoker)delegate { frmHostview.Close(); });
 						    }
 						return;
 					    }

@@ -120,8 +120,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         if (this.parameters.SourceType == SourceType.DeviceView)
                         {
                             Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
-                            frm.Enabled = false;
-                            this.ShowErrorMessage();
+                            this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                             if ((this.ParentForm as BaseDeviceViewUpgrade).NextClickExecuted != null)
                             {
                                 NextClickEventArgs e = new NextClickEventArgs();
@@ -132,15 +131,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });
                             }
 
-                            frm.Enabled = true;
-                            frm.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                         }
 
                         if (this.parameters.SourceType == SourceType.HostView)
                         {
                             Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                            frm.Enabled = false;
-                            this.ShowErrorMessage();
+                            this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                             if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
                             {
                                 NextClickEventArgs e = new NextClickEventArgs();
@@ -149,8 +146,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });   
                             }
 
-                            frm.Enabled = true;
-                            frm.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                         }
 
                         return;
@@ -173,8 +169,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                         if (!isExist)
                         {
                             Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                            frm.Enabled = false;
-                            this.ShowErrorMessage();
+                            this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                             if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
                             {
                                 NextClickEventArgs e = new NextClickEventArgs();
@@ -183,8 +178,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 this.BeginInvoke(del, new object[] { this, e });
                             }
 
-                            frm.Enabled = true;
-                            frm.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                             return;
                         }
                     }
@@ -208,8 +202,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 if (this.parameters.SourceType == SourceType.DeviceView)
                                 {
                                     Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
-                                    frm.Enabled = false;
-                                    this.ShowErrorMessage();
+                                    this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                     if ((this.ParentForm as BaseDeviceViewUpgrade).NextClickExecuted != null)
                                     {
                                         NextClickEventArgs e = new NextClickEventArgs();
@@ -218,15 +211,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
-                                    frm.Enabled = true;
-                                    frm.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                                 }
 
                                 if (this.parameters.SourceType == SourceType.HostView)
                                 {
                                     Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                                    frm.Enabled = false;
-                                    this.ShowErrorMessage();
+                                    this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                     if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
                                     {
                                         NextClickEventArgs e = new NextClickEventArgs();
@@ -235,8 +226,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
-                                    frm.Enabled = true;
-                                    frm.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                                 }
 
                                 return;
@@ -252,8 +242,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                 if (this.parameters.SourceType == SourceType.DeviceView)
                                 {
                                     Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
-                                    frm.Enabled = false;
-                                    this.ShowErrorMessage();
+                                    this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                     if ((this.ParentForm as BaseDeviceViewUpgrade).NextClickExecuted != null)
                                     {
                                         NextClickEventArgs e = new NextClickEventArgs();
@@ -262,15 +251,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
-                                    frm.Enabled = true;
-                                    frm.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                                 }
 
                                 if (this.parameters.SourceType == SourceType.HostView)
                                 {
                                     Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                                    frm.Enabled = false;
-                                    this.ShowErrorMessage();
+                                    this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                     if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
                                     {
                                         NextClickEventArgs e = new NextClickEventArgs();
@@ -279,8 +266,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                         this.BeginInvoke(del, new object[] { this, e });
                                     }
 
-                                    frm.Enabled = true;
-                                    frm.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                                 }
 
                                 return;
@@ -294,8 +280,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                             if (this.parameters.SourceType == SourceType.DeviceView)
                             {
                                 Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
-                                frm.Enabled = false;
-                                this.ShowErrorMessage();
+                                this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                 if ((this.ParentForm as BaseDeviceViewUpgrade).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs e = new NextClickEventArgs();
@@ -304,15 +289,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                     this.BeginInvoke(del, new object[] { this, e });
                                 }
 
-                                frm.Enabled = true;
-                                frm.Close();
+                                this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                             }
 
                             if (this.parameters.SourceType == SourceType.HostView)
                             {
                                 Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                                frm.Enabled = false;
-                                this.ShowErrorMessage();
+                                this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
                                 if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
                                 {
                                     NextClickEventArgs e = new NextClickEventArgs();
@@ -321,8 +304,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                                     this.BeginInvoke(del, new object[] { this, e });
                                 }
 
-                                frm.Enabled = true;
-                                frm.Close();
+                                this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                             }
 
                             return;

@@ -74,8 +74,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                     {
                         Form form = (BaseQVAddlDlg)this.ParentForm;
                         this.lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
-                        form.Enabled = false;
-                        ShowErrorMessage();
+                        this.Invoke((MethodInvoker)delegate { form.Enabled = false; ShowErrorMessage(); });
                         if (((BaseQVAddlDlg)this.ParentForm).NextClickExecuted != null)
                         {
                             NextClickEventArgs e = new NextClickEventArgs();
@@ -83,8 +82,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                             NextClickExecutedDelegate program = new NextClickExecutedDelegate(buttonNextClickExecuted);
                             BeginInvoke(program, this, e);
                         }
-                        form.Enabled = true;
-                        form.Close();
+                        this.BeginInvoke((MethodInvoker)delegate { form.Enabled = true; form.Close(); });
                         return;
                     }
                     for (int j = 0; j < this.parameters.HostPropertyList[i].Printer_DriverParam.Count; j++)
@@ -96,8 +94,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                         {
                             this.lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
                             Form form = (BaseQVAddlDlg)this.ParentForm;
-                            form.Enabled = false;
-                            ShowErrorMessage();
+                            this.Invoke((MethodInvoker)delegate { form.Enabled = false; ShowErrorMessage(); });
                             if (((BaseQVAddlDlg)this.ParentForm).NextClickExecuted != null)
                             {
                                 NextClickEventArgs e = new NextClickEventArgs();
@@ -105,8 +102,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                                 NextClickExecutedDelegate program = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 BeginInvoke(program, this, e);
                             }
-                            form.Enabled = true;
-                            form.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { form.Enabled = true; form.Close(); });
                             return;
                         }
                     }

@@ -81,8 +81,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                         if (!puc.IsRPCsupported(this.parameters.HostPropertyList[i].HostName)) {
 
                             BaseQueueViewUpgradeDlg parent = ((BaseQueueViewUpgradeDlg)this.ParentForm);
-                            ShowErrorMessage();
-                            parent.Enabled = false;
+                            this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parent.Enabled = false; });
                             // The dialog is only told the result when something is subscribed to
                             // NextClickExecuted.
                             if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null) {
@@ -91,8 +90,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                 NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                 this.BeginInvoke(de_buttonNext, this, args);
                             }
-                            parent.Enabled = true;
-                            parent.Close();
+                            this.BeginInvoke((MethodInvoker)delegate { parent.Enabled = true; parent.Close(); });
                             return;
                         }
 
@@ -109,16 +107,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                 FileInfo fi = new FileInfo(this.parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath);
                                 if (!fi.Exists) {
                                     BaseQueueViewUpgradeDlg parent = ((BaseQueueViewUpgradeDlg)this.ParentForm);
-                                    ShowErrorMessage();
-                                    parent.Enabled = false;
+                                    this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parent.Enabled = false; });
                                     if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null) {
                                         NextClickEventArgs args = new NextClickEventArgs();
                                         args.AllowProceed = false;
                                         NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                         this.BeginInvoke(de_buttonNext, this, args);
                                     }
-                                    parent.Enabled = true;
-                                    parent.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { parent.Enabled = true; parent.Close(); });
                                     return;
                                 }
                             }
@@ -127,16 +123,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                                 FileInfo fi = new FileInfo(this.parameters.HostPropertyList[i].Printer_DriverParam[j].Inf_Filepath64);
                                 if (!fi.Exists) {
                                     BaseQueueViewUpgradeDlg parent = ((BaseQueueViewUpgradeDlg)this.ParentForm);
-                                    ShowErrorMessage();
-                                    parent.Enabled = false;
+                                    this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parent.Enabled = false; });
                                     if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null) {
                                         NextClickEventArgs args = new NextClickEventArgs();
                                         args.AllowProceed = false;
                                         NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                         this.BeginInvoke(de_buttonNext, this, args);
                                     }
-                                    parent.Enabled = true;
-                                    parent.Close();
+                                    this.BeginInvoke((MethodInvoker)delegate { parent.Enabled = true; parent.Close(); });
                                     return;
                                 }
                             }
@@ -146,16 +140,14 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                             // first.
                             if (DObj == null) {
                                 BaseQueueViewUpgradeDlg parent = ((BaseQueueViewUpgradeDlg)this.ParentForm);
-                                ShowErrorMessage();
-                                parent.Enabled = false;
+                                this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parent.Enabled = false; });
                                 if (((BaseQueueViewUpgradeDlg)this.ParentForm).NextClickExecuted != null) {
                                     NextClickEventArgs args = new NextClickEventArgs();
                                     args.AllowProceed = false;
                                     NextClickExecutedDelegate de_buttonNext = new NextClickExecutedDelegate(buttonNextClickExecuted);
                                     this.BeginInvoke(de_buttonNext, this, args);
                                 }
-                                parent.Enabled = true;
-                                parent.Close();
+                                this.BeginInvoke((MethodInvoker)delegate { parent.Enabled = true; parent.Close(); });
                                 return;
                             }    
                         }

@@ -140,7 +140,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                             Form frm = (BaseDeviceViewUpgrade)this.ParentForm;
                             frm.Invoke((MethodInvoker)delegate { frm.Enabled = false; });
                             lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
-                            ShowErrorMessage();
+                            this.Invoke(new MethodInvoker(ShowErrorMessage));
                             if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
                             {
                                 NextClickEventArgs eventArgs = new NextClickEventArgs();
