@@ -334,6 +334,43 @@ namespace Fenvevo.Tests
 			WaitFor(() => DriverViewVersion("PRINTSRV2", "Jalrovik TestLP-31 KX") == "5.3.2211.0");
 		}
 
+		/// <summary>PRINTSRV2's printer of the device model's driver is deleted by the time the device view upgrade is confirmed: Finish shows the error and the wizard closes; nothing is installed.</summary>
+		[Fact]
+		public void DeviceViewUpgradeClosesWhenNoPrinterOnTheHostUsesTheDriverAtFinish()
+		{
+			atNext = step => {
+				if (step.GetType().Name == "UpgradeConfirmSetting")
+					File.WriteAllText(fixture.Hosts, File.ReadAllText(fixture.Hosts).Replace("<printer name=\"Floor\" driver=\"Jalrovik TestLP-31 KX\" port=\"IP_127.0.0.11\" share=\"\" default=\"0\" comment=\"\" plugins=\"\" />", ""));
+			};
+			string data = Path.Combine(fixture.Data, "snmp-device.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml")).Replace("serial=\"STI", "serial=\"UPG"));
+			StandInDevice device;
+			string id = TestProgram.AddDevice(data, out device, 5000);
+			try {
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+				AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
+				WaitFor(() => {
+					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+					fixture.Workbench.ActiveManagerView.SelectAll();
+					Application.DoEvents();
+					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
+				});
+
+				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), current => {
+					ListViewItem host = Find<ListView>(current, "getList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
+					if (host == null)
+						return false;
+					host.Checked = true;
+					return true;
+				}, Path.Combine(HostsData, "jkx86.inf"));
+			} finally {
+				device.Stop();
+			}
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
+			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
+		}
+
 		[Fact]
 		public void DriverViewUpgradeInstallsBothArchitecturesOfTheDriver()
 		{

@@ -168,17 +168,36 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
 
                         if (!isExist)
                         {
-                            Form frm = (this.ParentForm as BaseHostUpgradeDlg);
-                            this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
-                            if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
+                            if (this.parameters.SourceType == SourceType.DeviceView)
                             {
-                                NextClickEventArgs e = new NextClickEventArgs();
-                                e.AllowProceed = false;
-                                NextClickExecutedDelegate del = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
-                                this.BeginInvoke(del, new object[] { this, e });
+                                Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
+                                this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
+                                if ((this.ParentForm as BaseDeviceViewUpgrade).NextClickExecuted != null)
+                                {
+                                    NextClickEventArgs e = new NextClickEventArgs();
+                                    e.AllowProceed = false;
+                                    NextClickExecutedDelegate del = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
+                                    this.BeginInvoke(del, new object[] { this, e });
+                                }
+
+                                this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
                             }
 
-                            this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
+                            if (this.parameters.SourceType == SourceType.HostView)
+                            {
+                                Form frm = (this.ParentForm as BaseHostUpgradeDlg);
+                                this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
+                                if ((this.ParentForm as BaseHostUpgradeDlg).NextClickExecuted != null)
+                                {
+                                    NextClickEventArgs e = new NextClickEventArgs();
+                                    e.AllowProceed = false;
+                                    NextClickExecutedDelegate del = new NextClickExecutedDelegate(this.buttonNextClickExecuted);
+                                    this.BeginInvoke(del, new object[] { this, e });
+                                }
+
+                                this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
+                            }
+
                             return;
                         }
                     }
