@@ -467,6 +467,35 @@ namespace Fenvevo.Tests
 			Assert.Equal(before, drivers());
 		}
 
+		/// <summary>The 32-bit text of a UI language that is not the environment's name.</summary>
+		class TranslatedBitness : System.Resources.ResourceManager
+		{
+			public static bool On;
+
+			public override string GetString(string name)
+			{
+				return On && name == "x_thirtytwo_bit" ? "32 bit" : null;
+			}
+		}
+
+		/// <summary>Have Disk with the driver type check, in a UI language whose 32-bit text is not the environment's name: an x86 INF is taken for an x86 driver.</summary>
+		[Fact]
+		public void HaveDiskTypeCheckTakesAMatchingInfUnderATranslatedBitnessText()
+		{
+			ResourceService.RegisterNeutralStrings(new TranslatedBitness());
+			TranslatedBitness.On = true;
+			bool taken = false;
+			try {
+				using (var dlg = new Fenvevo.Host.Applications.PrinterUpgradeWizard.HaveDiskDlg(true, Fenvevo.Host.Applications.PrinterUpgradeWizard.DriverType.x86))
+					Drive(() => taken = (bool)dlg.GetType().GetMethod("IsCorrectDriverType", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { Path.Combine(HostsData, "jkx86.inf") }), null);
+			} finally {
+				TranslatedBitness.On = false;
+			}
+
+			Assert.Empty(messages);
+			Assert.True(taken);
+		}
+
 		/// <summary>One queue name on both hosts, the second host's driver not supported (no model data file): the additional-driver wizard refuses it, though the queue's node is already in its tree.</summary>
 		[Fact]
 		public void AdditionalDriverWizardRefusesAnUnsupportedDriverUnderAQueueNameAlreadyShown()

@@ -177,8 +177,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 		}
 		
 		/// <summary>
-		/// First the INF class must be exactly "Printer". If the type check is on, the environment
-		/// enum's name must then contain the localized 32- or 64-bit text. Any driverType other
+		/// First the INF class must be exactly "Printer". If the type check is on, the INF's
+		/// environment must then be x86 or x64 as driverType asks. Any driverType other
 		/// than x86 is checked as 64-bit. Every rejection shows a message box before returning
 		/// false.
 		/// </summary>
@@ -197,7 +197,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 			{
 				if(driverType==DriverType.x86)
 				{
-					if(envtype.ToString().Contains(LocalizeManager.GetLocalized("x_thirtytwo_bit")))
+					if(envtype==HostController.HostController.EEnvironment.x86)
 					{
 						return true;
 					}
@@ -208,7 +208,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
 				}
 				else
 				{					
-					if(envtype.ToString().Contains(LocalizeManager.GetLocalized("x_sixtyfour_bit")))
+					if(envtype==HostController.HostController.EEnvironment.x64)
 					{
 						return true;
 					}
