@@ -166,6 +166,18 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void ResetCancelledAfterTheUnlockLocksTheDeviceAgainAndResetsNothing()
+		{
+			int sessions = fixture.Soap.State.Sessions.Count;
+			long counters = fixture.Soap.State.Find("1001").Counters.Values.Sum();
+			OpenDeviceAccounts(fixture.SoapId, form => form.GetType().GetMethod("ResetCounters", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { new RecordingSender { Canceled = true }, new object[] { new List<string> { "1001" } } }));
+
+			Assert.Equal(counters, fixture.Soap.State.Find("1001").Counters.Values.Sum());
+			Assert.Equal(sessions, fixture.Soap.State.Sessions.Count);
+		}
+
+		[Fact]
 		public void MultiSetListIsEditedInMemoryWithoutTouchingDevices()
 		{
 			DataTable table = AccountInfoMemoryDB.GetDeviceCounters(fixture.SoapId);

@@ -1672,9 +1672,9 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     {
                         if (sender.IsCanceled)
                         {
-                            // A cancel during the reset loop returns without locking security
-                            // again.
-                            return;
+                            // A cancel during the reset loop leaves it; security is locked again
+                            // below before the return.
+                            break;
                         }
                         this.Controller.ResetAccountCounter(new AccountsValue(id));
                         CoperUtilites.AddExtendedDeviceMessage(sender, this.DeviceId,
