@@ -467,6 +467,27 @@ namespace Fenvevo.Tests
 			Assert.Equal(before, drivers());
 		}
 
+		/// <summary>PRINTSRV1 (64-bit) no longer has the x64 copy of the chosen driver by the time the driver or queue upgrade loads, with the UI thread checks on: the first step shows the error and the wizard closes.</summary>
+		[Theory]
+		[InlineData("HostInfo_MV_Drivers", "/Fenvevo/DriverInfoList/ContextMenu", "Jalrovik FS-2000D KX,PRINTSRV1")]
+		[InlineData("HostInfo_MV_Queues", "/Fenvevo/QueueInfoList/ContextMenu", "Office,PRINTSRV1")]
+		public void WizardClosesWhenTheHostLacksTheDriverOfItsArchitectureAtLoadWithTheUIThreadChecked(string view, string path, string item)
+		{
+			Select(view, () => view == "HostInfo_MV_Drivers" ? manager.GetSelectedDrivers().Count : manager.GetSelectedQueues().Count, item);
+			XDocument hosts = XDocument.Load(fixture.Hosts);
+			hosts.Descendants("driver").Single(d => (string)d.Attribute("name") == "Jalrovik FS-2000D KX" && (string)d.Attribute("env") == "Windows x64").Remove();
+			hosts.Save(fixture.Hosts);
+
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try {
+				Drive(Registered(path, "UpgradeDriver"), null);
+			} finally {
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
+		}
+
 		/// <summary>The 32-bit text of a UI language that is not the environment's name.</summary>
 		class TranslatedBitness : System.Resources.ResourceManager
 		{

@@ -654,10 +654,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             if (parameters.HostPropertyList[index].Printer_DriverParam[index1].Is32BitDriverPresent == false)
                             {
                                 Form parent = (BaseDVUpgradeDlg)ParentForm;
-                                parent.Enabled = false;
-                                ShowErrorMessage();
-                                parent.Enabled = true;
-                                parent.Close();
+                                this.Invoke((MethodInvoker)delegate { parent.Enabled = false; ShowErrorMessage(); parent.Enabled = true; parent.Close(); });
                                 return;
                             }
                         }
@@ -666,10 +663,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             if (parameters.HostPropertyList[index].Printer_DriverParam[index1].Is64BitDriverPresent == false)
                             {
                                 Form parent = (BaseDVUpgradeDlg)ParentForm;
-                                parent.Enabled = false;
-                                ShowErrorMessage();
-                                parent.Enabled = true;
-                                parent.Close();
+                                this.Invoke((MethodInvoker)delegate { parent.Enabled = false; ShowErrorMessage(); parent.Enabled = true; parent.Close(); });
                                 return;
                             }
                         }
@@ -679,10 +673,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 if (parameters.hostPropertyList.Count == 0)
                 {
                     Form parent = (BaseDVUpgradeDlg)ParentForm;
-                    parent.Enabled = false;
-                    ShowErrorMessage();
-                    parent.Enabled = true;
-                    parent.Close();
+                    this.Invoke((MethodInvoker)delegate { parent.Enabled = false; ShowErrorMessage(); parent.Enabled = true; parent.Close(); });
                     return;
                 }
                 // A single host removed for lacking a driver of its own architecture ends the
@@ -690,10 +681,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                 if (hostRemoved)
                 {
                     Form parent = (BaseDVUpgradeDlg)ParentForm;
-                    parent.Enabled = false;
-                    ShowErrorMessage();
-                    parent.Enabled = true;
-                    parent.Close();
+                    this.Invoke((MethodInvoker)delegate { parent.Enabled = false; ShowErrorMessage(); parent.Enabled = true; parent.Close(); });
                     return;
                 }
                 // The tree is built through Invoke because the TreeView belongs to the UI thread.

@@ -653,11 +653,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                             if (this.parameters.hostPropertyList[host_count].Bit_Type && this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Is32BitDriverPresent == false)
                             {
                                 BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
-                                form_queueview_errorMessage.Enabled = false;
-                                ShowErrorMessage();
-
-                                form_queueview_errorMessage.Enabled = true;
-                                form_queueview_errorMessage.Close();
+                                this.Invoke((MethodInvoker)delegate { form_queueview_errorMessage.Enabled = false; ShowErrorMessage(); form_queueview_errorMessage.Enabled = true; form_queueview_errorMessage.Close(); });
                                 return;
                             }
 
@@ -666,11 +662,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                             if (this.parameters.hostPropertyList[host_count].Bit_Type == false && this.parameters.HostPropertyList[host_count].Printer_DriverParam[printer_count].Is64BitDriverPresent == false)
                             {
                                 BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
-                                form_queueview_errorMessage.Enabled = false;
-                                ShowErrorMessage();
-
-                                form_queueview_errorMessage.Enabled = true;
-                                form_queueview_errorMessage.Close();
+                                this.Invoke((MethodInvoker)delegate { form_queueview_errorMessage.Enabled = false; ShowErrorMessage(); form_queueview_errorMessage.Enabled = true; form_queueview_errorMessage.Close(); });
                                 return;
                             }
                         }
@@ -681,11 +673,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                 if (this.parameters.hostPropertyList.Count == 0)
                 {
                     BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
-                    form_queueview_errorMessage.Enabled = false;
-                    ShowErrorMessage();
-
-                    form_queueview_errorMessage.Enabled = true;
-                    form_queueview_errorMessage.Close();
+                    this.Invoke((MethodInvoker)delegate { form_queueview_errorMessage.Enabled = false; ShowErrorMessage(); form_queueview_errorMessage.Enabled = true; form_queueview_errorMessage.Close(); });
                     return;
                 }
 
@@ -694,11 +682,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                 if (bitnessmissmatchissue)
                 {
                     BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
-                    form_queueview_errorMessage.Enabled = false;
-                    ShowErrorMessage();
-
-                    form_queueview_errorMessage.Enabled = true;
-                    form_queueview_errorMessage.Close();
+                    this.Invoke((MethodInvoker)delegate { form_queueview_errorMessage.Enabled = false; ShowErrorMessage(); form_queueview_errorMessage.Enabled = true; form_queueview_errorMessage.Close(); });
                     return;
                 }
 
