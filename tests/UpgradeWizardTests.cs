@@ -288,6 +288,29 @@ namespace Fenvevo.Tests
 			return rows.Length == 1 ? rows[0]["DRIVER_VERSION"].ToString() : null;
 		}
 
+		/// <summary>Manages the added device and waits until the accounting devices view lists and selects it alone.</summary>
+		void ManageAndSelect(string id)
+		{
+			fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+			AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
+			WaitFor(() => {
+				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
+				fixture.Workbench.ActiveManagerView.SelectAll();
+				Application.DoEvents();
+				return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
+			});
+		}
+
+		/// <summary>The device view's host step: checks PRINTSRV2 once it is listed.</summary>
+		static bool CheckPrintsrv2(Control current)
+		{
+			ListViewItem host = Find<ListView>(current, "getList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
+			if (host == null)
+				return false;
+			host.Checked = true;
+			return true;
+		}
+
 		/// <summary>A stand-in printer of model TestLP-31 in the accounting devices view: its driver is PRINTSRV2's "Jalrovik TestLP-31 KX".</summary>
 		[Fact]
 		public void DeviceViewUpgradeInstallsTheDriverOfTheDeviceModelOnTheChosenHost()
@@ -307,23 +330,9 @@ namespace Fenvevo.Tests
 				connection.Login.UserAccessPassword = "Admin";
 				connection.Login.AccountingAdministratorCode = device.State.AdminCode;
 				string id = AddDeviceWizard.AddDevice(connection);
-				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
-				AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
-				WaitFor(() => {
-					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
-					fixture.Workbench.ActiveManagerView.SelectAll();
-					Application.DoEvents();
-					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
-				});
+				ManageAndSelect(id);
 
-				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), current => {
-					ListView hosts = Find<ListView>(current, "getList");
-					ListViewItem host = hosts.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
-					if (host == null)
-						return false;
-					host.Checked = true;
-					return true;
-				}, Path.Combine(HostsData, "jkx86.inf"));
+				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), CheckPrintsrv2, Path.Combine(HostsData, "jkx86.inf"));
 			} finally {
 				device.Stop();
 			}
@@ -347,22 +356,9 @@ namespace Fenvevo.Tests
 			StandInDevice device;
 			string id = TestProgram.AddDevice(data, out device, 5000);
 			try {
-				fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
-				AccountInfoTests.Modal(() => AccountInfo.Instance.ManageUnmanageDevices(new List<string> { id }, true));
-				WaitFor(() => {
-					fixture.Workbench.SelectManagerView(AccountInfo.MGN_VIEW_ID_ACCOUNTING_DEVICES);
-					fixture.Workbench.ActiveManagerView.SelectAll();
-					Application.DoEvents();
-					return fixture.Workbench.ActiveManagerView.SelectedItemIds.SequenceEqual(new[] { id });
-				});
+				ManageAndSelect(id);
 
-				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), current => {
-					ListViewItem host = Find<ListView>(current, "getList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "PRINTSRV2");
-					if (host == null)
-						return false;
-					host.Checked = true;
-					return true;
-				}, Path.Combine(HostsData, "jkx86.inf"));
+				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), CheckPrintsrv2, Path.Combine(HostsData, "jkx86.inf"));
 			} finally {
 				device.Stop();
 			}
