@@ -62,6 +62,19 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void ReadOnlyCopySwitchOfAnMfpStaysDisabledWhileJobAccountingIsOn()
+		{
+			bool copyOff = true, jobAccountingOff = false;
+			OpenSettings(fixture.SoapId, form => {
+				copyOff = Find<RadioButton>(form, "rbnAccCopyingDisable").Enabled;
+				jobAccountingOff = Find<RadioButton>(form, "rbnAccountDisable").Enabled;
+				form.Close();
+			});
+			Assert.False(copyOff);
+			Assert.True(jobAccountingOff);
+		}
+
+		[Fact]
 		public void MediaCounterPaperSizeIsWrittenToTheDevice()
 		{
 			Assert.Equal("A3", fixture.Soap.State.MediaCounters[1][1]);

@@ -274,8 +274,8 @@ namespace Fenvevo.Tests
 				TestLimitSection limitSection = All(dialog).OfType<TestLimitSection>().Single();
 				WaitFor(() => nameSection.CodeBox.Text == "0042" && limitSection.Off.Checked);
 				Assert.Null(nameSection.DeviceId);
-				Assert.False(nameSection.CodeBox.Parent.Enabled);
-				Assert.True(nameSection.NameBox.Parent.Enabled);
+				Assert.False(nameSection.CodeBox.Enabled);
+				Assert.True(nameSection.NameBox.Enabled);
 				Assert.False(limitSection.Pages.Parent.Visible);
 				Assert.DoesNotContain(TestLimitSection.PAGES, controller.Loaded);
 			}

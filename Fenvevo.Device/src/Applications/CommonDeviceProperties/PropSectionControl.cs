@@ -213,7 +213,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 					if (panel != null)
 					{
 						panel.Visible = property.Available;
-						panel.Enabled = IsPropertyEnabled(property);
+						// The editors, not the panel: a section may enable its panels by its own
+						// state (as the job accounting switches do) without freeing a read-only one.
+						foreach (Control editor in panel.Controls)
+							editor.Enabled = IsPropertyEnabled(property);
 					}
 					if (!property.Available)
 						continue;
