@@ -394,6 +394,30 @@ namespace Fenvevo.Tests
 			Assert.Equal("5.2.1106.0", Installed("PRINTSRV1", "Jalrovik FS-4020DN KX", "Windows x64"));
 		}
 
+		/// <summary>The upgrade controller's additional driver check, for PRINTSRV2's x64 copy of "Jalrovik FS-1020D KX" at the installed version against jkx64new.inf at the INF version, the host's printer drivers as given.</summary>
+		bool CheckAdditionalDriver(string installed, int[] inf, params string[] printerDrivers)
+		{
+			Assembly part = typeof(Fenvevo.Host.Applications.PrinterUpgradeWizard.HaveDiskDlg).Assembly;
+			object parameters = System.Activator.CreateInstance(part.GetType("Fenvevo.Host.Applications.PrinterUpgradeWizard.PrinterUpgradeParam"), true);
+			var host = new Fenvevo.Host.Applications.PrinterUpgradeWizard.HostProperties("PRINTSRV2");
+			host.AddlDriverParam.Add(new Fenvevo.Host.Applications.PrinterUpgradeWizard.AddtionalDriverParam { AddlDriverName = "Jalrovik FS-1020D KX", Addl_Bit_Type = "x64", AddlDriver_Version = installed });
+			foreach (string driver in printerDrivers)
+				host.Printer_DriverParam.Add(new Fenvevo.Host.Applications.PrinterUpgradeWizard.PrinterDriverParam { DriverName = driver });
+			((List<Fenvevo.Host.Applications.PrinterUpgradeWizard.HostProperties>)parameters.GetType().GetProperty("HostPropertyList").GetValue(parameters)).Add(host);
+			object controller = System.Activator.CreateInstance(part.GetType("Fenvevo.Host.Applications.PrinterUpgradeWizard.PrinterUpgradeController"), true);
+			bool result = false;
+			Drive(() => result = (bool)controller.GetType().GetMethod("checkForAddlDriver").Invoke(controller, new object[] { 0, HostController.EEnvironment.x64, "Jalrovik FS-1020D KX", inf, parameters, Path.Combine(HostsData, "jkx64new.inf") }), null);
+			return result;
+		}
+
+		/// <summary>The additional driver's own name is looked up among the INF's models, not that of the host's printer driver at the same position.</summary>
+		[Fact]
+		public void AdditionalDriverCheckTakesAnInfWithTheAdditionalDriversModel()
+		{
+			Assert.True(CheckAdditionalDriver("5.1.2.0", new[] { 5, 3, 2211, 0 }, "Generic / Text Only"));
+			Assert.Empty(messages);
+		}
+
 		[Fact]
 		public void QueueViewUpgradeInstallsTheQueueDriver()
 		{

@@ -335,7 +335,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     ArrayList PrinterModels = getPrinterModels(filepath);
                     for (int k = 0; k < PrinterModels.Count; k++)
                     {
-                        if (PrinterModels[k].ToString() == parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName)
+                        if (PrinterModels[k].ToString() == parameters.HostPropertyList[i].AddlDriverParam[j].AddlDriverName)
                         {
                             return true;
                         }
@@ -344,7 +344,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     // Reached only when no INF model matched, since a match returns true above.
                     if (IsPrinterSupported == false)
                     {
-                        MessageBox.Show(StringResources.warning_msg4 + parameters.HostPropertyList[i].Printer_DriverParam[j].DriverName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);                        
+                        MessageBox.Show(StringResources.warning_msg4 + parameters.HostPropertyList[i].AddlDriverParam[j].AddlDriverName, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);                        
                         return false;
                     }
                    
