@@ -418,6 +418,14 @@ namespace Fenvevo.Tests
 			Assert.Empty(messages);
 		}
 
+		/// <summary>An INF lower in the first part (5.3.2211.0 against 6.0.0.0) is refused though a later part is higher.</summary>
+		[Fact]
+		public void AdditionalDriverCheckRefusesAnInfLowerInTheFirstPart()
+		{
+			Assert.False(CheckAdditionalDriver("6.0.0.0", new[] { 5, 3, 2211, 0 }));
+			Assert.Equal(new[] { "The version of the additional driver Jalrovik FS-1020D KX in the selected INF file is not newer than the installed one." }, messages);
+		}
+
 		[Fact]
 		public void QueueViewUpgradeInstallsTheQueueDriver()
 		{

@@ -320,9 +320,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                             isVersionupdated = true;
                             break;
                         }
-                        else if (local_vno[k] <= v_no[k])
+                        else if (local_vno[k] < v_no[k])
                         {
                             isVersionupdated = false;
+                            break;
                          }
                     }
 
