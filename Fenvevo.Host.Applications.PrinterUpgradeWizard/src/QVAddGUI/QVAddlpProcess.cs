@@ -539,9 +539,10 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
                 {
                     int a = -1;
                     int c = -1;
-                    // Bit_Type true installs the 32-bit driver, false the 64-bit one. Only the
-                    // attempted result moves off -1, so the checks below on c or a see just that
-                    // result. A return of 0 means installed, 9999 busy, and anything else failed.
+                    // Bit_Type true (a 32-bit host) installs the 64-bit driver, false the 32-bit
+                    // one. Only the attempted result moves off -1, so the checks below on c or a
+                    // see just that result. A return of 0 means installed, 9999 busy, and anything
+                    // else failed.
                     if (parameters.HostPropertyList[this.hostpropertyindex].Bit_Type)
                     {
                         c = this.puc.driverInstallation(true, this.parameters.HostPropertyList[this.hostpropertyindex].Printer_DriverParam[index].DriverName, this.parameters.HostPropertyList[this.hostpropertyindex].HostName, this.parameters.HostPropertyList[this.hostpropertyindex].Printer_DriverParam[index].Inf_Filepath, false);
