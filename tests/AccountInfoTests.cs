@@ -13,9 +13,11 @@ using Fenvevo.Account.Applications.AccountInfo.AddRemove;
 using Fenvevo.Account.Applications.AccountInfoExport;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Account.Services.AccountInfoPolling.Api;
 using Fenvevo.Core;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.DbController;
+using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -208,6 +210,41 @@ namespace Fenvevo.Tests
 			Assert.Equal(new[] { fixture.SoapId, fixture.SnmpId }, ids);
 			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "8228"));
 			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SnmpId, "8228"));
+		}
+
+		[Fact]
+		public void RefreshOfADeviceListGoesOnWhenTheStopQuestionIsAnsweredNo()
+		{
+			fixture.Soap.State.AddAccount("8338", "Lab", "lab");
+			bool asked = false, canceled = false, finished = false;
+			// On the first progress the refresh window's Cancel is pressed: the cancel event, then the
+			// stop question, open for two seconds and answered No.
+			GlobalEventHandler onResult = delegate(object sender, GlobalEventArgs e) {
+				AccountPollingResult result = (AccountPollingResult)e["ACCOUNT_POLLING_RESULT"];
+				finished |= asked && result.Progress == 100;
+				if (asked || result.Progress == 100)
+					return;
+				asked = true;
+				EventManagerFactory.GetEventManager().FireEvent("ACCOUNT_POLLING_CANCLE_EVENT", this, new GlobalEventArgs("ACCOUNT_POLLING_CANCLE_EVENT"));
+				AccountPolling.BStopRefresh = true;
+				new Thread(() => { Thread.Sleep(2000); AccountPolling.CanceledRefresh = false; AccountPolling.BStopRefresh = false; }).Start();
+			};
+			GlobalEventHandler onCancel = delegate { canceled = true; };
+			EventManagerFactory.GetEventManager().AddHandler("ACCOUNT_POLLING_RESULT", onResult);
+			EventManagerFactory.GetEventManager().AddHandler("ACCOUNT_POLLING_DEVICE_CANCEL", onCancel);
+			AccountPolling.WasNotifiedAboutStopRefresh = false;
+			try {
+				AccountPolling.RefreshDevices(new List<string> { fixture.SoapId }, AccountPolling.AccountPollingProperties.AccountList);
+			} finally {
+				EventManagerFactory.GetEventManager().RemoveHandler("ACCOUNT_POLLING_RESULT", onResult);
+				EventManagerFactory.GetEventManager().RemoveHandler("ACCOUNT_POLLING_DEVICE_CANCEL", onCancel);
+				AccountPolling.WasNotifiedAboutStopRefresh = false;
+			}
+
+			Assert.True(asked);
+			Assert.False(canceled);
+			Assert.True(finished);
+			Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(fixture.SoapId, "8338"));
 		}
 
 		[Fact]

@@ -420,7 +420,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
             DeviceHasRefreshedHandler handler = delegate(AccountPollingResult eventResult)
             {
-                if (isCanceled || !notFinished.Contains(eventResult.DeviceID))
+                if (!notFinished.Contains(eventResult.DeviceID))
                 {
                     return;
                 }
@@ -449,7 +449,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             // instead of fired, for use while a refresh is paused.
             DeviceHasRefreshedHandler handler2 = delegate(AccountPollingResult eventResult)
             {
-                if (isCanceled || !notFinished.Contains(eventResult.DeviceID))
+                if (!notFinished.Contains(eventResult.DeviceID))
                 {
                     return;
                 }
@@ -500,16 +500,18 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         if (!wasNotifiedAboutStopRefresh)
                         {
                             logger.Debug("The Refresh device for account management was cancelled" + wasNotifiedAboutStopRefresh.ToString());
+                            suspendEvents.Clear();
                             PollingExecutiveContext.Instance.DeviceHasRefreshed -= handler;
                             // From here on, results are buffered instead of published.
                             PollingExecutiveContext.Instance.DeviceHasRefreshed += handler2;
 
-                            if (isCanceled)
+                            if (!bStopRefresh)
                             {
                                 logger.Debug("The Refresh device for account management was cancelled:isCanceled:" + isCanceled.ToString());
 
-                                // Every device still unfinished gets its own cancel event before
-                                // returning; the finally block detaches both handlers.
+                                // With no stop question open, every device still unfinished gets
+                                // its own cancel event before returning; the finally block
+                                // detaches both handlers.
                                 foreach (string deviceID in notFinished.ToArray())
                                 {
                                     GlobalEventArgs gea = new GlobalEventArgs("ACCOUNT_POLLING_DEVICE_CANCEL");
@@ -542,6 +544,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                         EventManagerFactory.GetEventManager().FireEvent("ACCOUNT_POLLING_DEVICE_CANCEL", deviceID, gea);
 
                                     }
+                                    return;
                                 }
                                 else
                                 {
@@ -558,8 +561,9 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                     }
 
 
-                                   // Marks the pause as handled, so the next loop turn with
-                                   // isCanceled still set takes the direct cancel branch.
+                                   // The refresh goes on; the pause is marked as handled, so a
+                                   // later cancel takes the direct cancel branch.
+                                   isCanceled = false;
                                    wasNotifiedAboutStopRefresh = true;
                                     logger.Debug("The Refresh device for account management was cancelled:canceledRefresh:false" + canceledRefresh.ToString());
                                     logger.Debug("The Refresh device for account management was cancelled:canceledRefresh:wasNotifiedAboutStopRefresh" + wasNotifiedAboutStopRefresh.ToString());
