@@ -383,6 +383,29 @@ namespace Fenvevo.Tests
 		}
 
 		[Fact]
+		public void SavingTheScheduleOfADeviceLeavesTheJobOfADeviceWhoseIdHoldsItsId()
+		{
+			StandInDevice device, longer;
+			string deviceId = Add("snmp-device.xml", out device);
+			string data = Path.Combine(workspace, "longer-serial.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml")).Replace("serial=\"STI0000002\"", "serial=\"STI00000021\""));
+			string longerId = Add(data, out longer);
+			Assert.Contains(deviceId, longerId);
+			AccountInfoMemoryDB.ChangeManage(longerId, true);
+			IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+			Func<int> longerJobs = () => scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("default")).GetAwaiter().GetResult()
+				.Count(k => k.Name.StartsWith("AccountPollingSchedule : DeviceID " + longerId + " : "));
+			for (int i = 0; i < 50 && longerJobs() == 0; i++)
+				System.Threading.Thread.Sleep(100);
+			Assert.Equal(1, longerJobs());
+
+			// The first device is not managed: saving its schedule removes its own job only, and it has none.
+			AccountPolling.Manager.SetAccountPollingRecord(AccountPolling.Manager.GetAccountPollingRecord(deviceId));
+
+			Assert.Equal(1, longerJobs());
+		}
+
+		[Fact]
 		public void DeviceThatDoesNotAnswerIsMarkedNotConnected()
 		{
 			StandInDevice device;

@@ -35,9 +35,8 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
         /// <summary>
         /// {1} gets DateTime.Now.Ticks so each scheduled job has a distinct name, e.g.
-        /// "AccountPollingSchedule : DeviceID D1 : UniqueKey: 6380...". Stop finds jobs by the
-        /// "AccountPollingSchedule" prefix and a substring match on the device ID, so both parts
-        /// must stay in the name.
+        /// "AccountPollingSchedule : DeviceID D1 : UniqueKey: 6380...". Stop finds a device's jobs
+        /// by the name up to the unique key, so the device ID must stay a field of its own there.
         /// </summary>
         internal static string POLLING_SCHEDULE_NAME = "AccountPollingSchedule : DeviceID {0} : UniqueKey: {1}";
         /// <summary>
@@ -191,7 +190,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
                 foreach (string jobName in SchedulerManagerUtility.GetJobNames("default"))
                 {
-                    if (jobName.Contains("AccountPollingSchedule") && jobName.Contains(deviceID))
+                    if (jobName.StartsWith(string.Format(POLLING_SCHEDULE_NAME, deviceID, string.Empty), StringComparison.Ordinal))
                     {
                         scheduler.DeleteJob(new JobKey(jobName, "default")).GetAwaiter().GetResult();
                         // Only the first matching job is removed.
