@@ -145,6 +145,26 @@ namespace Fenvevo.Tests
 			Assert.Equal(700, controller.GetAccount("1001").BalItemValue.BalItem_PrinterColor);
 		}
 
+		[Fact]
+		public void SnmpAccountWithoutBalanceIsAddedOnAnSfPrinter()
+		{
+			StandInDevice device = Start("snmp-device.xml");
+			// An SF printer's model entry, and the new account's printer settings ref on the device.
+			Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel sf = AccountController.GetDeviceModel("TestSF-21");
+			sf.DeviceGeneration = Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF;
+			sf.MaxAccount = 100;
+			sf.Caption = true;
+			device.State.SnmpValues["kmGroupPrinterCSetRef.3"] = 1L;
+			IAccountController controller = AccountController.GetController(Params(device, "Admin"), "TestSF-21", "dev-1");
+			Assert.True(controller.UnlockSecurity());
+
+			AccountsValue added = new AccountsValue("3003");
+			added.AccountName = "QA";
+			controller.AddAccount(added);
+
+			Assert.Equal("QA", device.State.Find("3003").Name);
+		}
+
 		/// <summary>The model file's loader, reading the given model entries instead of Conf/AccountModelGroup.xml.</summary>
 		private class ModelFile : Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModelGroupHandler
 		{

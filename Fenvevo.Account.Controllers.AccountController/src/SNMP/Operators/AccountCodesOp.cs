@@ -268,7 +268,8 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                         }
                     }
                     // SF の場合は、バランスの設定は、アクセスルールの作成と同時に行われる。
-                    if (accountModel.DeviceGeneration.Equals(Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF))
+                    if (accountModel.DeviceGeneration.Equals(Fenvevo.Account.Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.SF) &&
+                        (account.BalItemValue != null) && (account.BalLimitValue != null))
                     {
                         account = this.setAccountBalance_SF(account);
                     }
