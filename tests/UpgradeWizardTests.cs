@@ -495,6 +495,35 @@ namespace Fenvevo.Tests
 			Assert.Equal(before, drivers());
 		}
 
+		/// <summary>The queue upgrade's or the additional driver's INF path is empty at Finish (the file system takes no such name, so the check throws), with the UI thread checks on: Finish shows the error and the wizard closes; nothing is installed.</summary>
+		[Theory]
+		[InlineData("UpgradeDriver", "Office,PRINTSRV1", "QVUpgradeConfirmSetting", "jkx86.inf", "jkx64new.inf")]
+		[InlineData("InstallAddlDriver", "Lab,PRINTSRV2", "QVAddlConfirmSetting", "jkx64new.inf")]
+		public void QueueWizardClosesWhenTheInfPathIsEmptyAtFinish(string command, string item, string confirmStep, params string[] infs)
+		{
+			Select("HostInfo_MV_Queues", () => manager.GetSelectedQueues().Count, item);
+			Func<string> drivers = () => string.Join("\n", XDocument.Load(fixture.Hosts).Descendants("driver").Select(d => d.ToString()));
+			string before = drivers();
+			atNext = step => {
+				if (step.GetType().Name == confirmStep) {
+					object parameters = step.GetType().GetProperty("Parameters").GetValue(step);
+					foreach (var host in (List<Fenvevo.Host.Applications.PrinterUpgradeWizard.HostProperties>)parameters.GetType().GetField("hostPropertyList").GetValue(parameters))
+						foreach (var driver in host.Printer_DriverParam)
+							driver.Inf_Filepath = driver.Inf_Filepath64 = "";
+					Control.CheckForIllegalCrossThreadCalls = true;
+				}
+			};
+
+			try {
+				Drive(Registered("/Fenvevo/QueueInfoList/ContextMenu", command), null, infs.Select(inf => Path.Combine(HostsData, inf)).ToArray());
+			} finally {
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
+
+			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
+			Assert.Equal(before, drivers());
+		}
+
 		/// <summary>PRINTSRV1 (64-bit) no longer has the x64 copy of the chosen driver by the time the driver or queue upgrade loads, with the UI thread checks on: the first step shows the error and the wizard closes.</summary>
 		[Theory]
 		[InlineData("HostInfo_MV_Drivers", "/Fenvevo/DriverInfoList/ContextMenu", "Jalrovik FS-2000D KX,PRINTSRV1")]

@@ -119,6 +119,20 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
             }
             catch (Exception)
             {
+                // Any other failure ends the check the same way. A wizard closed meanwhile
+                // (Cancel) has no window left to report to.
+                if (this.IsHandleCreated)
+                {
+                    Form form = (BaseQVAddlDlg)this.ParentForm;
+                    this.Invoke((MethodInvoker)delegate { HideLabelToUI(); form.Enabled = false; ShowErrorMessage(); });
+                    if (((BaseQVAddlDlg)this.ParentForm).NextClickExecuted != null)
+                    {
+                        NextClickEventArgs e = new NextClickEventArgs();
+                        e.AllowProceed = false;
+                        BeginInvoke(new NextClickExecutedDelegate(buttonNextClickExecuted), this, e);
+                    }
+                    this.BeginInvoke((MethodInvoker)delegate { form.Enabled = true; form.Close(); });
+                }
             }
         }
 

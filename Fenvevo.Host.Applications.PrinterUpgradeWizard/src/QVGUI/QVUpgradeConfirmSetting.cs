@@ -65,8 +65,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
         public delegate void AddLabel();
         /// <summary>
         /// Runs on the worker thread started by buttonNext_Click. The first host or driver that
-        /// fails stops the whole check, so later entries are never examined. Any exception is
-        /// swallowed, and then no NextClickExecuted is raised and lbMsg stays visible.
+        /// fails stops the whole check, so later entries are never examined. Any exception ends
+        /// the check as a failed host does: the error is shown and the wizard closes.
         /// </summary>
         private  void buttonNextExecute(){
                 try {
@@ -165,6 +165,17 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI {
                     }
                 }
                 catch (Exception) {
+                    // A wizard closed meanwhile (Cancel) has no window left to report to.
+                    if (this.IsHandleCreated) {
+                        BaseQueueViewUpgradeDlg parent = ((BaseQueueViewUpgradeDlg)this.ParentForm);
+                        this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parent.Enabled = false; });
+                        if (parent.NextClickExecuted != null) {
+                            NextClickEventArgs args = new NextClickEventArgs();
+                            args.AllowProceed = false;
+                            this.BeginInvoke(new NextClickExecutedDelegate(buttonNextClickExecuted), this, args);
+                        }
+                        this.BeginInvoke((MethodInvoker)delegate { parent.Enabled = true; parent.Close(); });
+                    }
                 }
 
         }
