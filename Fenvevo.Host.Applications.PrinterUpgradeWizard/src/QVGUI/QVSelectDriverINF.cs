@@ -690,8 +690,15 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVGUI
                 // this worker until it finishes.
                 this.Invoke(new InvokeProgressDelegate(this.DisplayTree));
             }
-            catch (Exception)
+            catch (Exception qv_ex)
             {
+                this.logger.Error("HM printerupgrade from queueview driver list load failed", qv_ex);
+                // A wizard closed meanwhile (Cancel) has no window left to report to.
+                if (this.IsHandleCreated)
+                {
+                    BaseQueueViewUpgradeDlg form_queueview_errorMessage = (BaseQueueViewUpgradeDlg)this.ParentForm;
+                    this.Invoke((MethodInvoker)delegate { form_queueview_errorMessage.Enabled = false; ShowErrorMessage(); form_queueview_errorMessage.Enabled = true; form_queueview_errorMessage.Close(); });
+                }
             }
         }
 
