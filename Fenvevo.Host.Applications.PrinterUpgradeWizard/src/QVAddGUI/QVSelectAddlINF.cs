@@ -657,7 +657,8 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.QVAddGUI
             catch (Exception re)
             {
                 logger.Error("HM Addiotnal driver installation from queue view driver list load failed", re);
-                if (!IsDisposed)
+                // A wizard closed meanwhile (Cancel) is not disposed, but has no window left to post to.
+                if (IsHandleCreated)
                 {
                     BeginInvoke(new MethodInvoker(() =>
                     {
