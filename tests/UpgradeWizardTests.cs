@@ -545,6 +545,23 @@ namespace Fenvevo.Tests
 			Assert.Equal(new[] { LocalizeManager.GetLocalized("error_case_check") }, messages);
 		}
 
+		/// <summary>The driver view upgrade's INF step with the UI thread checks on: its load-time scan of the hosts ends on the UI thread and the step waits for the INF files (the user then cancels).</summary>
+		[Fact]
+		public void DriverViewInfStepLoadsWithTheUIThreadChecked()
+		{
+			Select("HostInfo_MV_Drivers", () => manager.GetSelectedDrivers().Count, "Jalrovik FS-2000D KX,PRINTSRV1");
+
+			giveUp = true;
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try {
+				Drive(Registered("/Fenvevo/DriverInfoList/ContextMenu", "UpgradeDriver"), null);
+			} finally {
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
+
+			Assert.Empty(messages);
+		}
+
 		/// <summary>The 32-bit text of a UI language that is not the environment's name.</summary>
 		class TranslatedBitness : System.Resources.ResourceManager
 		{

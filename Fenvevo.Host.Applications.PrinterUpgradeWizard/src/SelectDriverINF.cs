@@ -691,19 +691,23 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             catch (Exception ex)
             {
                 logger.Debug("HM printerupgrade from host view inf file selection exception" + ex.Message);
+                return;
             }
-            // This runs after both success and failure, so focus goes to Next when it is enabled
-            // and to Have Disk otherwise.
-            System.Windows.Forms.Control.ControlCollection controls = this.ParentForm.Controls;
+            // This runs once the tree is built, on the UI thread, so focus goes to Next when it is
+            // enabled and to Have Disk otherwise.
+            this.Invoke((MethodInvoker)delegate
+            {
+                System.Windows.Forms.Control.ControlCollection controls = this.ParentForm.Controls;
 
-            if (controls["buttonNext"].Enabled)
-            {
-                controls["buttonNext"].Select();
-            }
-            else
-            {
-                button_havedisk.Select();
-            }
+                if (controls["buttonNext"].Enabled)
+                {
+                    controls["buttonNext"].Select();
+                }
+                else
+                {
+                    button_havedisk.Select();
+                }
+            });
         }
         public delegate void InvokeProgressDelegate();
         /// <summary>
