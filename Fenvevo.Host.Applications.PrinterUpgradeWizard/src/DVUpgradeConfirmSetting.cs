@@ -168,8 +168,20 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
                     this.BeginInvoke(nextClickExecutedDelegate, new object[] { this, args });
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
+                // A check that throws ends the step as a failed check does, unless the user has
+                // meanwhile gone back (the step is off the wizard) or cancelled (its window is gone).
+                Form Winform = ((BaseDVUpgradeDlg)this.ParentForm);
+                if (Winform == null || !this.IsHandleCreated)
+                {
+                    return;
+                }
+                this.Invoke((MethodInvoker)delegate { Winform.Enabled = false; ShowErrorMessage(); });
+                NextClickEventArgs args = new NextClickEventArgs();
+                args.AllowProceed = false;
+                this.BeginInvoke(new NextClickExecutedDelegate(this.buttonNextClickExecuted), new object[] { this, args });
+                this.BeginInvoke((MethodInvoker)delegate { Winform.Enabled = true; Winform.Close(); });
             }
         }
 

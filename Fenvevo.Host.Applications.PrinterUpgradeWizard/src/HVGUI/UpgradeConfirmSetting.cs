@@ -356,11 +356,22 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI
                     }
                 }
             }
-            catch (NullReferenceException)
-            {
-            }
             catch (Exception)
             {
+                // A check that throws ends the step as a failed check does, unless the user has
+                // meanwhile gone back (the step is off the wizard) or cancelled (its window is gone).
+                // Both wizards' dialogs are BaseDeviceViewUpgrade.
+                Form frm = (this.ParentForm as BaseDeviceViewUpgrade);
+                if (frm == null || !this.IsHandleCreated)
+                {
+                    return;
+                }
+
+                this.Invoke((MethodInvoker)delegate { frm.Enabled = false; this.ShowErrorMessage(); });
+                NextClickEventArgs e = new NextClickEventArgs();
+                e.AllowProceed = false;
+                this.BeginInvoke(new NextClickExecutedDelegate(this.buttonNextClickExecuted), new object[] { this, e });
+                this.BeginInvoke((MethodInvoker)delegate { frm.Enabled = true; frm.Close(); });
             }
         }
 
