@@ -211,6 +211,18 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             catch (System.Exception x)
             {
                 logger.Debug("HM printerupgrade from host view inf file selection exception"+x.Message);
+                // A check that throws ends the wizard as a host without RPC support does, unless
+                // the user has cancelled it meanwhile (its window is gone).
+                if (!this.IsHandleCreated)
+                {
+                    return;
+                }
+                BaseDVUpgradeDlg parentForm = (BaseDVUpgradeDlg)ParentForm;
+                this.Invoke((MethodInvoker)delegate { ShowErrorMessage(); parentForm.Enabled = false; });
+                NextClickEventArgs args = new NextClickEventArgs();
+                args.AllowProceed = false;
+                this.BeginInvoke(new NextClickExecutedDelegate(this.buttonNextClickExecuted), this, args);
+                this.BeginInvoke((MethodInvoker)delegate { parentForm.Enabled = true; parentForm.Close(); });
             }
         }
 
@@ -691,6 +703,13 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             catch (Exception ex)
             {
                 logger.Debug("HM printerupgrade from host view inf file selection exception" + ex.Message);
+                // A scan that throws ends the wizard as a host without its driver does, unless the
+                // user has cancelled it meanwhile (its window is gone).
+                if (this.IsHandleCreated)
+                {
+                    Form parent = (BaseDVUpgradeDlg)ParentForm;
+                    this.Invoke((MethodInvoker)delegate { parent.Enabled = false; ShowErrorMessage(); parent.Enabled = true; parent.Close(); });
+                }
                 return;
             }
             // This runs once the tree is built, on the UI thread, so focus goes to Next when it is
