@@ -367,6 +367,37 @@ namespace Fenvevo.Tests
 			Assert.Equal("5.1.2.0", Installed("PRINTSRV2", "Jalrovik TestLP-31 KX", "Windows NT x86"));
 		}
 
+		/// <summary>Next on the device view upgrade's host step with no host checked, with the UI thread checks on: the step asks for a host (the user then cancels).</summary>
+		[Fact]
+		public void DeviceViewHostStepAsksForAHostWithTheUIThreadChecked()
+		{
+			string data = Path.Combine(fixture.Data, "snmp-device.xml");
+			File.WriteAllText(data, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devicedata", "snmp-device.xml")).Replace("serial=\"STI", "serial=\"UPG"));
+			StandInDevice device;
+			string id = TestProgram.AddDevice(data, out device, 5000);
+			bool next = false, cancel = false;
+			try {
+				ManageAndSelect(id);
+
+				Drive(Registered("/Fenvevo/AccountingDevicesList/Toolbar", "UpgradePrinter"), current => {
+					if (!next) {
+						next = true;
+						Control.CheckForIllegalCrossThreadCalls = true;
+						current.BeginInvoke(new MethodInvoker(Find<Button>(current.FindForm(), "buttonNext").PerformClick));
+					} else if (messages.Count > 0 && !cancel) {
+						cancel = true;
+						current.BeginInvoke(new MethodInvoker(Find<Button>(current.FindForm(), "buttonCancel").PerformClick));
+					}
+					return false;
+				});
+			} finally {
+				Control.CheckForIllegalCrossThreadCalls = false;
+				device.Stop();
+			}
+
+			Assert.Equal(new[] { "Select at least one host." }, messages);
+		}
+
 		[Fact]
 		public void DriverViewUpgradeInstallsBothArchitecturesOfTheDriver()
 		{

@@ -112,7 +112,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard.HVGUI.FromDeviceView
                 if (getList.CheckedItems.Count == 0)
                 {
                     lbMsg.Invoke(new AddLabel(this.HideLabelToUI));
-                    MessageBox.Show(this.ParentForm, StringResources.select_a_host, WorkspaceManager.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show(this.ParentForm, StringResources.select_a_host, WorkspaceManager.Instance.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information); });
                     if (((BaseDeviceViewUpgrade)this.ParentForm).NextClickExecuted != null)
                     {
                         NextClickEventArgs eventArgs = new NextClickEventArgs();
