@@ -64,14 +64,14 @@ namespace Fenvevo.Tests
 		[Fact]
 		public void ReadOnlyCopySwitchOfAnMfpStaysDisabledWhileJobAccountingIsOn()
 		{
-			bool copyOff = true, jobAccountingOff = false;
+			bool copyOffEnabled = true, jobAccountingOffEnabled = false;
 			OpenSettings(fixture.SoapId, form => {
-				copyOff = Find<RadioButton>(form, "rbnAccCopyingDisable").Enabled;
-				jobAccountingOff = Find<RadioButton>(form, "rbnAccountDisable").Enabled;
+				copyOffEnabled = Find<RadioButton>(form, "rbnAccCopyingDisable").Enabled;
+				jobAccountingOffEnabled = Find<RadioButton>(form, "rbnAccountDisable").Enabled;
 				form.Close();
 			});
-			Assert.False(copyOff);
-			Assert.True(jobAccountingOff);
+			Assert.False(copyOffEnabled);
+			Assert.True(jobAccountingOffEnabled);
 		}
 
 		[Fact]
