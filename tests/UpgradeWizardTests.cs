@@ -457,6 +457,17 @@ namespace Fenvevo.Tests
 			Assert.Equal(new[] { "The version of the additional driver Jalrovik FS-1020D KX in the selected INF file is not newer than the installed one." }, messages);
 		}
 
+		/// <summary>A driver install given no driver type installs the x64 driver and returns the host's code.</summary>
+		[Fact]
+		public void DriverInstallationWithoutATypeInstallsTheX64Driver()
+		{
+			Assembly part = typeof(Fenvevo.Host.Applications.PrinterUpgradeWizard.HaveDiskDlg).Assembly;
+			object controller = System.Activator.CreateInstance(part.GetType("Fenvevo.Host.Applications.PrinterUpgradeWizard.PrinterUpgradeController"), true);
+			object code = controller.GetType().GetMethod("DriverInstallation").Invoke(controller, new object[] { "PRINTSRV1", "Jalrovik FS-2000D KX", Path.Combine(HostsData, "jkx64new.inf"), null, true });
+			Assert.Equal(0, code);
+			Assert.Equal("5.3.2211.0", Installed("PRINTSRV1", "Jalrovik FS-2000D KX", "Windows x64"));
+		}
+
 		[Fact]
 		public void QueueViewUpgradeInstallsTheQueueDriver()
 		{

@@ -142,7 +142,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             {
                 hr = HostController.HostController.Instance.EnumDrivers(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, HostController.HostController.EEnvironment.x64, ref EnumList);
             }
-            logger.Debug("PrinterUpgradeController:DriverList" + HostName + "  " + drivertype.ToString() + hr.LastErrorCode.ToString());
+            logger.Debug("PrinterUpgradeController:DriverList" + HostName + "  " + drivertype + hr.LastErrorCode.ToString());
             return EnumList;
         }
 
@@ -181,7 +181,7 @@ namespace Fenvevo.Host.Applications.PrinterUpgradeWizard
             {
                  iret = HostController.HostController.Instance.InstallDriver(HostName, hostinf.UserName, hostinf.Password, hostinf.Domain, DriverName, INFpath, HostController.HostController.EEnvironment.x64, force);
             }
-            logger.Debug("PrinterUpgradeController:DriverInstallation" + HostName + "  " + DriverName + "  " + Drivertype.ToString() + iret.LastErrorCode.ToString());
+            logger.Debug("PrinterUpgradeController:DriverInstallation" + HostName + "  " + DriverName + "  " + Drivertype + iret.LastErrorCode.ToString());
             return iret.LastErrorCode;            
         }
 
